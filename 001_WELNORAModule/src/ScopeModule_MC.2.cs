@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+
+namespace WELNORA.Module
+{
+    /// <summary>
+    /// ScopeModule_MC， 基于接口的调用， 轴驱动模式MC
+    /// </summary>
+    public partial class ScopeModule_MC : ModuleBase, IModule
+    {
+        private sealed class SpeedData
+        {
+            public int cur_speed;
+            public int fb_speed;
+        }
+
+        public bool RealTimeWaveThread(int count, double time)
+        {
+            double axis_cur_pos, axis_fb_pos;
+
+            axis_cur_pos = 0.0;
+            axis_fb_pos = 0.0;
+
+            bool isSuccess = true;
+
+            do
+            {
+                isSuccess = true;
+
+                // A new holder each pass keeps the speeds from one reading together, and they show
+                // as zero when no callback has filled them.
+                SpeedData ad = new SpeedData
+                {
+                    cur_speed = 0,
+                    fb_speed = 0
+                };
+
+                curAxisMC.GetAccRealTimeEvent((success, axis_cur_pose, axis_fb_pose, cur_speed, fb_speed) =>
+                {
+                    axis_cur_pos = axis_cur_pose;
+                    axis_fb_pos = axis_fb_pose;
+                    ad.cur_speed = cur_speed;
+                    ad.fb_speed = fb_speed;
+
+                    // Clearing the flag ends the do-while, so the loop keeps polling only until a
+                    // callback has delivered a reading.
+                    isSuccess = false;
+                });
+
+                // Invoke runs the chart update on the UI thread and blocks this thread until it
+                // returns, so the values added belong to this pass.
+                this.Invoke(new Action(() =>
+                {
+                    chartControl1.RealTimeWave(new List<double[]>()
+                    {
+                        new double[]
+                        {
+                            axis_cur_pos,
+                            axis_fb_pos,
+                            ad.cur_speed,
+                            ad.fb_speed,
+                            axis_cur_pos - axis_fb_pos,
+                            time * 10000
+                        }
+                    });
+                }));
+
+            } while (isSuccess);
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace WELNORA.Models
+{
+    public enum OperateEnum
+    {
+        WriteRegister = 0x00,       //写寄存器
+        ReadRegister = 0x01,        //读寄存器
+        SaveParameter = 0x02,       //保存参数
+        ReadParameter = 0x03,       //读取参数
+        /// <summary>
+        /// Save and read only cover flash sectors 4 to 6.
+        /// </summary>
+        SaveFlash = 0x04,           //保存Flash扇区4-6
+        ReadFlash = 0x05,           //读取Flash扇区4-6
+        UpdateFlash = 0x06,         //更新Flash
+        ClearFlash = 0x07,          //清除Flash
+        /// <summary>
+        /// The last two select how register data is encoded, hex or decoded, rather than being
+        /// operations.
+        /// </summary>
+        RegisterType1 = 0x08,       //Hex编码的数据-补充
+        RegisterType2 = 0x09,       //Decode编码的数据
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+
+namespace WELNORA.Models
+{
+    /// <summary>
+    /// 指令表达
+    /// </summary>
+    public class QCmdExpression : IExpression
+    {
+        private Dictionary<string, QCommand> Commands;
+        public QCmdExpression()
+        {
+            this.Commands = new Dictionary<string, QCommand>();
+        }
+        public QCmdExpression(Dictionary<string, QCommand> commands)
+            : this()
+        {
+            this.Commands = commands;
+        }
+        /// <summary>
+        /// An "s" token (compared case-insensitively) holds the block index. It is removed and the
+        /// loop ends there, so tokens after it get no command.
+        /// </summary>
+        public  void Execute(QContext context)
+        {
+            for (int i = 0; i < context.Tokens.Count; i++)
+            {
+                if (context.Tokens[i].Code.ToLower() == "s")
+                {
+                    context.TabIndex = context.Tokens[i].strCmd;
+                    context.Tokens.RemoveAt(i);
+                    return;
+                }
+                else
+                {
+                    try
+                    {
+                        QCommand tc = new QCommand();
+                        // An empty code, such as the one from a trailing ';', maps to a blank
+                        // QCommand. Any other code must exist in Commands, or the indexer throws
+                        // KeyNotFoundException.
+                        if (context.Tokens[i].Code != "")
+                            tc = this.Commands[context.Tokens[i].Code];
+                        context.Tokens[i].Command = tc;
+                    }
+                    catch (Exception ex)
+                    {
+                        throw ex;
+                    }
+                }
+            }
+        }
+    }
+}

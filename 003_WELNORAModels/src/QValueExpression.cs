@@ -1,0 +1,53 @@
+using System;
+
+namespace WELNORA.Models
+{
+    public class QValueExpression : IExpression 
+    {
+        public QValueExpression()
+        {
+        }
+        /// <summary>
+        /// Fills the parameter values from the text left after the code was removed. Command is the
+        /// object taken from the command dictionary, so these values are written onto that object.
+        /// </summary>
+        public  void Execute(QContext context)
+        {
+            foreach (var item in context.Tokens)
+            {
+                try
+                {
+                    switch (item.Command.OperType)
+                    {
+                        case QOperType.ONE_PARAM:
+                            {
+                                item.Command.Param1.Value = item.strCmd;
+                                break;
+                            }
+                        // The first character goes to Param1 and the rest to Param2. For example,
+                        // "125" gives "1" and "25". An empty remainder makes Substring throw.
+                        case QOperType.TWO_PARAM:
+                            {
+                                item.Command.Param1.Value = item.strCmd.Substring(0, 1);
+                                int sublength = item.strCmd.Length - 1;
+                                item.Command.Param2.Value = item.strCmd.Substring(1, sublength);
+                                break;
+                            }
+                        case QOperType.NULL_OPER:
+                            break;
+                        case QOperType.REGISTER:
+                            break;
+                        case QOperType.JMP_CALL:
+                            break;
+                        case QOperType.JMP_GOTO:
+                            break;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    throw ex;
+                }
+            }
+        }
+    }
+}

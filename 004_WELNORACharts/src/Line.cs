@@ -1,0 +1,27 @@
+using System.Drawing;
+
+namespace WELNORA.Charts
+{
+    /// <summary>
+    /// 线
+    /// </summary>
+    public class Line : IDraw
+    {
+        /// <summary>
+        /// A single segment. A new Pen is created on every Draw.
+        /// </summary>
+        public Color Color { get; set; }
+        public PointF Pt1 { get; set; }
+        public PointF Pt2 { get; set; }
+        public Line(PointF p1, PointF p2, Color color)
+        {
+            this.Color = color;
+            this.Pt1 = p1;
+            this.Pt2 = p2;
+        }
+        public void Draw(System.Drawing.Graphics g)
+        {
+            g.DrawLine(new System.Drawing.Pen(this.Color), this.Pt1, this.Pt2);
+        }
+    }
+}
