@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using WELNORA.Common;
 using WELNORA.Models;
-using WELNORA.Models.DriverManage;
+using static WELNORA.Models.DriverManage;
 using WELNORA.BLL;
 using System.Threading;
 

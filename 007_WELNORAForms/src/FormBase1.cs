@@ -10,7 +10,7 @@ using WELNORA.Dialogs;
 using WELNORA.Module;
 using WELNORA.Models;
 using System.Diagnostics;
-using WELNORA.Models.DriverManage;
+using static WELNORA.Models.DriverManage;
 using System.Threading;
 
 namespace WELNORA.Forms
