@@ -59,6 +59,11 @@ namespace WELNORA.Forms
             InitFormBaseText();
         }
 
+        protected override void ShowMessage(object sender, EventArgs e)
+        {
+            this.BeginInvoke(new Action(() => { this.messageModule1.ShowMessage(sender, e); }));
+        }
+
         protected override void btnUpdateFlag_Click(object sender, EventArgs e)
         {
             Button btn = sender as Button;

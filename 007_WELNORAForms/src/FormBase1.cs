@@ -157,7 +157,7 @@ namespace WELNORA.Forms
         //在其他线程定时处理连接，避免卡死
         private void ConnectThread()
         {
-            isExist = true;
+            isExist = false;
             while (!isExist)
             {
                 Thread.Sleep(1000);
@@ -396,6 +396,8 @@ namespace WELNORA.Forms
                 {
                     // The high byte holds the type and the low byte the model, both 1-based.
                     // Example: 0x0203 picks the second type key and the third model in its list.
+                    PublicInfo.TypeIndex = data >> 8;
+                    PublicInfo.ModeIndex = data & 0xff;
                     int type = (data >> 8) - 1;
                     int model = (data & 0xff) - 1;
                     string key = DriveTypes.ElementAt(type).Key;
