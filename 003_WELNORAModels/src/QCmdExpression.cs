@@ -19,8 +19,8 @@ namespace WELNORA.Models
             this.Commands = commands;
         }
         /// <summary>
-        /// An "s" token (compared case-insensitively) holds the block index. It is removed and the
-        /// loop ends there, so tokens after it get no command.
+        /// An "s" token (compared case-insensitively) holds the block index and ends the block: it
+        /// and the tokens after it are removed.
         /// </summary>
         public  void Execute(QContext context)
         {
@@ -29,7 +29,7 @@ namespace WELNORA.Models
                 if (context.Tokens[i].Code.ToLower() == "s")
                 {
                     context.TabIndex = context.Tokens[i].strCmd;
-                    context.Tokens.RemoveAt(i);
+                    context.Tokens.RemoveRange(i, context.Tokens.Count - i);
                     return;
                 }
                 else
@@ -39,9 +39,9 @@ namespace WELNORA.Models
                         QCommand tc = new QCommand();
                         // An empty code, such as the one from a trailing ';', maps to a blank
                         // QCommand. Any other code must exist in Commands, or the indexer throws
-                        // KeyNotFoundException.
+                        // KeyNotFoundException. Each line gets its own copy of the command.
                         if (context.Tokens[i].Code != "")
-                            tc = this.Commands[context.Tokens[i].Code];
+                            tc = this.Commands[context.Tokens[i].Code].Clone();
                         context.Tokens[i].Command = tc;
                     }
                     catch (Exception ex)

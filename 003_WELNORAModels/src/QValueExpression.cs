@@ -9,7 +9,7 @@ namespace WELNORA.Models
         }
         /// <summary>
         /// Fills the parameter values from the text left after the code was removed. Command is the
-        /// object taken from the command dictionary, so these values are written onto that object.
+        /// line's own copy of the dictionary's command.
         /// </summary>
         public  void Execute(QContext context)
         {
