@@ -89,14 +89,14 @@ namespace WELNORA.Module
                     // Addresses are hex strings; base 16 accepts the 0x prefix, so "0x0040"
                     // becomes 64.
                     int addr = Convert.ToInt32(ctrltem.EnableAddr, 16);
-                    Mediator.Read((ushort)addr, out val);
+                    Mediator.Read((ushort)addr, ref val);
 
                     // For example, val 0x0180 with EnableBit 8 gives 1.
                     int res = (val >> ctrltem.EnableBit) & 1;
                     ctrltem.Checked = Convert.ToBoolean(res);
 
                     addr = Convert.ToInt32(ctrltem.FuncAddr, 16);
-                    Mediator.Read((ushort)addr, out val);
+                    Mediator.Read((ushort)addr, ref val);
                     ctrltem.FuncType = val;
                 }
             }
@@ -152,7 +152,7 @@ namespace WELNORA.Module
                 // of 0x0040, Y outputs bits 0–3 of 0x004B); writing just the one bit would clear
                 // the others.
                 ushort val = 0;
-                int res = Mediator.Read((ushort)addr, out val);
+                int res = Mediator.Read((ushort)addr, ref val);
                 if (res != 0)
                 {
                     MessageBox.Show("参数配置失败！");

@@ -485,7 +485,7 @@ namespace WELNORA.Module
                         int ss = -1;
                         if (Mediator != null)
                         {
-                            ss = Mediator.Read(addr, out result);
+                            ss = Mediator.Read(addr, ref result);
                         }
 
                         {

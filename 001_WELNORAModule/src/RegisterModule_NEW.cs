@@ -21,11 +21,13 @@ namespace WELNORA.Module
                 for (int i = 0; i < dgvRegister.Rows.Count; i++)
                 {
                     Thread.Sleep(10);
-                    if (dgvRegister.Rows[i].Cells[AddressIndex].Value != null)
+                    // Hidden rows have no Tag and are skipped, as in the base class.
+                    if (dgvRegister.Rows[i].Cells[AddressIndex].Value != null && dgvRegister.Rows[i].Cells[VisibleIndex].Value.ToString().ToUpper() != "FALSE")
                     {
                         string addressValue = dgvRegister.Rows[i].Cells[SetValueIndex].Value.ToString();
                         string oldAddress = dgvRegister.Rows[i].Cells[SetValueIndex].Tag.ToString();
-                        if (addressValue != oldAddress)
+                        // Changed means different from the field value as last read.
+                        if (addressValue != dgvRegister.Rows[i].Cells[CurValueIndex].Value.ToString())
                         {
                             string writeAddress = dgvRegister.Rows[i].Cells[AddressIndex].Value.ToString();
                             string titleName = dgvRegister.Rows[i].Cells[NameIndex].Value.ToString();

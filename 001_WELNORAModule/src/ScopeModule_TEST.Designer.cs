@@ -256,6 +256,7 @@ namespace WELNORA.Module
             resources.ApplyResources(this.btnSignleAcquire, "btnSignleAcquire");
             this.btnSignleAcquire.Name = "btnSignleAcquire";
             this.btnSignleAcquire.UseVisualStyleBackColor = false;
+            this.btnSignleAcquire.Click += new System.EventHandler(this.btnSignleAcquire_Click);
             // 
             // cmbChannel6Color
             // 

@@ -65,17 +65,17 @@ namespace WELNORA.Module
                 if (InvokeRequired)
                 {
                     BeginInvoke(new Action(() => {
+                        cmbRequestNumber.SelectedIndex = 8;
                         // Passing btnMultiAcquire as sender sends the handler down the
                         // multi-segment branch. Both calls run on the UI thread through
                         // BeginInvoke.
                         btnSignleAcquire_Click(btnMultiAcquire, new EventArgs());
-                        cmbRequestNumber.SelectedIndex = 8;
                     }));
                 }
                 else
                 {
-                    btnSignleAcquire_Click(btnMultiAcquire, new EventArgs());
                     cmbRequestNumber.SelectedIndex = 8;
+                    btnSignleAcquire_Click(btnMultiAcquire, new EventArgs());
                 }
                 
             }
@@ -240,7 +240,7 @@ namespace WELNORA.Module
                         // yVal1 and yVal2 are declared inside the loop, so each queued lambda
                         // captures its own pair.
                         BeginInvoke(new Action(() => {
-                            chartControl1.RealTimeWave(new List<double[]>() { new double[] { yVal1,yVal2,1,2 } });
+                            chartControl1.RealTimeWave(new List<double[]>() { new double[] { yVal1,yVal2,0,0,yVal1-yVal2,0 } });
                         }));
                     }
 

@@ -7,5 +7,6 @@ namespace WELNORA.Models
         /// </summary>
         Horizontal,
         Vertical,
+        Left,
     }
 }

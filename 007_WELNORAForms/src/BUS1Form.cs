@@ -19,7 +19,7 @@ namespace WELNORA.Forms
 	{
 		private IContainer components = null;
 
-		private WELNORA.Module.MessageModule messageModule1;
+		private WELNORA.Module.MessageModule2 messageModule1;
 
 		private TabControl tabControl1;
 
@@ -396,7 +396,7 @@ namespace WELNORA.Forms
 			this.ioConfigModule1 = new WELNORA.Module.IOConfigModule();
 			this.tabControl3 = new TabControl();
 			this.tabPage7 = new TabPage();
-			this.messageModule1 = new WELNORA.Module.MessageModule();
+			this.messageModule1 = new WELNORA.Module.MessageModule2();
 			this.tabPage9 = new TabPage();
 			this.messageModule2 = new WELNORA.Module.MessageModule2();
 			this.tableLayoutPanel1.SuspendLayout();
