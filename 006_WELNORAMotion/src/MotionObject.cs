@@ -1,5 +1,4 @@
 using System;
-using Models;
 using System.Threading;
 
 namespace WELNORA.Motion
