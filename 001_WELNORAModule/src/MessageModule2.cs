@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using WELNORA.Controls;
+using CmdRichText2 = WELNORA.Controls.CmdRichText;
 using WELNORA.Models;
 namespace WELNORA.Module
 {

@@ -72,12 +72,14 @@ namespace WELNORA.Charts
                 // rebuilt.
                 if (this.Chart.Curves.Count == 0) return;
                 // CoorX is a 0..1 fraction of the width from the crosshair, mapped to a sample
-                // index. For StartX 0, CountX 100 and CoorX 0.5 the index is 50.
+                // index. For StartX 0, CountX 100 and CoorX 0.5 the index is 50. At the right
+                // edge the index can reach the row count, so it is kept on the last row.
                 int index = (int)Math.Round(this.StartX + this.CoorX * this.CountX, 0);
+                index = Math.Min(index, this.Chart.Curves.Count - 1);
                 for (int i = 0; i < this.Chart.Waves.Count; i++)
                 {
-                    // Sample values are cut to whole numbers for the tip text. Curves[index] must
-                    // hold at least Waves.Count entries.
+                    // Sample values are cut to whole numbers for the tip text. Each row holds
+                    // Waves.Count entries.
                     this.Chart.CoorYs[i] = ((int)this.Chart.Curves[index][i]).ToString();
                     this.Chart.CoorXs[i] = index.ToString();
                 }

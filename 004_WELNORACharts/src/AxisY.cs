@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Collections.Generic;
-using WELNORA.Charts.MyControl;
 
 namespace WELNORA.Charts
 {

@@ -361,6 +361,13 @@ namespace WELNORA.Charts
             //大小变化后，坐标转字符串
             ((AxisX)Items["axisX"]).OnSizeChanged(this, new EventArgs());
         }
+        public override void OnColorChanged(object sender, EventArgs e)
+        {
+        }
+
+        public override void OnFontChanged(object sender, EventArgs e)
+        {
+        }
         /// <summary>
         /// 缩放处理
         /// </summary>
@@ -457,11 +464,11 @@ namespace WELNORA.Charts
         /// <returns></returns>
         public double[] GetCurveData(int index)
         {
-            if (Count <= index)
+            if (Waves.Count <= index)
             {
                 return new double[0];
             }
-            // Takes column index from every stored row.
+            // Takes column index (a wave, in Waves order) from every stored row.
             return this.Curves.Select(m => m[index]).ToArray();
         }
         public List<string> GetCurveNames()

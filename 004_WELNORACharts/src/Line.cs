@@ -25,3 +25,17 @@ namespace WELNORA.Charts
         }
     }
 }
+
+namespace WELNORA.Charts.API
+{
+    /// <summary>
+    /// 线（与 WELNORA.Charts.Line 相同）
+    /// </summary>
+    public class Line : WELNORA.Charts.Line
+    {
+        public Line(PointF p1, PointF p2, Color color)
+            : base(p1, p2, color)
+        {
+        }
+    }
+}

@@ -162,8 +162,8 @@ namespace WELNORA.Controls
                 series.BorderWidth = 2;
                 series.YValueType = ChartValueType.Int32;
                 series.XValueType = ChartValueType.Int32;
-                series.YAxisType = Waves[i].AxisY;
-                series.XAxisType = Waves[i].AxisX;
+                series.YAxisType = (AxisType)Waves[i].AxisY;
+                series.XAxisType = (AxisType)Waves[i].AxisX;
 
                 MyChart.Series.Add(series);
             }

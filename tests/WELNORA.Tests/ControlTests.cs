@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using WELNORA.Controls;
+using WELNORA.Models;
+using Xunit;
+
+namespace WELNORA.Tests
+{
+    [Collection("drive")]
+    public class ControlTests
+    {
+        /// <summary>
+        /// Lets the test click the switch as a user would.
+        /// </summary>
+        private class ClickableSwitch : SwitchControl
+        {
+            public void UserClick()
+            {
+                OnClick(EventArgs.Empty);
+            }
+        }
+
+        private class MouseChart : ChartControl2
+        {
+            public void Move(int x, int y)
+            {
+                OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
+            }
+        }
+
+        [Fact]
+        public void SwitchWritesOnUserToggleOnly()
+        {
+            var control = new ClickableSwitch { Content = "关\\开" };
+            var messages = new List<string>();
+            control.Callback += (s, e) => messages.Add(((MessageArgs)e).Message);
+
+            control.State = true;
+            Assert.Empty(messages);
+
+            control.UserClick();
+            Assert.False(control.State);
+            Assert.Equal(new[] { "WRITE" }, messages);
+        }
+
+        private static List<WaveInfo> TwoGroups()
+        {
+            return new List<WaveInfo>
+            {
+                new WaveInfo("脉冲给定", Color.Red) { Type = "脉冲" },
+                new WaveInfo("脉冲反馈", Color.Blue) { Type = "脉冲" },
+                new WaveInfo("速度给定", Color.Green) { Type = "速度" },
+            };
+        }
+
+        [Fact]
+        public void ChartTakesWavesInTypeGroupsAndSavesThem()
+        {
+            var chart = new ChartControl2 { Size = new Size(600, 400) };
+            chart.RealTimeInit(TwoGroups());
+            var rows = new List<double[]>();
+            for (int i = 0; i < 50; i++)
+            {
+                rows.Add(new double[] { i, i * 2, 100 - i });
+            }
+            chart.RealTimeWave(rows);
+
+            DataTable table = chart.GetDataTable();
+            Assert.Equal(new[] { "脉冲给定", "脉冲反馈", "速度给定" }, new[] { table.Columns[0].ColumnName, table.Columns[1].ColumnName, table.Columns[2].ColumnName });
+            Assert.Equal(50, table.Rows.Count);
+            Assert.Equal(98.0, table.Rows[49][1]);
+
+            double[] last = (double[])chart.GetCurveData(2);
+            Assert.Equal(50, last.Length);
+            Assert.Equal(51.0, last[49]);
+
+            string file = Path.Combine(Path.GetTempPath(), "chartcontrol2-test.png");
+            File.Delete(file);
+            chart.SaveDataPicture(file);
+            using (var image = Image.FromFile(file))
+            {
+                Assert.Equal(new Size(600, 400), image.Size);
+            }
+        }
+
+        [Fact]
+        public void CursorAtRightEdgeOfShortTraceDoesNotThrow()
+        {
+            var chart = new MouseChart { Size = new Size(600, 400) };
+            chart.RealTimeInit(TwoGroups());
+            chart.RealTimeWave(new List<double[]> { new double[] { 1, 2, 3 }, new double[] { 4, 5, 6 }, new double[] { 7, 8, 9 } });
+            // Work spans x 100..550 with two groups; the right edge maps to the row count.
+            chart.Move(550, 200);
+            chart.SaveDataPicture(Path.Combine(Path.GetTempPath(), "chartcontrol2-cursor.png"));
+        }
+    }
+}
