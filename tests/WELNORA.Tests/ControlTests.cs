@@ -26,7 +26,7 @@ namespace WELNORA.Tests
 
         private class MouseChart : ChartControl2
         {
-            public void Move(int x, int y)
+            public void MoveTo(int x, int y)
             {
                 OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
             }
@@ -93,8 +93,8 @@ namespace WELNORA.Tests
             var chart = new MouseChart { Size = new Size(600, 400) };
             chart.RealTimeInit(TwoGroups());
             chart.RealTimeWave(new List<double[]> { new double[] { 1, 2, 3 }, new double[] { 4, 5, 6 }, new double[] { 7, 8, 9 } });
-            // Work spans x 100..550 with two groups; the right edge maps to the row count.
-            chart.Move(550, 200);
+            // Work spans x 100 to 550 with two groups; its right edge maps to the row count.
+            chart.MoveTo(549, 200);
             chart.SaveDataPicture(Path.Combine(Path.GetTempPath(), "chartcontrol2-cursor.png"));
         }
     }
