@@ -8,16 +8,16 @@ namespace WELNORA.Common
     /// </summary>
     public class GlobalHelper
     {
+        //每次都从文件读取：Mono的RefreshSection不会重新加载AppSettings，WriteSettings写入的值读不到
         public static string ReadSettings(string key)
         {
-            ConfigurationManager.RefreshSection("appSettings");
-            return ConfigurationManager.AppSettings[key];
+            KeyValueConfigurationElement item = OpenConfig().AppSettings.Settings[key];
+            return item == null ? null : item.Value;
         }
 
         public static void WriteSettings(string key, string value)
         {
-            var map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
-            Configuration config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+            Configuration config = OpenConfig();
             if (config.AppSettings.Settings[key] == null)
             {
                 config.AppSettings.Settings.Add(key, value);
@@ -27,7 +27,12 @@ namespace WELNORA.Common
                 config.AppSettings.Settings[key].Value = value;
             }
             config.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("appSettings");
+        }
+
+        private static Configuration OpenConfig()
+        {
+            var map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            return ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
         }
     }
 }
