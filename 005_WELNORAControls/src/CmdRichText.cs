@@ -98,8 +98,12 @@ namespace WELNORA.Controls
             if (SelectionStart <= StartIndex + 2)
             {
                 // A caret at or before the end of the last ">>" is moved just past it. For
-                // "a\n>>", StartIndex is 2 and the caret goes to 4.
-                SelectionStart = StartIndex + 2;
+                // "a\n>>", StartIndex is 2 and the caret goes to 4. Mono raises SelectionChanged
+                // again even when the caret does not move, so it is set only when it moves.
+                if (SelectionStart != StartIndex + 2)
+                {
+                    SelectionStart = StartIndex + 2;
+                }
                 //禁止进行任何操作
                 Handled = true;
             }
