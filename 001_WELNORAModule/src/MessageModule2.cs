@@ -35,6 +35,12 @@ namespace WELNORA.Module
         /// </summary>
         public void ShowMessage(object sender, EventArgs e)
         {
+            // 读写打印来自轮询线程时转到界面线程
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventHandler(ShowMessage), sender, e);
+                return;
+            }
             MessageArgs me = e as MessageArgs;
             string tmp = string.Empty;
             tmp += me.Message.ToString();

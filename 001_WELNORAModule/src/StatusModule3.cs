@@ -69,19 +69,18 @@ namespace WELNORA.Module
                 Thread.Sleep(PublicInfo.StateInterval);
                 AbstractMediator mediator = Mediator;
                 ushort value = 0;
-                if (mediator == null)
+                // 读失败时保持原状态
+                if (mediator != null && mediator.Read((ushort)Convert.ToInt32(Address, 16), ref value) != 0)
                 {
-                    foreach (StateControl lamp in lamps)
-                    {
-                        lamp.State = 1;
-                    }
+                    continue;
                 }
-                else if (mediator.Read((ushort)Convert.ToInt32(Address, 16), ref value) == 0)
+                for (int i = 0; i < stateInfos.Length; i++)
                 {
-                    for (int i = 0; i < stateInfos.Length; i++)
+                    bool on = ((value >> stateInfos[i].Bit) & 1) == 1;
+                    int state = mediator != null && on != stateInfos[i].Negate ? 0 : 1;
+                    if (lamps[i].State != state)
                     {
-                        bool on = ((value >> stateInfos[i].Bit) & 1) == 1;
-                        lamps[i].State = on != stateInfos[i].Negate ? 0 : 1;
+                        lamps[i].State = state;
                     }
                 }
             }

@@ -1,0 +1,278 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using WELNORA.BLL;
+using WELNORA.Common;
+using WELNORA.Controls;
+using WELNORA.Forms;
+using WELNORA.Module;
+using Xunit;
+
+namespace WELNORA.Tests
+{
+    /// <summary>
+    /// BUS1Form as Program.Main opens it (FullName BUS1Form, Connect=true) against the drive
+    /// stand-in. Modal message boxes are answered by a timer, which keeps their texts.
+    /// </summary>
+    [Collection("drive")]
+    public class Bus1FormTests
+    {
+        private readonly DriveFixture drive;
+        private readonly Mediator mediator = Mediator.CreateInstance();
+        private readonly List<string> boxes = new List<string>();
+        private Action<Form> onScript;
+
+        public Bus1FormTests(DriveFixture drive)
+        {
+            this.drive = drive;
+        }
+
+        private static bool WaitFor(Func<bool> condition, int timeout = 10000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.ElapsedMilliseconds > timeout)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).First(c => c is T);
+        }
+
+        private static StateControl Lamp(BUS1Form form, string module, string title)
+        {
+            return Find<StatusModule3>(form, module).Controls[0].Controls.Cast<StateControl>().First(l => l.Title == title);
+        }
+
+        private void ClickTool(BUS1Form form, string name)
+        {
+            Find<Button>(Find<ToolBarModule>(form, "ToolBarModule"), name).PerformClick();
+        }
+
+        private ushort Read(ushort address)
+        {
+            ushort value = 0;
+            Assert.Equal(0, mediator.Read(address, ref value));
+            return value;
+        }
+
+        /// <summary>
+        /// Writes registers of the drive before the window connects.
+        /// </summary>
+        private void Prepare(params ushort[] addressValues)
+        {
+            Assert.True(mediator.Open());
+            for (int i = 0; i < addressValues.Length; i += 2)
+            {
+                Assert.Equal(0, mediator.Write(addressValues[i], addressValues[i + 1]));
+            }
+            mediator.Close();
+        }
+
+        private void CloseDialogs(object sender, EventArgs e)
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (open.GetType().Name == "MessageBoxForm")
+                {
+                    boxes.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open));
+                    open.Close();
+                }
+                else if (open is ScriptForm && onScript != null)
+                {
+                    Action<Form> script = onScript;
+                    onScript = null;
+                    script(open);
+                    open.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Opens the window with Connect=true, waits until it has connected and stored the drive
+        /// model, runs the test, then disconnects and closes the window.
+        /// </summary>
+        private void WithForm(Action<BUS1Form> test)
+        {
+            string fullName = GlobalHelper.ReadSettings("FullName");
+            string portName = GlobalHelper.ReadSettings("PortName");
+            GlobalHelper.WriteSettings("FullName", "WELNORA.Forms.BUS1Form");
+            GlobalHelper.WriteSettings("Connect", "true");
+            PublicInfo.ModeIndex = 0;
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += CloseDialogs;
+            closer.Start();
+            BUS1Form form = new BUS1Form();
+            try
+            {
+                form.Show();
+                Assert.True(WaitFor(() => PublicInfo.ModeIndex != 0, 20000));
+                WaitFor(() => false, 500);
+                test(form);
+            }
+            finally
+            {
+                GlobalHelper.WriteSettings("Connect", "false");
+                mediator.Close();
+                form.Close();
+                form.Dispose();
+                closer.Dispose();
+                mediator.ObserverStateHandler = null;
+                mediator.ObserverWorkTypeHandler = null;
+                mediator.CallBack = null;
+                mediator.SetFilter(new Dictionary<ushort, string>());
+                mediator.SetWorkType(WorkType.None);
+                GlobalHelper.WriteSettings("FullName", fullName);
+                GlobalHelper.WriteSettings("PortName", portName);
+            }
+        }
+
+        [Fact]
+        public void ToolbarSaveAndRestoreWriteRegister43()
+        {
+            WithForm(form =>
+            {
+                mediator.Write(0x0120, 77);
+                // 保存掉电参数：43 = 2, the drive keeps its image with 77
+                ClickTool(form, "btnSaveFlashFlag");
+                mediator.Write(0x0120, 5);
+                // 恢复出厂设置：43 = 1, the factory image has 0
+                ClickTool(form, "btnClearFlashFlag");
+                Assert.Equal(0, Read(0x0120));
+                mediator.Write(0x7C, 1);
+                Assert.Equal(77, Read(0x0120));
+                Assert.Equal(new[] { "保存掉电参数成功！", "恢复出厂设置成功！" }, boxes);
+            });
+        }
+
+        [Fact]
+        public void LampsFollowTheWordsAndModel4HidesX5ToX7AndY3()
+        {
+            Prepare(0x0007, 0x0002, 0x0008, 0x0005, 0x0009, 0x0001);
+            WithForm(form =>
+            {
+                Find<TabControl>(form, "tabControl1").SelectedIndex = 2;
+                Assert.True(WaitFor(() => Lamp(form, "InputModule", "PU").State == 0 && Lamp(form, "InputModule", "X0").State == 0));
+                Assert.Equal(1, Lamp(form, "InputModule", "DR").State);
+                Assert.Equal(0, Lamp(form, "OutputModule", "Y0").State);
+                Assert.Equal(0, Lamp(form, "statusModule21", "报警").State);
+                Assert.Equal(1, Lamp(form, "statusModule21", "使能").State);
+                Assert.True(Lamp(form, "InputModule", "X7").Visible && Lamp(form, "OutputModule", "Y3").Visible);
+
+                mediator.Write(0x0008, 0x0002);
+                Assert.True(WaitFor(() => Lamp(form, "InputModule", "DR").State == 0 && Lamp(form, "InputModule", "PU").State == 1));
+
+                // model 4: reconnect so the window reads the new DriverNo
+                mediator.Write(0x0500, 0x0104);
+                Find<Button>(form, "btnDisconnect").PerformClick();
+                Find<ComboBox>(form, "cmbPortName").Text = drive.PortPath;
+                Find<Button>(form, "btnConnect").PerformClick();
+                Assert.True(WaitFor(() => !Lamp(form, "OutputModule", "Y3").Visible));
+                Assert.False(Lamp(form, "InputModule", "X5").Visible || Lamp(form, "InputModule", "X6").Visible || Lamp(form, "InputModule", "X7").Visible);
+                Assert.True(Lamp(form, "InputModule", "X4").Visible && Lamp(form, "OutputModule", "Y2").Visible);
+                mediator.Write(0x0500, 0x0101);
+            });
+        }
+
+        [Fact]
+        public void MonitorListsTheDriveValues()
+        {
+            WithForm(form =>
+            {
+                Find<TabControl>(form, "tabControl1").SelectedIndex = 1;
+                ListView list = Find<ListView>(Find<MonitorModule>(form, "monitorModule1"), "listView1");
+                Assert.Equal(new[] { "母线电压", "反馈转速", "报警状态" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.True(WaitFor(() => list.Items[0].SubItems[1].Text.StartsWith("2") && list.Items[0].SubItems[1].Text.EndsWith("V")));
+            });
+        }
+
+        [Fact]
+        public void DemoAndSegmentPagesReadThenSave()
+        {
+            WithForm(form =>
+            {
+                DataGridView demo = Find<DataGridView>(Find<DemoModule>(form, "demoModule1"), "dataGridView1");
+                DataGridView segment = Find<DataGridView>(Find<SegmentModule>(form, "segmentModule1"), "dataGridView1");
+                mediator.Write(0x0120, 0x5678);
+                mediator.Write(0x0121, 0x0001);
+                mediator.Write(0x0142, 300);
+                // 读取掉电参数 reads both pages
+                ClickTool(form, "btnReadEEPROMFlag");
+                Assert.Equal("87672", demo.Rows[0].Cells[1].Value.ToString());
+                Assert.Equal("300", segment.Rows[0].Cells[2].Value.ToString());
+
+                demo.Rows[1].Cells[1].Value = "-5";
+                segment.Rows[7].Cells[3].Value = "250";
+                // 下载全部参数 writes the parameters and saves both pages
+                ClickTool(form, "btnUpdateParam");
+                Assert.Equal(0xFFFB, Read(0x0122));
+                Assert.Equal(0xFFFF, Read(0x0123));
+                Assert.Equal(250, Read(0x015F));
+                Assert.Equal(0x5678, Read(0x0120));
+                Assert.Equal(new[] { "读取掉电参数成功！", "下载参数完成" }, boxes);
+            });
+        }
+
+        [Fact]
+        public void IOConfigReadsOnConnectAndWritesAChangedFunction()
+        {
+            Prepare(0x0040, 0x0001, 0x0041, 2, 0x0042, 0);
+            WithForm(form =>
+            {
+                IOConfigModule io = Find<IOConfigModule>(form, "ioConfigModule1");
+                Assert.True(WaitFor(() => Find<InputControl2>(io, "inputControl21").FuncType == 2));
+                Assert.True(Find<InputControl2>(io, "inputControl21").Checked);
+                Assert.False(Find<InputControl2>(io, "inputControl22").Checked);
+
+                Find<InputControl2>(io, "inputControl22").FuncType = 3;
+                Assert.Equal(3, Read(0x0042));
+            });
+        }
+
+        [Fact]
+        public void CommandPrintListsWritesAndLeavesOutFilteredAddresses()
+        {
+            Prepare(0x0007, 0x0001);
+            WithForm(form =>
+            {
+                RichTextBox print = Find<RichTextBox>(Find<MessageModule2>(form, "messageModule2"), "richTextBox1");
+                Assert.True(WaitFor(() => Lamp(form, "statusModule21", "使能").State == 0));
+                mediator.Write(0x0120, 9);
+                Assert.True(WaitFor(() => print.Text.Contains("写 0x0120 = 9")));
+                Assert.DoesNotContain("0x0007", print.Text);
+            });
+        }
+
+        [Fact]
+        public void ScriptSendsQCommandsAsFrames()
+        {
+            WithForm(form =>
+            {
+                bool toolbarEnabled = true;
+                onScript = script =>
+                {
+                    toolbarEnabled = Find<ToolBarModule>(form, "ToolBarModule").Controls.Cast<Control>().Any(c => c.Enabled);
+                    Find<TextBox>(script, "txtScript").Text = "G0 X100\r\nM30";
+                    Find<Button>(script, "btnSend").PerformClick();
+                };
+                Find<Button>(Find<MessageModule2>(form, "messageModule2"), "btnScript").PerformClick();
+                Assert.Null(onScript);
+                Assert.False(toolbarEnabled);
+                Assert.True(WaitFor(() => File.Exists(drive.QLog) && File.ReadAllText(drive.QLog).Contains("G0X100\nM30\n")));
+            });
+        }
+    }
+}
