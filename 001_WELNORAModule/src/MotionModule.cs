@@ -134,18 +134,17 @@ namespace WELNORA.Module
                 MessageBox.Show("请输入正确数字");
                 return;
             }
-            // On this path init runs before the fields are stored.
+            Motion.MotionObject.CInstance().Pulse = txtPulse.Text;
+            Motion.MotionObject.CInstance().Accel = txtAccel.Text;
+            Motion.MotionObject.CInstance().Decel = txtDecel.Text;
+            Motion.MotionObject.CInstance().Speed = txtSpeed.Text;
+            Motion.MotionObject.CInstance().Delay = txtDelay.Text;
             string MoStr = Motion.MotionObject.CInstance().MotionBoardInit();
             if (MoStr != string.Empty)
             {
                 MessageBox.Show("运动控制板异常\r\n" + MoStr);
                 return;
             }
-            Motion.MotionObject.CInstance().Pulse = txtPulse.Text;
-            Motion.MotionObject.CInstance().Accel = txtAccel.Text;
-            Motion.MotionObject.CInstance().Decel = txtDecel.Text;
-            Motion.MotionObject.CInstance().Speed = txtSpeed.Text;
-            Motion.MotionObject.CInstance().Delay = txtDelay.Text;
             // Unlike single-axis, this sends no Callback message and does not disable the panel.
             Motion.MotionObject.CInstance().RepeatMotion();
         }

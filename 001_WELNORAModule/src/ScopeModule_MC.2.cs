@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using WELNORA.Motion;
 
 namespace WELNORA.Module
 {
@@ -8,6 +9,8 @@ namespace WELNORA.Module
     /// </summary>
     public partial class ScopeModule_MC : ModuleBase, IModule
     {
+        private MotionObject curAxisMC = MotionObject.CInstance();
+
         private sealed class SpeedData
         {
             public int cur_speed;

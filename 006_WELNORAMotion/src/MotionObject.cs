@@ -453,6 +453,17 @@ namespace WELNORA.Motion
         }
 
         /// <summary>
+        /// 读取指令位置、编码器位置和速度，通过回调返回
+        /// </summary>
+        public void GetAccRealTimeEvent(Action<bool, double, double, int, int> callback)
+        {
+            double axis_cur_pos = 0, axis_fb_pos = 0, axis_cur_speed = 0, axis_fb_speed = 0;
+            GetAxisPosition(ref axis_cur_pos, ref axis_fb_pos);
+            GetAxisSpeed(ref axis_cur_speed, ref axis_fb_speed);
+            callback(true, axis_cur_pos, axis_fb_pos, (int)axis_cur_speed, (int)axis_fb_speed);
+        }
+
+        /// <summary>
         /// 清除编码器位置和轴位置
         /// </summary>
         public void ClearAxisPos()
