@@ -241,9 +241,14 @@ namespace WELNORA.Module
             // 
             this.cmbRequestNumber.FormattingEnabled = true;
             this.cmbRequestNumber.Items.AddRange(new object[] {
+            "100",
+            "200",
+            "500",
             "1000",
             "2000",
+            "3000",
             "5000",
+            "8000",
             "10000",
             "20000"});
             this.cmbRequestNumber.Location = new System.Drawing.Point(86, 39);
@@ -266,10 +271,14 @@ namespace WELNORA.Module
             // 
             this.cmbEncoderRef.FormattingEnabled = true;
             this.cmbEncoderRef.Items.AddRange(new object[] {
-            "1000",
-            "2500",
-            "10000",
-            "131072"});
+            "0-1000线",
+            "1-2000线",
+            "2-2500线",
+            "3-4000线",
+            "4-5000线",
+            "5-8000线",
+            "6-10000线",
+            "7-20000线"});
             this.cmbEncoderRef.Location = new System.Drawing.Point(266, 39);
             this.cmbEncoderRef.Name = "cmbEncoderRef";
             this.cmbEncoderRef.Size = new System.Drawing.Size(90, 20);
@@ -289,11 +298,14 @@ namespace WELNORA.Module
             // 
             this.cmbDivisionRef.FormattingEnabled = true;
             this.cmbDivisionRef.Items.AddRange(new object[] {
-            "1",
-            "10",
-            "100",
             "1000",
-            "10000"});
+            "2000",
+            "2500",
+            "4000",
+            "5000",
+            "8000",
+            "10000",
+            "20000"});
             this.cmbDivisionRef.Location = new System.Drawing.Point(446, 39);
             this.cmbDivisionRef.Name = "cmbDivisionRef";
             this.cmbDivisionRef.Size = new System.Drawing.Size(90, 20);

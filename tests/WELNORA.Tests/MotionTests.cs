@@ -1,5 +1,18 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using WELNORA.BLL;
+using WELNORA.Common;
+using WELNORA.Controls;
+using WELNORA.Examples;
 using WELNORA.Models;
+using WELNORA.Module;
 using WELNORA.Motion;
 using Xunit;
 
@@ -8,6 +21,179 @@ namespace WELNORA.Tests
     [Collection("drive")]
     public class MotionTests
     {
+        private readonly Mediator mediator = Mediator.CreateInstance();
+
+        public MotionTests(DriveFixture drive)
+        {
+            PublicInfo.PortName = drive.PortPath;
+        }
+
+        private static T Field<T>(object obj, string name)
+        {
+            return (T)obj.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
+        }
+
+        private static void Call(object obj, string name, params object[] args)
+        {
+            obj.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, args);
+        }
+
+        // 处理窗口消息，直到条件成立（最多60秒）
+        private static void Pump(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.Elapsed.TotalSeconds < 60)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        // 宿主启动时MotionModule弹出"打开控制板成功"，由计时器关掉
+        private static ModuleHostForm Host(params string[] names)
+        {
+            using (var closer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                closer.Start();
+                ModuleHostForm host = new ModuleHostForm(names);
+                host.Show();
+                return host;
+            }
+        }
+
+        // 先断开（宿主收到断开），再关窗并解除宿主在中介者上的订阅
+        private void CloseHost(ModuleHostForm host)
+        {
+            mediator.Close();
+            Application.DoEvents();
+            host.Close();
+            mediator.ObserverStateHandler = null;
+            mediator.ObserverWorkTypeHandler = null;
+        }
+
+        [Fact]
+        public void SingleAxisMoveEndsAtTargetAndMcCaptureReportsBack()
+        {
+            ModuleHostForm host = Host("MotionModule", "ScopeModule_MC");
+            try
+            {
+                MotionModule motion = (MotionModule)host.Modules["MotionModule"];
+                Field<TextBox>(motion, "txtPulse").Text = "10000";
+                Field<TextBox>(motion, "txtSpeed").Text = "50000";
+                Call(motion, "btnSingleAxisMotion_Click", null, EventArgs.Empty);
+                Assert.False(motion.Enabled);
+                Pump(() => motion.Enabled);
+                double cur = 0, fb = 0;
+                MotionObject.CInstance().GetAxisPosition(ref cur, ref fb);
+                Assert.Equal(10000, cur);
+                Assert.Equal(10000, fb);
+            }
+            finally
+            {
+                CloseHost(host);
+            }
+        }
+
+        [Fact]
+        public void StartSamplingRunsScopeTestCapture()
+        {
+            // 保存的Connect=true让宿主（FormBase1）自己连上驱动器
+            GlobalHelper.WriteSettings("Connect", "true");
+            ModuleHostForm host = Host("MotionModule", "ScopeModule_TEST");
+            string file = "speed 1000pulse time 0.1s";
+            try
+            {
+                ModuleBase scope = host.Modules["ScopeModule_TEST"];
+                Pump(() => scope.Mediator != null);
+                var messages = new List<string>();
+                scope.Callback += (s, e) => messages.Add(((MessageArgs)e).Message);
+                MotionModule motion = (MotionModule)host.Modules["MotionModule"];
+                Call(motion, "btnSingleAxisMotion_Click", null, EventArgs.Empty);
+                Pump(() => motion.Enabled);
+                Assert.Equal(new List<string> { "停止采样成功" }, messages);
+                Assert.Equal(10001, File.ReadAllLines(file + ".csv").Length);
+            }
+            finally
+            {
+                GlobalHelper.WriteSettings("Connect", "false");
+                CloseHost(host);
+                File.Delete(file + ".csv");
+                File.Delete(file + ".png");
+            }
+        }
+
+        [Fact]
+        public void QConfigWritesTerminalFunctionToDriveAndTable()
+        {
+            Assert.True(mediator.Open());
+            QConfigModule module = new QConfigModule();
+            Form form = new Form();
+            form.Controls.Add(module);
+            try
+            {
+                module.StartModule();
+                form.Show();
+                module.SetMediator(mediator);
+                // X0 的功能选为"4-故障清除"，如用户在下拉框中所选
+                Field<ComboBox>(Field<InputControl1>(module, "inputControl11"), "cmbFunc").SelectedIndex = 4;
+                ushort value = 0;
+                Assert.Equal(0, mediator.Read(0x0047, ref value));
+                Assert.Equal(4, value);
+                module.CloseModule();
+                DataRow row = SqliteHelper1.GetTableData("IOParamTable").Select("title='X0：'")[0];
+                Assert.Equal("4", row["functype"].ToString());
+            }
+            finally
+            {
+                mediator.Close();
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void StatusLampsFollowMotorStatusWord()
+        {
+            Assert.True(mediator.Open());
+            StatusModule module = new StatusModule();
+            try
+            {
+                Assert.Equal(0, mediator.Write(0x0508, 0x24));
+                module.SetMediator(mediator);
+                module.StartModule();
+                StateControl underVoltage = Field<StateControl>(module, "sttUnderVoltage");
+                Pump(() => underVoltage.State != 1);
+                Assert.Equal(new[] { 0, -1, -1, 0 }, new[] { "sttWrongPhase", "sttUnderVoltage", "sttOverCurrent", "sttEncoder" }.Select(n => Field<StateControl>(module, n).State));
+            }
+            finally
+            {
+                module.SetMediator(null);
+                mediator.Write(0x0508, 0);
+                mediator.Close();
+            }
+        }
+
+        [Fact]
+        public void SwitchToggleWritesOnlyItsField()
+        {
+            Assert.True(mediator.Open());
+            SwitchModule module = new SwitchModule();
+            try
+            {
+                module.SetMediator(mediator);
+                Assert.Equal(0, mediator.Write(0x000A, 0xFF));
+                // MF功能选择：位4起2位；用户拨到开
+                Call(Field<SwitchControl>(module, "swtichControl4"), "OnClick", EventArgs.Empty);
+                ushort value = 0;
+                Assert.Equal(0, mediator.Read(0x000A, ref value));
+                Assert.Equal(0xDF, value);
+            }
+            finally
+            {
+                mediator.Close();
+            }
+        }
         [Fact]
         public void CardInitAndPositionMoveEndsAtTarget()
         {
