@@ -21,9 +21,9 @@ namespace WELNORA.Forms
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.TabPage tabPage2;
         private WELNORA.Module.RegisterModule registerModule1;
-        private WELNORA.Module.ScopeModule scopeModule1;
+        private WELNORA.Module.ScopeModule_TEST scopeModule1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private WELNORA.Module.MessageModule messageModule1;
+        private WELNORA.Module.MessageModule2 messageModule1;
         private System.Windows.Forms.TabPage tabPage3;
         private WELNORA.Module.RegisterModule registerModule2;
 
@@ -209,9 +209,9 @@ namespace WELNORA.Forms
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.registerModule2 = new WELNORA.Module.RegisterModule();
             this.tabPage2 = new System.Windows.Forms.TabPage();
-            this.scopeModule1 = new WELNORA.Module.ScopeModule();
+            this.scopeModule1 = new WELNORA.Module.ScopeModule_TEST();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.messageModule1 = new WELNORA.Module.MessageModule();
+            this.messageModule1 = new WELNORA.Module.MessageModule2();
             this.tabControl1.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.tabPage3.SuspendLayout();

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using WELNORA.Common;
 using WELNORA.Controls;
 using WELNORA.Dialogs;
-using WELNORA.Models.TableXmlInfo;
 using System.Linq;
 using WELNORA.Module;
 

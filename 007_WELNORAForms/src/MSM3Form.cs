@@ -22,9 +22,9 @@ namespace WELNORA.Forms
         private TabPage tabPage1;
         private TabPage tabPage2;
         private RegisterModule registerModule1;
-        private ScopeModule scopeModule1;
+        private ScopeModule_TEST scopeModule1;
         private TableLayoutPanel tableLayoutPanel1;
-        private MessageModule messageModule1;
+        private MessageModule2 messageModule1;
         private TabPage tabPage3;
         private RegisterModule registerModule2;
 
@@ -191,9 +191,9 @@ namespace WELNORA.Forms
             this.tabPage3 = new TabPage();
             this.registerModule2 = new RegisterModule();
             this.tabPage2 = new TabPage();
-            this.scopeModule1 = new ScopeModule();
+            this.scopeModule1 = new ScopeModule_TEST();
             this.tableLayoutPanel1 = new TableLayoutPanel();
-            this.messageModule1 = new MessageModule();
+            this.messageModule1 = new MessageModule2();
             this.tabControl1.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.tabPage3.SuspendLayout();
