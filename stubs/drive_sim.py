@@ -13,7 +13,7 @@ and answers as Modbus RTU slave 1 at any baud rate:
 - Flash: 0x7E=1 restores the start-up image, 0x7D=1 saves the image, 0x7C=1 reloads the saved
   image, register 43: 1 restore, 2 save. Each command register reads back 0.
 - Scope (registers 105-110, data at 200): DataLogFlag(108)=1 fills 2000 words per channel at
-  200 and sets the flag to 2; SampleType(110)=1 streams SampleNumber(109) frames, each a 0x01
+  200 (but not 0x0500-0x0508) and sets the flag to 2; SampleType(110)=1 streams SampleNumber(109) frames, each a 0x01
   start byte and 13 bytes (int32 command pulse, int32 feedback pulse, int16 command speed,
   int16 feedback speed, byte 10), one every 2 ms; writing SampleNumber=0 stops the stream.
 Usage: python3 stubs/drive_sim.py [PORTPATH] [--qlog FILE]
@@ -81,7 +81,8 @@ class Drive:
             self.regs = self.saved[:]
         if self.regs[DATALOG_FLAG] == 1:
             for k in range(2 * REQUEST_NUM):
-                self.regs[REQUEST_ADDR + k] = int(1000 * math.sin(2 * math.pi * k / 250)) & 0xFFFF
+                if not 0x0500 <= REQUEST_ADDR + k <= 0x0508:  # 状态寄存器不被采样数据覆盖
+                    self.regs[REQUEST_ADDR + k] = int(1000 * math.sin(2 * math.pi * k / 250)) & 0xFFFF
             self.regs[DATALOG_FLAG] = 2
         if address <= SAMPLE_TYPE < address + len(values) and self.regs[SAMPLE_TYPE] == 1:
             self.stream_sent, self.next_frame = 0, time.monotonic()

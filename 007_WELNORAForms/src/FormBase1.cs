@@ -465,12 +465,16 @@ namespace WELNORA.Forms
                 Thread.Sleep(PublicInfo.DataInterval);
                 if (State)
                 {
-                    InitGivenSpeed();
-                    InitRotateSpeed();
-                    InitBusVoltage();
-                    InitInputPulse();
-                    InitOutputPulse();
-                    InitPositionError();
+                    // 状态栏标签只能在界面线程上刷新
+                    this.Invoke(new Action(() =>
+                    {
+                        InitGivenSpeed();
+                        InitRotateSpeed();
+                        InitBusVoltage();
+                        InitInputPulse();
+                        InitOutputPulse();
+                        InitPositionError();
+                    }));
                 }
             }
         }
