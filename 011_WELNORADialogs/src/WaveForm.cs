@@ -35,12 +35,11 @@ namespace WELNORA.Dialogs
         }
 
         /// <summary>
-        /// 每个文件的每个数值列是一条曲线，名称为"文件名:列名"；较短的文件末尾补0
+        /// 每个文件的每个数值列是一条曲线，名称为"文件名:列名"；同名列共用一个纵轴；较短的文件末尾补0
         /// </summary>
         private void LoadWaves(string[] fileNames)
         {
-            var infos = new List<WaveInfo>();
-            var columns = new List<double[]>();
+            var waves = new List<Tuple<WaveInfo, double[]>>();
             foreach (string fileName in fileNames)
             {
                 DataTable dt = FileHelper.ReadCSV(fileName);
@@ -54,21 +53,23 @@ namespace WELNORA.Dialogs
                     }
                     if (numeric)
                     {
-                        infos.Add(new WaveInfo(Path.GetFileNameWithoutExtension(fileName) + ":" + col.ColumnName));
-                        columns.Add(values);
+                        var info = new WaveInfo(Path.GetFileNameWithoutExtension(fileName) + ":" + col.ColumnName) { Type = col.ColumnName };
+                        waves.Add(Tuple.Create(info, values));
                     }
                 }
             }
-            for (int i = 0; i < infos.Count; i++)
+            //图表要求同一纵轴的曲线相邻
+            waves = waves.GroupBy(w => w.Item1.Type).SelectMany(g => g).ToList();
+            for (int i = 0; i < waves.Count; i++)
             {
-                infos[i].Color = chartControl1.SetColor[i % chartControl1.SetColor.Count];
+                waves[i].Item1.Color = chartControl1.SetColor[i % chartControl1.SetColor.Count];
             }
-            chartControl1.RealTimeInit(infos);
-            int count = columns.Count == 0 ? 0 : columns.Max(c => c.Length);
+            chartControl1.RealTimeInit(waves.Select(w => w.Item1).ToList());
+            int count = waves.Count == 0 ? 0 : waves.Max(w => w.Item2.Length);
             var points = new List<double[]>();
             for (int i = 0; i < count; i++)
             {
-                points.Add(columns.Select(c => i < c.Length ? c[i] : 0).ToArray());
+                points.Add(waves.Select(w => i < w.Item2.Length ? w.Item2[i] : 0).ToArray());
             }
             chartControl1.RealTimeWave(points);
             Text = "波形比较 - " + string.Join(", ", fileNames.Select(Path.GetFileName));

@@ -123,7 +123,8 @@ namespace WELNORA.Tests
 
         private ToolStripMenuItem Menu(string name)
         {
-            return (ToolStripMenuItem)Find<MenuStrip>(form, "menuStrip1").Items.Find(name, true).First();
+            return Find<MenuStrip>(form, "menuStrip1").Items.Cast<ToolStripMenuItem>()
+                .SelectMany(m => new[] { m }.Concat(m.DropDownItems.Cast<ToolStripMenuItem>())).First(m => m.Name == name);
         }
 
         private DataGridView Grid(string module)
@@ -161,6 +162,31 @@ namespace WELNORA.Tests
         {
             return Grid("registerModule2").Rows.Cast<DataGridViewRow>().Where(r => r.Visible && r.Cells["Address"].Value != null)
                 .All(r => r.Cells["SetValue"].Tag != null);
+        }
+
+        /// <summary>
+        /// Mono 的文件对话框：在文件名框里填入名字(多个时各加引号)，再按"打开/保存"
+        /// </summary>
+        private static bool FileDialog(Form dialog, params string[] files)
+        {
+            if (dialog.GetType().Name != "DialogForm")
+            {
+                return false;
+            }
+            ComboBox name = All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+            name.Text = files.Length == 1 ? files[0] : string.Join(" ", files.Select(f => "\"" + f + "\""));
+            ((Button)dialog.AcceptButton).PerformClick();
+            return true;
+        }
+
+        private static IEnumerable<Control> All(Control root)
+        {
+            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        private static void UserClick(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         private static int Register(ushort address)
@@ -207,6 +233,246 @@ namespace WELNORA.Tests
             Assert.True(Pump(() => serial.State == 1));
             Assert.Null(Find<RegisterModule>(form, "registerModule1").Mediator);
             Assert.Null(PublicInfo.SerialPort);
+        }
+        [Fact]
+        public void ConnectWithoutPortAsksForIt()
+        {
+            Open<ESS42Form>();
+            SerialModule serial = Find<SerialModule>(form, "serialModule1");
+            Find<ComboBox>(serial, "cmbPortName").Text = "";
+            Find<Button>(serial, "btnConnect").PerformClick();
+            Assert.Equal(new[] { "请先选择串口号和波特率！" }, shown);
+            Assert.Equal(1, serial.State);
+        }
+
+        [Fact]
+        public void SavedConnectSettingConnectsAtStart()
+        {
+            GlobalHelper.WriteSettings("Connect", "true");
+            Open<MSM3Form>();
+            Assert.True(Pump(() => Find<SerialModule>(form, "serialModule1").State == 0 && ReadDone()));
+        }
+
+        [Fact]
+        public void StatusStripShowsTheDrive()
+        {
+            Open<ESS42Form>();
+            Connect();
+            Assert.Equal("驱动器类型：闭环步进", Status("txtDriverType").Text);
+            Assert.Equal("驱动器型号：ESS28-R", Status("txtDriverModel").Text);
+            Assert.Equal("驱动器版本号：101", Status("txtVersionNo").Text);
+            Assert.Equal(new[] { 1, 1 }, new[] { PublicInfo.TypeIndex, PublicInfo.ModeIndex });
+            Assert.True(Pump(() => Status("txtPosition").Text != "位置误差：NULL"));
+            Assert.Matches(@"^母线电压：2[34]\.\d\dV$", Status("txtBusVoltage").Text);
+            Assert.Matches(@"^给定转速：-?\d+rpm$", Status("txtGivenSpeed").Text);
+            Assert.Matches(@"^反馈脉冲：\d+$", Status("txtOutputPulse").Text);
+        }
+
+        [Fact]
+        public void ParametersUploadDownloadAndClamp()
+        {
+            Open<ESS42Form>();
+            Connect();
+            RegisterModule module = Find<RegisterModule>(form, "registerModule1");
+            DataGridView grid = Grid("registerModule1");
+            mediator.Write(0x0012, 4000);
+            Find<Button>(module, "btnRead").PerformClick();
+            Assert.Equal("4000", Row(grid, "0x0012").Cells["CurValue"].Value);
+
+            grid.CurrentCell = Row(grid, "0x0012").Cells["SetValue"];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "60000";
+            grid.EndEdit();
+            Assert.Equal("51200", Row(grid, "0x0012").Cells["SetValue"].Value);
+            Find<Button>(module, "btnWrite").PerformClick();
+            Assert.Equal(51200, Register(0x0012));
+            Assert.Equal(new[] { "读取参数成功！！！", "写入参数成功！！！" }, shown);
+        }
+
+        [Fact]
+        public void ParametersExportAndImportOneCsv()
+        {
+            Open<ESS42Form>();
+            Connect();
+            string file = Path.Combine(Path.GetTempPath(), "partF-params-" + Guid.NewGuid().ToString("N") + ".csv");
+            Row(Grid("registerModule1"), "0x0012").Cells["SetValue"].Value = "1600";
+            Row(Grid("registerModule2"), "0x0020").Cells["SetValue"].Value = "1234";
+            onDialog = dialog => FileDialog(dialog, file);
+            Find<Button>(Find<RegisterModule>(form, "registerModule1"), "btnExport").PerformClick();
+            DataTable csv = FileHelper.ReadCSV(file);
+            Assert.Equal(new[] { "基础参数", "整定参数" }, csv.Rows.Cast<DataRow>().Select(r => r["参数类型"].ToString()).Distinct());
+
+            Row(Grid("registerModule1"), "0x0012").Cells["SetValue"].Value = "0";
+            Row(Grid("registerModule2"), "0x0020").Cells["SetValue"].Value = "0";
+            Find<Button>(Find<RegisterModule>(form, "registerModule1"), "btnImport").PerformClick();
+            Assert.Equal("1600", Row(Grid("registerModule1"), "0x0012").Cells["SetValue"].Value);
+            Assert.Equal("1234", Row(Grid("registerModule2"), "0x0020").Cells["SetValue"].Value);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void RestoreSavedParametersReReadsThem()
+        {
+            Open<ESS42Form>();
+            Connect();
+            mediator.Write(0x0012, 1600);
+            mediator.Write(0x7D, 1);
+            mediator.Write(0x0012, 800);
+            Find<Button>(Find<TableLayoutPanel>(form, "tableLayoutPanel21"), "btnReadEEPROMFlag").PerformClick();
+            Assert.Equal("1600", Row(Grid("registerModule1"), "0x0012").Cells["CurValue"].Value);
+            Assert.Equal(new[] { "读取掉电参数成功！" }, shown);
+        }
+
+        [Fact]
+        public void TqDirReadsOnConnectAndWritesOnToggle()
+        {
+            Open<ESS42Form>();
+            SwitchControl tqDir = Find<SwitchControl>(form, "swtichControl5");
+            tqDir.State = true;
+            Connect();
+            Assert.False(tqDir.State);
+            UserClick(tqDir);
+            Assert.Equal(1, Register(0x0070));
+        }
+
+        [Fact]
+        public void TuningTabNeedsThePasswordOnce()
+        {
+            Open<ESS42Form>();
+            TabControl tabs = Find<TabControl>(form, "tabControl1");
+            string attempt = "000";
+            onDialog = dialog =>
+            {
+                Find<TextBox>(dialog, "txtPassword").Text = attempt;
+                Find<Button>(dialog, "btnOK").PerformClick();
+                if (dialog.DialogResult == DialogResult.None)
+                {
+                    Find<Button>(dialog, "btnCancel").PerformClick();
+                }
+                return true;
+            };
+            tabs.SelectedIndex = 1;
+            Pump(300);
+            Assert.Equal(0, tabs.SelectedIndex);
+            attempt = GlobalHelper.ReadSettings("Password");
+            tabs.SelectedIndex = 1;
+            Pump(300);
+            Assert.Equal(1, tabs.SelectedIndex);
+            tabs.SelectedIndex = 0;
+            tabs.SelectedIndex = 1;
+            Pump(300);
+            Assert.Equal(new[] { "PasswordForm", "密码错误！", "PasswordForm" }, shown);
+        }
+
+        [Fact]
+        public void ScopeSingleShotPlotsTheDriveBuffer()
+        {
+            Open<ESS42Form>();
+            Connect();
+            ScopeModule_TEST scope = Find<ScopeModule_TEST>(form, "scopeModule1");
+            ChartControl2 chart = Find<ChartControl2>(scope, "chartControl1");
+            Find<TabControl>(form, "tabControl1").SelectedIndex = 2;
+            Find<Button>(scope, "btnSignleAcquire").PerformClick();
+            Assert.True(Pump(() => chart.GetDataTable().Rows.Count == 500));
+            DataTable table = chart.GetDataTable();
+            Assert.Equal(6, table.Columns.Count);
+            Assert.Equal((short)(1000 * Math.Sin(2 * Math.PI * 60 / 250)), (double)table.Rows[60][0]);
+        }
+
+        [Fact]
+        public void MessageLogShowsModuleLinesAndClears()
+        {
+            Open<ESS42Form>();
+            Connect();
+            MessageModule2 log = Find<MessageModule2>(form, "messageModule1");
+            RichTextBox text = Find<RichTextBox>(log, "richTextBox1");
+            Assert.True(Pump(() => text.Text.Contains("Read Address:0x0020")));
+            Find<Button>(log, "btnClear").PerformClick();
+            Assert.Equal(">>", text.Text);
+        }
+
+        [Fact]
+        public void EnglishIsAppliedAndSaved()
+        {
+            Open<ESS42Form>();
+            Menu("englishToolStripMenuItem").PerformClick();
+            Assert.Equal("texten", GlobalHelper.ReadSettings("Language"));
+            Assert.Equal("WELNORA Drive Tuning Software ESS42 V1.0", form.Text);
+            Assert.Equal("File", Menu("tsmiFile").Text);
+            Assert.Equal("Tuning Parameters", Find<TabPage>(form, "tabPage3").Text);
+            Assert.Equal("Connect", Find<Button>(form, "btnConnect").Text);
+            Menu("中文ToolStripMenuItem").PerformClick();
+            Assert.Equal("连接", Find<Button>(form, "btnConnect").Text);
+            Assert.Equal("textcn", GlobalHelper.ReadSettings("Language"));
+        }
+
+        [Fact]
+        public void AboutShowsNameAndVersionThenExitCloses()
+        {
+            Open<ESS42Form>();
+            string about = null;
+            onDialog = dialog =>
+            {
+                about = Find<Label>(dialog, "lblName").Text + " " + Find<Label>(dialog, "lblVersion").Text;
+                return false;
+            };
+            Menu("tsmiAbout").PerformClick();
+            Assert.Equal("名称：WELNORA 版本：1.0.0.0", about);
+            Menu("tsmiExit").PerformClick();
+            Assert.False(form.Visible);
+        }
+
+        [Fact]
+        public void SerialToolShowsTheDriveReply()
+        {
+            Open<ESS42Form>();
+            Connect();
+            var request = new byte[] { 1, 3, 0x05, 0x01, 0, 1 };
+            string reply = null;
+            onDialog = dialog =>
+            {
+                Find<TextBox>(dialog, "txtSend").Text = ByteHelper.BytesToHexString(request.Concat(CRCHelper.CalculateCrc(request)).ToArray());
+                Find<Button>(dialog, "btnSend").PerformClick();
+                reply = Find<TextBox>(dialog, "txtReceive").Text;
+                return false;
+            };
+            Menu("串口工具ToolStripMenuItem").PerformClick();
+            var answer = new byte[] { 1, 3, 2, 0, 101 };
+            Assert.Contains("接收：" + ByteHelper.BytesToHexString(answer.Concat(CRCHelper.CalculateCrc(answer)).ToArray()), reply);
+        }
+
+        [Fact]
+        public void WaveCompareDrawsTwoExportsTogether()
+        {
+            Open<ESS42Form>();
+            string dir = Path.Combine(Path.GetTempPath(), "partF-waves-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (string name in new[] { "a", "b" })
+            {
+                var table = new DataTable();
+                table.Columns.Add("脉冲给定", typeof(double));
+                table.Columns.Add("脉冲反馈", typeof(double));
+                for (int i = 0; i < (name == "a" ? 10 : 5); i++)
+                {
+                    table.Rows.Add(i, -i);
+                }
+                FileHelper.WriteCSV(Path.Combine(dir, name + ".csv"), table);
+            }
+            DataTable drawn = null;
+            onDialog = dialog =>
+            {
+                if (dialog is WELNORA.Dialogs.WaveForm)
+                {
+                    ((ToolStrip)Find<ToolStrip>(dialog, "toolStrip1")).Items["btnOpen"].PerformClick();
+                    drawn = Find<ChartControl2>(dialog, "chartControl1").GetDataTable();
+                    return false;
+                }
+                return FileDialog(dialog, Path.Combine(dir, "a.csv"), Path.Combine(dir, "b.csv"));
+            };
+            Menu("波形比较ToolStripMenuItem").PerformClick();
+            Assert.Equal(new[] { "a:脉冲给定", "b:脉冲给定", "a:脉冲反馈", "b:脉冲反馈" }, drawn.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(new object[] { 9.0, 0.0, -9.0, 0.0 }, drawn.Rows[9].ItemArray);
+            Directory.Delete(dir, true);
         }
     }
 }
