@@ -1,12 +1,14 @@
 -- WELNORA.db：程序读取的数据表(构建时由 sqlite3 生成)
--- 语言表：name 为界面元素的完整名称(窗体名.控件路径)或提示信息键，textcn/texten 为中英文文本
 
+-- 驱动器表：每个窗口一行(Fullname 为窗口类型名)，Visible 为 false 的行不载入；Type 为 DriverType 的值；寄存器地址为十进制，-1 表示该驱动器没有
 CREATE TABLE DriverParamTable([Index] INTEGER, Visible TEXT, Name TEXT, ByName TEXT, CnName TEXT, Fullname TEXT, SoftwareNo TEXT, Type INTEGER, DriverNo INTEGER, DriverModel INTEGER, VersionNo INTEGER, BusVoltage INTEGER, Speed1 INTEGER, Speed2 INTEGER, InputPulse INTEGER, OutputPulse INTEGER, PositionErr INTEGER, ParamPath TEXT, PA_Visible TEXT, MotorStatus INTEGER);
 INSERT INTO DriverParamTable VALUES(1, 'true', 'ESS42', 'ESS42-R', '闭环步进驱动器', 'WELNORA.Forms.ESS42Form', 'ESS42 V1.0', 8, 1280, -1, 1281, 1282, 1283, 1284, 1285, 1286, 1287, 'WELNORA.db', 'False', 1288);
 INSERT INTO DriverParamTable VALUES(2, 'true', 'MSM3', 'MSM3-400', '低压伺服驱动器', 'WELNORA.Forms.MSM3Form', 'MSM3 V1.2', 6, 1280, -1, 1281, 1282, 1283, 1284, 1285, 1286, 1287, 'WELNORA.db', 'False', 1288);
 INSERT INTO DriverParamTable VALUES(3, 'true', 'BUS1', 'MODBUS', '总线型步进驱动器', 'WELNORA.Forms.BUS1Form', 'BUS1 V2.0', 2, 1280, -1, 1281, 1282, -1, 1284, -1, -1, -1, 'WELNORA.db', 'False', 1288);
 INSERT INTO DriverParamTable VALUES(4, 'false', 'SSD1', 'SSD2505', '总线步进驱动器(旧版)', 'WELNORA.Forms.SSD1Form', 'SSD1 V1.0', 0, 1280, -1, 1281, -1, -1, -1, -1, -1, -1, 'WELNORA.db', 'False', -1);
 
+-- 参数表：按 ParamType 分页(基础参数/整定参数)、按 GroupName 分组；同一地址的多行为同一寄存器的位段(StartBit/BitLength)；
+-- Option 为 "值-名称|..."，Range 为 "最小-最大"，TypeRW 为 PermitType 名称。参数页列出该类型的全部行(FormName 只说明参数所属的窗口)
 CREATE TABLE RegisterParamTable(ParamName TEXT, ParamType TEXT, GroupName TEXT, Visible TEXT, CurValue TEXT, SetValue TEXT, Defaults TEXT, Range TEXT, FormName TEXT, Description TEXT, uniqueId INTEGER, SerialNo INTEGER, Address TEXT, RegName TEXT, PA_XX TEXT, Option TEXT, StartBit INTEGER, BitLength INTEGER, TypeRW TEXT, Rate TEXT, Unit TEXT);
 -- ESS42Form
 INSERT INTO RegisterParamTable VALUES('控制模式', '基础参数', '控制模式', 'True', '0', '0', '0', '0-3', 'ESS42Form', '驱动器控制方式', 1, 1, '0x0010', 'CtrlMode', 'PA_00', '0-位置模式|1-速度模式|2-内部多段|3-总线控制', 0, 16, 'ReadWrite', '1', '');
@@ -75,6 +77,7 @@ INSERT INTO RegisterParamTable VALUES('相电流', '基础参数', '电流设置
 INSERT INTO RegisterParamTable VALUES('半流比例', '基础参数', '电流设置', 'True', '0', '50', '50', '0-100', 'BUS1Form', '', 62, 14, '0x018C', 'IdleRatio', 'PA_13', '', 0, 8, 'ReadWrite', '1', '%');
 INSERT INTO RegisterParamTable VALUES('自动半流', '基础参数', '电流设置', 'True', '0', '1', '1', '0-1', 'BUS1Form', '', 63, 15, '0x018C', 'AutoIdle', 'PA_14', '0-禁止|1-使能', 8, 1, 'ReadWrite', '1', '');
 
+-- Q 程序配置(QConfigModule)：IOParamTable 的 title 与端子控件标题一致(全角冒号)；SerialParamTable 存下拉框的序号
 CREATE TABLE BaseParamTable(name TEXT, value TEXT);
 INSERT INTO BaseParamTable VALUES('AutoExecute', '1');
 INSERT INTO BaseParamTable VALUES('ResponseTime', '5');
@@ -94,9 +97,10 @@ INSERT INTO IOParamTable VALUES('Y3：', 0, 0, 0);
 CREATE TABLE SerialParamTable(serialtype INTEGER, databit INTEGER, checkbit INTEGER, stopbit INTEGER, baudrate INTEGER);
 INSERT INTO SerialParamTable VALUES(1, 0, 0, 0, 5);
 
+-- 语言表：name 为界面元素的完整名称(窗体名.控件路径，表格行为行号)或提示信息键，textcn/texten 为中英文文本
 CREATE TABLE LanguageTable(name TEXT, textcn TEXT, texten TEXT, form TEXT, type TEXT);
 INSERT INTO LanguageTable VALUES('SSD1Form.statusStrip1.DriveType', '闭环步进|总线型|伺服|开环步进', 'Closed-loop stepper|Bus|Servo|Open-loop stepper', 'SSD1Form', 'Message');
-INSERT INTO LanguageTable VALUES('SSD1Form.statusStrip1.DriveMode1', 'ESS28-R|ESS42-R|ESS57-R|ESS60-R|ESS86-R|YSS57-R', 'ESS28-R|ESS42-R|ESS57-R|ESS60-R|ESS86-R|YSS57-R', 'SSD1Form', 'Message');
+INSERT INTO LanguageTable VALUES('SSD1Form.statusStrip1.DriveMode1', 'ESS42-R|ESS57-R|ESS60-R|ESS86-R|ESS28-R|YSS57-R', 'ESS42-R|ESS57-R|ESS60-R|ESS86-R|ESS28-R|YSS57-R', 'SSD1Form', 'Message');
 INSERT INTO LanguageTable VALUES('SSD1Form.statusStrip1.DriveMode2', 'YKD2405PR|YKD2608PR|保留|SSD2505PR|SSD2608PR|YKD2204PR|YSS57-R|ESS28-R|ESS42-R|ESS57-R|ESS60-R|ESS86-R', 'YKD2405PR|YKD2608PR|Reserved|SSD2505PR|SSD2608PR|YKD2204PR|YSS57-R|ESS28-R|ESS42-R|ESS57-R|ESS60-R|ESS86-R', 'SSD1Form', 'Message');
 INSERT INTO LanguageTable VALUES('SSD1Form.statusStrip1.DriveMode3', 'MSM3-200|MSM3-400|MSM3-750|MSM3-1000', 'MSM3-200|MSM3-400|MSM3-750|MSM3-1000', 'SSD1Form', 'Message');
 INSERT INTO LanguageTable VALUES('SSD1Form.statusStrip1.DriveMode4', 'MSS3-2M|MSS3-3M|MSS3-5M|MSS3-8M', 'MSS3-2M|MSS3-3M|MSS3-5M|MSS3-8M', 'SSD1Form', 'Message');
