@@ -259,7 +259,7 @@ namespace WELNORA.Tests
             Open<ESS42Form>();
             Connect();
             Assert.Equal("驱动器类型：闭环步进", Status("txtDriverType").Text);
-            Assert.Equal("驱动器型号：ESS28-R", Status("txtDriverModel").Text);
+            Assert.Equal("驱动器型号：ESS42-R", Status("txtDriverModel").Text);
             Assert.Equal("驱动器版本号：101", Status("txtVersionNo").Text);
             Assert.Equal(new[] { 1, 1 }, new[] { PublicInfo.TypeIndex, PublicInfo.ModeIndex });
             Assert.True(Pump(() => Status("txtPosition").Text != "位置误差：NULL"));
