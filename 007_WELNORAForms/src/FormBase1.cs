@@ -463,9 +463,9 @@ namespace WELNORA.Forms
             {
                 // Polls every PublicInfo.DataInterval milliseconds, and only while connected.
                 Thread.Sleep(PublicInfo.DataInterval);
-                if (State)
+                if (State && IsHandleCreated)
                 {
-                    // 状态栏标签只能在界面线程上刷新
+                    // 状态栏标签只能在界面线程上刷新(窗口关闭后不再刷新)
                     this.Invoke(new Action(() =>
                     {
                         InitGivenSpeed();
