@@ -10,7 +10,6 @@ using WELNORA.BLL;
 using WELNORA.Common;
 using WELNORA.Controls;
 using WELNORA.Forms;
-using WELNORA.Models;
 using WELNORA.Module;
 using Xunit;
 
@@ -18,8 +17,8 @@ namespace WELNORA.Tests
 {
     /// <summary>
     /// ESS42Form and MSM3Form (FormBase1) through their own controls against the drive stand-in.
-    /// Message boxes and modal dialogs are met by a timer on the test thread: it hands each new
-    /// one to OnDialog (default: note its text and close it).
+    /// Message boxes and modal dialogs are met by a timer on the test thread: it notes each new one
+    /// in shown and closes it, unless onDialog takes it (returns true).
     /// </summary>
     [Collection("drive")]
     public class FormTests : IDisposable
@@ -52,6 +51,7 @@ namespace WELNORA.Tests
             {
                 if (PublicInfo.SerialPort != null)
                 {
+                    // 驱动器回到出厂寄存器，下一个测试从同样的状态开始
                     mediator.Write(0x7E, 1);
                     mediator.Close();
                 }
@@ -62,6 +62,7 @@ namespace WELNORA.Tests
             finally
             {
                 watcher.Dispose();
+                // 中介是单例：去掉关闭的窗口挂上的处理
                 mediator.ObserverStateHandler = stateHandlers;
                 mediator.ObserverWorkTypeHandler = workHandlers;
                 mediator.SetWorkType(WorkType.None);
@@ -249,6 +250,7 @@ namespace WELNORA.Tests
         public void SavedConnectSettingConnectsAtStart()
         {
             GlobalHelper.WriteSettings("Connect", "true");
+            GlobalHelper.WriteSettings("FullName", "WELNORA.Forms.MSM3Form");
             Open<MSM3Form>();
             Assert.True(Pump(() => Find<SerialModule>(form, "serialModule1").State == 0 && ReadDone()));
         }
