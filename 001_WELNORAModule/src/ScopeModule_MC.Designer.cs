@@ -241,16 +241,16 @@ namespace WELNORA.Module
             // 
             this.cmbRequestNumber.FormattingEnabled = true;
             this.cmbRequestNumber.Items.AddRange(new object[] {
+            "10",
+            "20",
+            "50",
             "100",
             "200",
             "500",
             "1000",
             "2000",
-            "3000",
             "5000",
-            "8000",
-            "10000",
-            "20000"});
+            "10000"});
             this.cmbRequestNumber.Location = new System.Drawing.Point(86, 39);
             this.cmbRequestNumber.Name = "cmbRequestNumber";
             this.cmbRequestNumber.Size = new System.Drawing.Size(90, 20);

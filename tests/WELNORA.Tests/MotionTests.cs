@@ -22,10 +22,20 @@ namespace WELNORA.Tests
     public class MotionTests
     {
         private readonly Mediator mediator = Mediator.CreateInstance();
+        private readonly Action<bool> stateHandlers, workHandlers;
 
         public MotionTests(DriveFixture drive)
         {
             PublicInfo.PortName = drive.PortPath;
+            stateHandlers = mediator.ObserverStateHandler;
+            workHandlers = mediator.ObserverWorkTypeHandler;
+        }
+
+        // 驱动器回到出厂寄存器后断开
+        private void CloseDrive()
+        {
+            mediator.Write(0x7E, 1);
+            mediator.Close();
         }
 
         private static T Field<T>(object obj, string name)
@@ -66,11 +76,11 @@ namespace WELNORA.Tests
         // 先断开（宿主收到断开），再关窗并解除宿主在中介者上的订阅
         private void CloseHost(ModuleHostForm host)
         {
-            mediator.Close();
+            CloseDrive();
             Application.DoEvents();
             host.Close();
-            mediator.ObserverStateHandler = null;
-            mediator.ObserverWorkTypeHandler = null;
+            mediator.ObserverStateHandler = stateHandlers;
+            mediator.ObserverWorkTypeHandler = workHandlers;
         }
 
         [Fact]
@@ -113,7 +123,9 @@ namespace WELNORA.Tests
                 Call(motion, "btnSingleAxisMotion_Click", null, EventArgs.Empty);
                 Pump(() => motion.Enabled);
                 Assert.Equal(new List<string> { "停止采样成功" }, messages);
-                Assert.Equal(10001, File.ReadAllLines(file + ".csv").Length);
+                // 一行表头加Controller选定点数的行
+                int count = int.Parse(Field<ComboBox>(scope, "cmbRequestNumber").Text);
+                Assert.Equal(count + 1, File.ReadAllLines(file + ".csv").Length);
             }
             finally
             {
@@ -147,7 +159,7 @@ namespace WELNORA.Tests
             }
             finally
             {
-                mediator.Close();
+                CloseDrive();
                 form.Close();
             }
         }
@@ -169,8 +181,7 @@ namespace WELNORA.Tests
             finally
             {
                 module.SetMediator(null);
-                mediator.Write(0x0508, 0);
-                mediator.Close();
+                CloseDrive();
             }
         }
 
@@ -191,7 +202,7 @@ namespace WELNORA.Tests
             }
             finally
             {
-                mediator.Close();
+                CloseDrive();
             }
         }
         [Fact]
