@@ -1,9 +1,11 @@
 // Stand-in for the MCN420 motion card's driver library: the static functions and structs the
 // program calls, simulating one card with 8 axes in memory. A move runs at its set speed
 // (InterpoVel, pulses per ms) toward its target as time passes (ramps are not modelled); the
-// encoder follows the command position 1 ms behind. PosType 0 is absolute, 1 relative. A move on
-// a running axis is refused (returns 1). An emergency stop (mode 1) sets the axis alarm until
-// YK_remove_axis_alm. Outputs are 32 memory bits; nothing drives the inputs, so they read 0.
+// encoder follows the command position 1 ms behind. The card keeps one coordinate frame (the one
+// YK_set_command_position sets), so AxisPos is the target in it for PosType 0 (absolute) and 1
+// (相对坐标系) alike. A move on a running axis is refused (returns 1). An emergency stop
+// (mode 1) sets the axis alarm until YK_remove_axis_alm. Outputs are 32 memory bits; nothing
+// drives the inputs, so they read 0.
 using System;
 using System.Diagnostics;
 
@@ -192,7 +194,7 @@ namespace WELNORA.Motion
             {
                 Axis a = Get(param.nAxis);
                 if (a == null || a.Moving || param.InterpoVel <= 0) return 1;
-                a.Target = param.PosType == 1 ? a.Cmd + param.AxisPos : param.AxisPos;
+                a.Target = param.AxisPos;
                 a.Vel = a.Target >= a.Cmd ? param.InterpoVel : -param.InterpoVel;
                 a.Jog = false;
                 a.Moving = true;
