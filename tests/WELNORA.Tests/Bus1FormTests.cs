@@ -109,6 +109,9 @@ namespace WELNORA.Tests
         {
             string fullName = GlobalHelper.ReadSettings("FullName");
             string portName = GlobalHelper.ReadSettings("PortName");
+            Action<bool> stateHandlers = mediator.ObserverStateHandler;
+            Action<bool> workHandlers = mediator.ObserverWorkTypeHandler;
+            EventHandler print = mediator.CallBack;
             GlobalHelper.WriteSettings("FullName", "WELNORA.Forms.BUS1Form");
             GlobalHelper.WriteSettings("Connect", "true");
             PublicInfo.ModeIndex = 0;
@@ -126,13 +129,16 @@ namespace WELNORA.Tests
             finally
             {
                 GlobalHelper.WriteSettings("Connect", "false");
+                // 驱动器回到出厂寄存器，再断开
+                mediator.Write(0x7E, 1);
                 mediator.Close();
                 form.Close();
                 form.Dispose();
                 closer.Dispose();
-                mediator.ObserverStateHandler = null;
-                mediator.ObserverWorkTypeHandler = null;
-                mediator.CallBack = null;
+                // 中介是单例：去掉关闭的窗口挂上的处理
+                mediator.ObserverStateHandler = stateHandlers;
+                mediator.ObserverWorkTypeHandler = workHandlers;
+                mediator.CallBack = print;
                 mediator.SetFilter(new Dictionary<ushort, string>());
                 mediator.SetWorkType(WorkType.None);
                 GlobalHelper.WriteSettings("FullName", fullName);
@@ -183,7 +189,6 @@ namespace WELNORA.Tests
                 Assert.True(WaitFor(() => !Lamp(form, "OutputModule", "Y3").Visible));
                 Assert.False(Lamp(form, "InputModule", "X5").Visible || Lamp(form, "InputModule", "X6").Visible || Lamp(form, "InputModule", "X7").Visible);
                 Assert.True(Lamp(form, "InputModule", "X4").Visible && Lamp(form, "OutputModule", "Y2").Visible);
-                mediator.Write(0x0500, 0x0101);
             });
         }
 
