@@ -38,7 +38,7 @@ namespace WELNORA.Module
                     lamp.Bit = info.Bit;
                     lamp.State = 1;
                     lamp.Margin = new Padding(1);
-                    lamp.Size = new Size(100, 26);
+                    lamp.Size = new Size(100, 22);
                     lamps.Add(lamp);
                     flowLayoutPanel1.Controls.Add(lamp);
                 }

@@ -43,7 +43,6 @@ namespace WELNORA.Forms
             // txtScript
             // 
             this.txtScript.Dock = DockStyle.Fill;
-            this.txtScript.Font = new Font("宋体", 10.5F);
             this.txtScript.Multiline = true;
             this.txtScript.Name = "txtScript";
             this.txtScript.ScrollBars = ScrollBars.Vertical;
