@@ -2,10 +2,10 @@
 
 -- 驱动器表：每个窗口一行(Fullname 为窗口类型名)，Visible 为 false 的行不载入；Type 为 DriverType 的值；寄存器地址为十进制，-1 表示该驱动器没有
 CREATE TABLE DriverParamTable([Index] INTEGER, Visible TEXT, Name TEXT, ByName TEXT, CnName TEXT, Fullname TEXT, SoftwareNo TEXT, Type INTEGER, DriverNo INTEGER, DriverModel INTEGER, VersionNo INTEGER, BusVoltage INTEGER, Speed1 INTEGER, Speed2 INTEGER, InputPulse INTEGER, OutputPulse INTEGER, PositionErr INTEGER, ParamPath TEXT, PA_Visible TEXT, MotorStatus INTEGER);
-INSERT INTO DriverParamTable VALUES(1, 'true', 'ESS42', 'ESS42-R', '闭环步进驱动器', 'WELNORA.Forms.ESS42Form', 'ESS42 V1.0', 8, 1280, -1, 1281, 1282, 1283, 1284, 1285, 1286, 1287, 'WELNORA.db', 'False', 1288);
-INSERT INTO DriverParamTable VALUES(2, 'true', 'MSM3', 'MSM3-400', '低压伺服驱动器', 'WELNORA.Forms.MSM3Form', 'MSM3 V1.2', 6, 1280, -1, 1281, 1282, 1283, 1284, 1285, 1286, 1287, 'WELNORA.db', 'False', 1288);
-INSERT INTO DriverParamTable VALUES(3, 'true', 'BUS1', 'MODBUS', '总线型步进驱动器', 'WELNORA.Forms.BUS1Form', 'BUS1 V2.0', 2, 1280, -1, 1281, 1282, -1, 1284, -1, -1, -1, 'WELNORA.db', 'False', 1288);
-INSERT INTO DriverParamTable VALUES(4, 'false', 'SSD1', 'SSD2505', '总线步进驱动器(旧版)', 'WELNORA.Forms.SSD1Form', 'SSD1 V1.0', 0, 1280, -1, 1281, -1, -1, -1, -1, -1, -1, 'WELNORA.db', 'False', -1);
+INSERT INTO DriverParamTable VALUES(1, 'true', 'ESS42', 'ESS42-R', '闭环步进驱动器', 'WELNORA.Forms.ESS42Form', 'ESS42 V1.0', 8, 8192, -1, 8193, 8194, 8195, 8196, 8197, 8199, 8201, 'WELNORA.db', 'False', 8202);
+INSERT INTO DriverParamTable VALUES(2, 'true', 'MSM3', 'MSM3-400', '低压伺服驱动器', 'WELNORA.Forms.MSM3Form', 'MSM3 V1.2', 6, 8192, -1, 8193, 8194, 8195, 8196, 8197, 8199, 8201, 'WELNORA.db', 'False', 8202);
+INSERT INTO DriverParamTable VALUES(3, 'true', 'BUS1', 'MODBUS', '总线型步进驱动器', 'WELNORA.Forms.BUS1Form', 'BUS1 V2.0', 2, 8192, -1, 8193, 8194, -1, 8196, -1, -1, -1, 'WELNORA.db', 'False', 8202);
+INSERT INTO DriverParamTable VALUES(4, 'false', 'SSD1', 'SSD2505', '总线步进驱动器(旧版)', 'WELNORA.Forms.SSD1Form', 'SSD1 V1.0', 0, 8192, -1, 8193, -1, -1, -1, -1, -1, -1, 'WELNORA.db', 'False', -1);
 
 -- 参数表：按 ParamType 分页(基础参数/整定参数)、按 GroupName 分组；同一地址的多行为同一寄存器的位段(StartBit/BitLength)；
 -- Option 为 "值-名称|..."，Range 为 "最小-最大"，TypeRW 为 PermitType 名称。参数页列出该类型的全部行(FormName 只说明参数所属的窗口)
@@ -37,45 +37,45 @@ INSERT INTO RegisterParamTable VALUES('速度前馈', '整定参数', '速度环
 INSERT INTO RegisterParamTable VALUES('速度滤波系数', '整定参数', '速度环', 'True', '0', '16', '16', '0-255', 'ESS42Form', '速度反馈低通滤波', 24, 24, '0x0028', 'SpdFilter', 'PA_23', '', 0, 8, 'ReadWrite', '1', '');
 INSERT INTO RegisterParamTable VALUES('速度滤波使能', '整定参数', '速度环', 'True', '0', '1', '1', '0-1', 'ESS42Form', '', 25, 25, '0x0028', 'SpdFilterEn', 'PA_24', '0-禁止|1-使能', 8, 1, 'ReadWrite', '1', '');
 -- MSM3Form
-INSERT INTO RegisterParamTable VALUES('电机极对数', '基础参数', '电机参数', 'True', '0', '4', '4', '1-50', 'MSM3Form', '', 26, 1, '0x0100', 'PolePairs', 'PA_00', '', 0, 16, 'ReadWrite', '1', '');
-INSERT INTO RegisterParamTable VALUES('编码器类型', '基础参数', '电机参数', 'True', '0', '0', '0', '0-2', 'MSM3Form', '', 27, 2, '0x0101', 'EncType', 'PA_01', '0-增量式2500线|1-17位绝对值|2-23位绝对值', 0, 16, 'ReadWrite', '1', '');
-INSERT INTO RegisterParamTable VALUES('额定转速', '基础参数', '电机参数', 'True', '0', '3000', '3000', '0-6000', 'MSM3Form', '', 28, 3, '0x0102', 'RatedSpeed', 'PA_02', '', 0, 16, 'ReadWrite', '1', 'rpm');
-INSERT INTO RegisterParamTable VALUES('额定电流', '基础参数', '电机参数', 'True', '0', '2800', '2800', '0-10000', 'MSM3Form', '', 29, 4, '0x0103', 'RatedCurrent', 'PA_03', '', 0, 16, 'ReadWrite', '1', 'mA');
-INSERT INTO RegisterParamTable VALUES('运行模式', '基础参数', '运行控制', 'True', '0', '0', '0', '0-2', 'MSM3Form', '', 30, 5, '0x0104', 'RunMode', 'PA_04', '0-位置模式|1-速度模式|2-转矩模式', 0, 16, 'ReadWrite', '1', '');
-INSERT INTO RegisterParamTable VALUES('电子齿轮分子', '基础参数', '运行控制', 'True', '0', '1', '1', '1-32767', 'MSM3Form', '', 31, 6, '0x0105', 'GearNum', 'PA_05', '', 0, 16, 'ReadWrite', '1', '');
-INSERT INTO RegisterParamTable VALUES('电子齿轮分母', '基础参数', '运行控制', 'True', '0', '1', '1', '1-32767', 'MSM3Form', '', 32, 7, '0x0106', 'GearDen', 'PA_06', '', 0, 16, 'ReadWrite', '1', '');
-INSERT INTO RegisterParamTable VALUES('旋转方向', '基础参数', '运行控制', 'True', '0', '0', '0', '0-1', 'MSM3Form', '', 33, 8, '0x0107', 'RotDir', 'PA_07', '0-正转|1-反转', 0, 1, 'ReadWrite', '1', '');
-INSERT INTO RegisterParamTable VALUES('使能方式', '基础参数', '运行控制', 'True', '0', '0', '0', '0-1', 'MSM3Form', '', 34, 9, '0x0107', 'EnableMode', 'PA_08', '0-外部使能|1-上电使能', 1, 1, 'ReadWrite', '1', '');
-INSERT INTO RegisterParamTable VALUES('最高转速限制', '基础参数', '运行控制', 'True', '0', '3000', '3000', '0-6000', 'MSM3Form', '', 35, 10, '0x0108', 'SpeedLimit', 'PA_09', '', 0, 16, 'ReadWrite', '1', 'rpm');
-INSERT INTO RegisterParamTable VALUES('过载报警阈值', '基础参数', '保护', 'True', '0', '200', '200', '100-300', 'MSM3Form', '', 36, 11, '0x0109', 'OverloadLevel', 'PA_10', '', 0, 16, 'ReadWrite', '1', '%');
-INSERT INTO RegisterParamTable VALUES('欠压报警', '基础参数', '保护', 'True', '0', '1', '1', '0-1', 'MSM3Form', '', 37, 12, '0x010A', 'UvAlarm', 'PA_11', '0-禁止|1-使能', 0, 1, 'ReadWrite', '1', '');
-INSERT INTO RegisterParamTable VALUES('编码器断线报警', '基础参数', '保护', 'True', '0', '1', '1', '0-1', 'MSM3Form', '', 38, 13, '0x010A', 'EncAlarm', 'PA_12', '0-禁止|1-使能', 1, 1, 'ReadWrite', '1', '');
-INSERT INTO RegisterParamTable VALUES('保护保留位', '基础参数', '保护', 'False', '0', '0', '0', '0-16383', 'MSM3Form', '保留', 39, 14, '0x010A', 'ProtReserved', 'PA_13', '', 2, 14, 'ReadWrite', '1', '');
-INSERT INTO RegisterParamTable VALUES('刚性等级', '整定参数', '增益', 'True', '0', '12', '12', '0-31', 'MSM3Form', '', 40, 15, '0x0110', 'Rigidity', 'PA_14', '', 0, 16, 'ReadWrite', '1', '');
-INSERT INTO RegisterParamTable VALUES('负载惯量比', '整定参数', '增益', 'True', '0', '100', '100', '0-10000', 'MSM3Form', '', 41, 16, '0x0111', 'InertiaRatio', 'PA_15', '', 0, 16, 'ReadWrite', '1', '%');
-INSERT INTO RegisterParamTable VALUES('速度环增益', '整定参数', '增益', 'True', '0', '270', '270', '1-20000', 'MSM3Form', '', 42, 17, '0x0112', 'SpdGain', 'PA_16', '', 0, 16, 'ReadWrite', '1', 'Hz');
-INSERT INTO RegisterParamTable VALUES('速度环积分时间', '整定参数', '增益', 'True', '0', '210', '210', '1-10000', 'MSM3Form', '', 43, 18, '0x0113', 'SpdTi', 'PA_17', '', 0, 16, 'ReadWrite', '1', '0.1ms');
-INSERT INTO RegisterParamTable VALUES('位置环增益', '整定参数', '增益', 'True', '0', '480', '480', '0-30000', 'MSM3Form', '', 44, 19, '0x0114', 'PosGain', 'PA_18', '', 0, 16, 'ReadWrite', '1', '0.1/s');
-INSERT INTO RegisterParamTable VALUES('转矩指令滤波', '整定参数', '滤波器', 'True', '0', '84', '84', '0-2500', 'MSM3Form', '', 45, 20, '0x0115', 'TrqFilter', 'PA_19', '', 0, 16, 'ReadWrite', '1', '0.01ms');
-INSERT INTO RegisterParamTable VALUES('陷波器频率', '整定参数', '滤波器', 'True', '0', '5000', '5000', '50-5000', 'MSM3Form', '', 46, 21, '0x0116', 'NotchFreq', 'PA_20', '', 0, 16, 'ReadWrite', '1', 'Hz');
-INSERT INTO RegisterParamTable VALUES('陷波器深度', '整定参数', '滤波器', 'True', '0', '0', '0', '0-100', 'MSM3Form', '', 47, 22, '0x0117', 'NotchDepth', 'PA_21', '', 0, 8, 'ReadWrite', '1', '');
-INSERT INTO RegisterParamTable VALUES('陷波器使能', '整定参数', '滤波器', 'True', '0', '0', '0', '0-1', 'MSM3Form', '', 48, 23, '0x0117', 'NotchEn', 'PA_22', '0-禁止|1-使能', 8, 1, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('电机极对数', '基础参数', '电机参数', 'True', '0', '4', '4', '1-50', 'MSM3Form', '', 26, 1, '0x1100', 'PolePairs', 'PA_00', '', 0, 16, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('编码器类型', '基础参数', '电机参数', 'True', '0', '0', '0', '0-2', 'MSM3Form', '', 27, 2, '0x1101', 'EncType', 'PA_01', '0-增量式2500线|1-17位绝对值|2-23位绝对值', 0, 16, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('额定转速', '基础参数', '电机参数', 'True', '0', '3000', '3000', '0-6000', 'MSM3Form', '', 28, 3, '0x1102', 'RatedSpeed', 'PA_02', '', 0, 16, 'ReadWrite', '1', 'rpm');
+INSERT INTO RegisterParamTable VALUES('额定电流', '基础参数', '电机参数', 'True', '0', '2800', '2800', '0-10000', 'MSM3Form', '', 29, 4, '0x1103', 'RatedCurrent', 'PA_03', '', 0, 16, 'ReadWrite', '1', 'mA');
+INSERT INTO RegisterParamTable VALUES('运行模式', '基础参数', '运行控制', 'True', '0', '0', '0', '0-2', 'MSM3Form', '', 30, 5, '0x1104', 'RunMode', 'PA_04', '0-位置模式|1-速度模式|2-转矩模式', 0, 16, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('电子齿轮分子', '基础参数', '运行控制', 'True', '0', '1', '1', '1-32767', 'MSM3Form', '', 31, 6, '0x1105', 'GearNum', 'PA_05', '', 0, 16, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('电子齿轮分母', '基础参数', '运行控制', 'True', '0', '1', '1', '1-32767', 'MSM3Form', '', 32, 7, '0x1106', 'GearDen', 'PA_06', '', 0, 16, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('旋转方向', '基础参数', '运行控制', 'True', '0', '0', '0', '0-1', 'MSM3Form', '', 33, 8, '0x1107', 'RotDir', 'PA_07', '0-正转|1-反转', 0, 1, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('使能方式', '基础参数', '运行控制', 'True', '0', '0', '0', '0-1', 'MSM3Form', '', 34, 9, '0x1107', 'EnableMode', 'PA_08', '0-外部使能|1-上电使能', 1, 1, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('最高转速限制', '基础参数', '运行控制', 'True', '0', '3000', '3000', '0-6000', 'MSM3Form', '', 35, 10, '0x1108', 'SpeedLimit', 'PA_09', '', 0, 16, 'ReadWrite', '1', 'rpm');
+INSERT INTO RegisterParamTable VALUES('过载报警阈值', '基础参数', '保护', 'True', '0', '200', '200', '100-300', 'MSM3Form', '', 36, 11, '0x1109', 'OverloadLevel', 'PA_10', '', 0, 16, 'ReadWrite', '1', '%');
+INSERT INTO RegisterParamTable VALUES('欠压报警', '基础参数', '保护', 'True', '0', '1', '1', '0-1', 'MSM3Form', '', 37, 12, '0x110A', 'UvAlarm', 'PA_11', '0-禁止|1-使能', 0, 1, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('编码器断线报警', '基础参数', '保护', 'True', '0', '1', '1', '0-1', 'MSM3Form', '', 38, 13, '0x110A', 'EncAlarm', 'PA_12', '0-禁止|1-使能', 1, 1, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('保护保留位', '基础参数', '保护', 'False', '0', '0', '0', '0-16383', 'MSM3Form', '保留', 39, 14, '0x110A', 'ProtReserved', 'PA_13', '', 2, 14, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('刚性等级', '整定参数', '增益', 'True', '0', '12', '12', '0-31', 'MSM3Form', '', 40, 15, '0x1110', 'Rigidity', 'PA_14', '', 0, 16, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('负载惯量比', '整定参数', '增益', 'True', '0', '100', '100', '0-10000', 'MSM3Form', '', 41, 16, '0x1111', 'InertiaRatio', 'PA_15', '', 0, 16, 'ReadWrite', '1', '%');
+INSERT INTO RegisterParamTable VALUES('速度环增益', '整定参数', '增益', 'True', '0', '270', '270', '1-20000', 'MSM3Form', '', 42, 17, '0x1112', 'SpdGain', 'PA_16', '', 0, 16, 'ReadWrite', '1', 'Hz');
+INSERT INTO RegisterParamTable VALUES('速度环积分时间', '整定参数', '增益', 'True', '0', '210', '210', '1-10000', 'MSM3Form', '', 43, 18, '0x1113', 'SpdTi', 'PA_17', '', 0, 16, 'ReadWrite', '1', '0.1ms');
+INSERT INTO RegisterParamTable VALUES('位置环增益', '整定参数', '增益', 'True', '0', '480', '480', '0-30000', 'MSM3Form', '', 44, 19, '0x1114', 'PosGain', 'PA_18', '', 0, 16, 'ReadWrite', '1', '0.1/s');
+INSERT INTO RegisterParamTable VALUES('转矩指令滤波', '整定参数', '滤波器', 'True', '0', '84', '84', '0-2500', 'MSM3Form', '', 45, 20, '0x1115', 'TrqFilter', 'PA_19', '', 0, 16, 'ReadWrite', '1', '0.01ms');
+INSERT INTO RegisterParamTable VALUES('陷波器频率', '整定参数', '滤波器', 'True', '0', '5000', '5000', '50-5000', 'MSM3Form', '', 46, 21, '0x1116', 'NotchFreq', 'PA_20', '', 0, 16, 'ReadWrite', '1', 'Hz');
+INSERT INTO RegisterParamTable VALUES('陷波器深度', '整定参数', '滤波器', 'True', '0', '0', '0', '0-100', 'MSM3Form', '', 47, 22, '0x1117', 'NotchDepth', 'PA_21', '', 0, 8, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('陷波器使能', '整定参数', '滤波器', 'True', '0', '0', '0', '0-1', 'MSM3Form', '', 48, 23, '0x1117', 'NotchEn', 'PA_22', '0-禁止|1-使能', 8, 1, 'ReadWrite', '1', '');
 -- BUS1Form
-INSERT INTO RegisterParamTable VALUES('从站地址', '基础参数', '通讯设置', 'True', '0', '1', '1', '1-247', 'BUS1Form', '', 49, 1, '0x0180', 'SlaveAddr', 'PA_00', '', 0, 16, 'ReadWrite', '1', '');
-INSERT INTO RegisterParamTable VALUES('通讯波特率', '基础参数', '通讯设置', 'True', '0', '4', '4', '0-4', 'BUS1Form', '', 50, 2, '0x0181', 'BaudSel', 'PA_01', '0-9600|1-19200|2-38400|3-57600|4-115200', 0, 16, 'ReadWrite', '1', 'bps');
-INSERT INTO RegisterParamTable VALUES('校验方式', '基础参数', '通讯设置', 'True', '0', '0', '0', '0-2', 'BUS1Form', '', 51, 3, '0x0182', 'Parity', 'PA_02', '0-无校验|1-奇校验|2-偶校验', 0, 2, 'ReadWrite', '1', '');
-INSERT INTO RegisterParamTable VALUES('停止位', '基础参数', '通讯设置', 'True', '0', '0', '0', '0-1', 'BUS1Form', '', 52, 4, '0x0182', 'StopBits', 'PA_03', '0-1位|1-2位', 2, 1, 'ReadWrite', '1', '');
-INSERT INTO RegisterParamTable VALUES('最大速度', '基础参数', '运动参数', 'True', '0', '600', '600', '1-3000', 'BUS1Form', '', 53, 5, '0x0183', 'MaxSpeed', 'PA_04', '', 0, 16, 'ReadWrite', '1', 'rpm');
-INSERT INTO RegisterParamTable VALUES('加速时间', '基础参数', '运动参数', 'True', '0', '100', '100', '1-2000', 'BUS1Form', '', 54, 6, '0x0184', 'AccTime', 'PA_05', '', 0, 16, 'ReadWrite', '1', 'ms');
-INSERT INTO RegisterParamTable VALUES('减速时间', '基础参数', '运动参数', 'True', '0', '100', '100', '1-2000', 'BUS1Form', '', 55, 7, '0x0185', 'DecTime', 'PA_06', '', 0, 16, 'ReadWrite', '1', 'ms');
-INSERT INTO RegisterParamTable VALUES('电机每转脉冲数', '基础参数', '运动参数', 'True', '0', '4000', '4000', '200-51200', 'BUS1Form', '', 56, 8, '0x0186', 'BusPulsePerRev', 'PA_07', '', 0, 16, 'ReadWrite', '1', '脉冲/转');
-INSERT INTO RegisterParamTable VALUES('回零方式', '基础参数', '回零参数', 'True', '0', '0', '0', '0-2', 'BUS1Form', '', 57, 9, '0x0187', 'HomeMode', 'PA_08', '0-原点开关|1-限位开关|2-Z信号', 0, 16, 'ReadWrite', '1', '');
-INSERT INTO RegisterParamTable VALUES('回零高速', '基础参数', '回零参数', 'True', '0', '300', '300', '1-1500', 'BUS1Form', '', 58, 10, '0x0188', 'HomeHigh', 'PA_09', '', 0, 16, 'ReadWrite', '1', 'rpm');
-INSERT INTO RegisterParamTable VALUES('回零低速', '基础参数', '回零参数', 'True', '0', '30', '30', '1-300', 'BUS1Form', '', 59, 11, '0x0189', 'HomeLow', 'PA_10', '', 0, 16, 'ReadWrite', '1', 'rpm');
-INSERT INTO RegisterParamTable VALUES('原点偏移', '基础参数', '回零参数', 'True', '0', '0', '0', '0-10000', 'BUS1Form', '', 60, 12, '0x018A', 'HomeOffset', 'PA_11', '', 0, 16, 'ReadWrite', '1', '脉冲');
-INSERT INTO RegisterParamTable VALUES('相电流', '基础参数', '电流设置', 'True', '0', '3000', '3000', '100-6000', 'BUS1Form', '', 61, 13, '0x018B', 'PhaseCurrent', 'PA_12', '', 0, 16, 'ReadWrite', '1', 'mA');
-INSERT INTO RegisterParamTable VALUES('半流比例', '基础参数', '电流设置', 'True', '0', '50', '50', '0-100', 'BUS1Form', '', 62, 14, '0x018C', 'IdleRatio', 'PA_13', '', 0, 8, 'ReadWrite', '1', '%');
-INSERT INTO RegisterParamTable VALUES('自动半流', '基础参数', '电流设置', 'True', '0', '1', '1', '0-1', 'BUS1Form', '', 63, 15, '0x018C', 'AutoIdle', 'PA_14', '0-禁止|1-使能', 8, 1, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('从站地址', '基础参数', '通讯设置', 'True', '0', '1', '1', '1-247', 'BUS1Form', '', 49, 1, '0x1180', 'SlaveAddr', 'PA_00', '', 0, 16, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('通讯波特率', '基础参数', '通讯设置', 'True', '0', '4', '4', '0-4', 'BUS1Form', '', 50, 2, '0x1181', 'BaudSel', 'PA_01', '0-9600|1-19200|2-38400|3-57600|4-115200', 0, 16, 'ReadWrite', '1', 'bps');
+INSERT INTO RegisterParamTable VALUES('校验方式', '基础参数', '通讯设置', 'True', '0', '0', '0', '0-2', 'BUS1Form', '', 51, 3, '0x1182', 'Parity', 'PA_02', '0-无校验|1-奇校验|2-偶校验', 0, 2, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('停止位', '基础参数', '通讯设置', 'True', '0', '0', '0', '0-1', 'BUS1Form', '', 52, 4, '0x1182', 'StopBits', 'PA_03', '0-1位|1-2位', 2, 1, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('最大速度', '基础参数', '运动参数', 'True', '0', '600', '600', '1-3000', 'BUS1Form', '', 53, 5, '0x1183', 'MaxSpeed', 'PA_04', '', 0, 16, 'ReadWrite', '1', 'rpm');
+INSERT INTO RegisterParamTable VALUES('加速时间', '基础参数', '运动参数', 'True', '0', '100', '100', '1-2000', 'BUS1Form', '', 54, 6, '0x1184', 'AccTime', 'PA_05', '', 0, 16, 'ReadWrite', '1', 'ms');
+INSERT INTO RegisterParamTable VALUES('减速时间', '基础参数', '运动参数', 'True', '0', '100', '100', '1-2000', 'BUS1Form', '', 55, 7, '0x1185', 'DecTime', 'PA_06', '', 0, 16, 'ReadWrite', '1', 'ms');
+INSERT INTO RegisterParamTable VALUES('电机每转脉冲数', '基础参数', '运动参数', 'True', '0', '4000', '4000', '200-51200', 'BUS1Form', '', 56, 8, '0x1186', 'BusPulsePerRev', 'PA_07', '', 0, 16, 'ReadWrite', '1', '脉冲/转');
+INSERT INTO RegisterParamTable VALUES('回零方式', '基础参数', '回零参数', 'True', '0', '0', '0', '0-2', 'BUS1Form', '', 57, 9, '0x1187', 'HomeMode', 'PA_08', '0-原点开关|1-限位开关|2-Z信号', 0, 16, 'ReadWrite', '1', '');
+INSERT INTO RegisterParamTable VALUES('回零高速', '基础参数', '回零参数', 'True', '0', '300', '300', '1-1500', 'BUS1Form', '', 58, 10, '0x1188', 'HomeHigh', 'PA_09', '', 0, 16, 'ReadWrite', '1', 'rpm');
+INSERT INTO RegisterParamTable VALUES('回零低速', '基础参数', '回零参数', 'True', '0', '30', '30', '1-300', 'BUS1Form', '', 59, 11, '0x1189', 'HomeLow', 'PA_10', '', 0, 16, 'ReadWrite', '1', 'rpm');
+INSERT INTO RegisterParamTable VALUES('原点偏移', '基础参数', '回零参数', 'True', '0', '0', '0', '0-10000', 'BUS1Form', '', 60, 12, '0x118A', 'HomeOffset', 'PA_11', '', 0, 16, 'ReadWrite', '1', '脉冲');
+INSERT INTO RegisterParamTable VALUES('相电流', '基础参数', '电流设置', 'True', '0', '3000', '3000', '100-6000', 'BUS1Form', '', 61, 13, '0x118B', 'PhaseCurrent', 'PA_12', '', 0, 16, 'ReadWrite', '1', 'mA');
+INSERT INTO RegisterParamTable VALUES('半流比例', '基础参数', '电流设置', 'True', '0', '50', '50', '0-100', 'BUS1Form', '', 62, 14, '0x118C', 'IdleRatio', 'PA_13', '', 0, 8, 'ReadWrite', '1', '%');
+INSERT INTO RegisterParamTable VALUES('自动半流', '基础参数', '电流设置', 'True', '0', '1', '1', '0-1', 'BUS1Form', '', 63, 15, '0x118C', 'AutoIdle', 'PA_14', '0-禁止|1-使能', 8, 1, 'ReadWrite', '1', '');
 
 -- Q 程序配置(QConfigModule)：IOParamTable 的 title 与端子控件标题一致(全角冒号)；SerialParamTable 存下拉框的序号
 CREATE TABLE BaseParamTable(name TEXT, value TEXT);

@@ -7,13 +7,13 @@ and answers as Modbus RTU slave 1 at any baud rate:
   function an exception reply (code 1).
 - FC 0x7F Q-command frames (slave, 0x7F, 2-byte big-endian length, text, CRC): no reply; the text
   is appended as a line to the file given by --qlog.
-- Live values: 0x0500 DriverNo (0x0101), 0x0501 VersionNo (101), 0x0502 BusVoltage (~2400),
-  0x0503/0x0504 given/feedback speed, 0x0505/0x0506 input/output pulses, 0x0507 position error,
-  0x0508 MotorStatus (memory).
+- Live values: 0x2000 DriverNo (0x0101), 0x2001 VersionNo (101), 0x2002 BusVoltage (~2400),
+  0x2003/0x2004 given/feedback speed, 0x2005-0x2006 and 0x2007-0x2008 input/output pulses (two
+  words, low first), 0x2009 position error, 0x200A MotorStatus (memory).
 - Flash: 0x7E=1 restores the start-up image, 0x7D=1 saves the image, 0x7C=1 reloads the saved
   image, register 43: 1 restore, 2 save. Each command register reads back 0.
 - Scope (registers 105-110, data at 200): DataLogFlag(108)=1 fills 2000 words per channel at
-  200 (but not 0x0500-0x0508) and sets the flag to 2; SampleType(110)=1 streams SampleNumber(109) frames, each a 0x01
+  200 and sets the flag to 2; SampleType(110)=1 streams SampleNumber(109) frames, each a 0x01
   start byte and 13 bytes (int32 command pulse, int32 feedback pulse, int16 command speed,
   int16 feedback speed, byte 10), one every 2 ms; writing SampleNumber=0 stops the stream.
 Usage: python3 stubs/drive_sim.py [PORTPATH] [--qlog FILE]
@@ -49,7 +49,7 @@ class Drive:
     def __init__(self, fd, qlog):
         self.fd, self.qlog = fd, qlog
         self.regs = [0] * 65536
-        self.regs[0x0500], self.regs[0x0501] = 0x0101, 101
+        self.regs[0x2000], self.regs[0x2001] = 0x0101, 101
         self.factory = self.regs[:]
         self.saved = self.regs[:]
         self.t0 = time.monotonic()
@@ -61,9 +61,10 @@ class Drive:
         feedback = given + random.randint(-5, 5)
         pulses = int(500 * t)
         error = random.randint(0, 3)
-        values = (2400 + random.randint(-10, 10), given, feedback, pulses, pulses - error, error)
+        values = (2400 + random.randint(-10, 10), given, feedback, pulses, pulses >> 16, pulses - error,
+                  (pulses - error) >> 16, error)
         for i, v in enumerate(values):
-            self.regs[0x0502 + i] = v & 0xFFFF
+            self.regs[0x2002 + i] = v & 0xFFFF
 
     def write(self, address, values):
         for i, v in enumerate(values):
@@ -81,8 +82,7 @@ class Drive:
             self.regs = self.saved[:]
         if self.regs[DATALOG_FLAG] == 1:
             for k in range(2 * REQUEST_NUM):
-                if not 0x0500 <= REQUEST_ADDR + k <= 0x0508:  # 状态寄存器不被采样数据覆盖
-                    self.regs[REQUEST_ADDR + k] = int(1000 * math.sin(2 * math.pi * k / 250)) & 0xFFFF
+                self.regs[REQUEST_ADDR + k] = int(1000 * math.sin(2 * math.pi * k / 250)) & 0xFFFF
             self.regs[DATALOG_FLAG] = 2
         if address <= SAMPLE_TYPE < address + len(values) and self.regs[SAMPLE_TYPE] == 1:
             self.stream_sent, self.next_frame = 0, time.monotonic()

@@ -182,7 +182,7 @@ namespace WELNORA.Tests
                 Assert.True(WaitFor(() => Lamp(form, "InputModule", "DR").State == 0 && Lamp(form, "InputModule", "PU").State == 1));
 
                 // model 4: reconnect so the window reads the new DriverNo
-                mediator.Write(0x0500, 0x0104);
+                mediator.Write(0x2000, 0x0104);
                 Find<Button>(form, "btnDisconnect").PerformClick();
                 Find<ComboBox>(form, "cmbPortName").Text = drive.PortPath;
                 Find<Button>(form, "btnConnect").PerformClick();

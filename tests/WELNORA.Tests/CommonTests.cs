@@ -23,8 +23,8 @@ namespace WELNORA.Tests
         {
             var infos = DriverManage.Driver.Infos;
             Assert.Equal(new[] { "WELNORA.Forms.ESS42Form", "WELNORA.Forms.MSM3Form", "WELNORA.Forms.BUS1Form" }, infos.Keys.ToArray());
-            Assert.Equal(0x0500, infos["WELNORA.Forms.ESS42Form"].DriverNo);
-            Assert.Equal(0x0508, infos["WELNORA.Forms.ESS42Form"].MotorStatus);
+            Assert.Equal(0x2000, infos["WELNORA.Forms.ESS42Form"].DriverNo);
+            Assert.Equal(0x200A, infos["WELNORA.Forms.ESS42Form"].MotorStatus);
         }
 
         [Fact]

@@ -268,6 +268,7 @@ namespace WELNORA.Tests
             Assert.Matches(@"^母线电压：2[34]\.\d\dV$", Status("txtBusVoltage").Text);
             Assert.Matches(@"^给定转速：-?\d+rpm$", Status("txtGivenSpeed").Text);
             Assert.Matches(@"^反馈脉冲：\d+$", Status("txtOutputPulse").Text);
+            Assert.Matches(@"^给定脉冲：\d{1,7}$", Status("txtInputPulse").Text);
         }
 
         [Fact]
@@ -429,7 +430,7 @@ namespace WELNORA.Tests
         {
             Open<ESS42Form>();
             Connect();
-            var request = new byte[] { 1, 3, 0x05, 0x01, 0, 1 };
+            var request = new byte[] { 1, 3, 0x20, 0x01, 0, 1 };
             string reply = null;
             onDialog = dialog =>
             {

@@ -171,7 +171,7 @@ namespace WELNORA.Tests
             StatusModule module = new StatusModule();
             try
             {
-                Assert.Equal(0, mediator.Write(0x0508, 0x24));
+                Assert.Equal(0, mediator.Write(0x200A, 0x24));
                 module.SetMediator(mediator);
                 module.StartModule();
                 StateControl underVoltage = Field<StateControl>(module, "sttUnderVoltage");
