@@ -1,95 +1,25 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WELNORA.BLL;
 
 namespace WELNORA.Module
 {
     /// <summary>
     /// 试教界面：16 个试教点位置（32 位，低字在前），寄存器 0x0120-0x013F。连接时读一次。
     /// </summary>
-    public class DemoModule : ModuleBase, IModule
+    public class DemoModule : RegisterPageModule
     {
-        private const ushort StartAddress = 0x0120;
         private const int PointCount = 16;
-        private DataGridView dataGridView1;
         private DataGridViewTextBoxColumn colNo;
         private DataGridViewTextBoxColumn colPosition;
 
         public DemoModule()
+            : base(0x0120, "读取试教参数失败", "保存试教参数失败")
         {
             InitializeComponent();
             for (int i = 0; i < PointCount; i++)
             {
                 dataGridView1.Rows.Add(i + 1, 0);
             }
-        }
-
-        public override void SetMediator(AbstractMediator mediator)
-        {
-            base.SetMediator(mediator);
-            if (mediator != null)
-            {
-                this.BeginInvoke(new Action(() =>
-                {
-                    try
-                    {
-                        ReadParameter();
-                    }
-                    catch (Exception ex)
-                    {
-                        CallbackMessage(ex.Message);
-                    }
-                }));
-            }
-        }
-
-        /// <summary>
-        /// 读失败抛异常，由调用方提示
-        /// </summary>
-        public void ReadParameter()
-        {
-            if (Mediator == null)
-            {
-                return;
-            }
-            ushort[] data = new ushort[PointCount * 2];
-            if (Mediator.Read(StartAddress, ref data, (ushort)data.Length) != 0)
-            {
-                throw new Exception("读取试教参数失败");
-            }
-            for (int i = 0; i < PointCount; i++)
-            {
-                dataGridView1.Rows[i].Cells[1].Value = data[2 * i] + data[2 * i + 1] * 0x10000;
-            }
-        }
-
-        /// <summary>
-        /// 写失败或数值无效时抛异常，由调用方提示
-        /// </summary>
-        public void SaveParameter()
-        {
-            if (Mediator == null)
-            {
-                return;
-            }
-            for (int i = 0; i < PointCount; i++)
-            {
-                int position = Convert.ToInt32(dataGridView1.Rows[i].Cells[1].Value);
-                ushort address = (ushort)(StartAddress + 2 * i);
-                if (Mediator.Write(address, (ushort)position) != 0 || Mediator.Write((ushort)(address + 1), (ushort)(position >> 16)) != 0)
-                {
-                    throw new Exception("保存试教参数失败");
-                }
-            }
-        }
-
-        public void StartModule()
-        {
-        }
-
-        public void CloseModule()
-        {
         }
 
         private void InitializeComponent()

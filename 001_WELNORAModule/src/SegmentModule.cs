@@ -1,7 +1,5 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WELNORA.BLL;
 
 namespace WELNORA.Module
 {
@@ -9,97 +7,22 @@ namespace WELNORA.Module
     /// 多段参数配置：8 段，每段 4 个寄存器（位置低字、位置高字、速度、加减速时间），
     /// 寄存器 0x0140-0x015F。连接时读一次。
     /// </summary>
-    public class SegmentModule : ModuleBase, IModule
+    public class SegmentModule : RegisterPageModule
     {
-        private const ushort StartAddress = 0x0140;
         private const int SegmentCount = 8;
-        private DataGridView dataGridView1;
         private DataGridViewTextBoxColumn colNo;
         private DataGridViewTextBoxColumn colPosition;
         private DataGridViewTextBoxColumn colSpeed;
         private DataGridViewTextBoxColumn colAccTime;
 
         public SegmentModule()
+            : base(0x0140, "读取多段参数失败", "保存多段参数失败")
         {
             InitializeComponent();
             for (int i = 0; i < SegmentCount; i++)
             {
                 dataGridView1.Rows.Add(i + 1, 0, 0, 0);
             }
-        }
-
-        public override void SetMediator(AbstractMediator mediator)
-        {
-            base.SetMediator(mediator);
-            if (mediator != null)
-            {
-                this.BeginInvoke(new Action(() =>
-                {
-                    try
-                    {
-                        ReadParameter();
-                    }
-                    catch (Exception ex)
-                    {
-                        CallbackMessage(ex.Message);
-                    }
-                }));
-            }
-        }
-
-        /// <summary>
-        /// 读失败抛异常，由调用方提示
-        /// </summary>
-        public void ReadParameter()
-        {
-            if (Mediator == null)
-            {
-                return;
-            }
-            ushort[] data = new ushort[SegmentCount * 4];
-            if (Mediator.Read(StartAddress, ref data, (ushort)data.Length) != 0)
-            {
-                throw new Exception("读取多段参数失败");
-            }
-            for (int i = 0; i < SegmentCount; i++)
-            {
-                DataGridViewRow row = dataGridView1.Rows[i];
-                row.Cells[1].Value = data[4 * i] + data[4 * i + 1] * 0x10000;
-                row.Cells[2].Value = data[4 * i + 2];
-                row.Cells[3].Value = data[4 * i + 3];
-            }
-        }
-
-        /// <summary>
-        /// 写失败或数值无效时抛异常，由调用方提示
-        /// </summary>
-        public void SaveParameter()
-        {
-            if (Mediator == null)
-            {
-                return;
-            }
-            for (int i = 0; i < SegmentCount; i++)
-            {
-                DataGridViewRow row = dataGridView1.Rows[i];
-                int position = Convert.ToInt32(row.Cells[1].Value);
-                ushort[] data = { (ushort)position, (ushort)(position >> 16), Convert.ToUInt16(row.Cells[2].Value), Convert.ToUInt16(row.Cells[3].Value) };
-                for (int j = 0; j < data.Length; j++)
-                {
-                    if (Mediator.Write((ushort)(StartAddress + 4 * i + j), data[j]) != 0)
-                    {
-                        throw new Exception("保存多段参数失败");
-                    }
-                }
-            }
-        }
-
-        public void StartModule()
-        {
-        }
-
-        public void CloseModule()
-        {
         }
 
         private void InitializeComponent()
