@@ -54,12 +54,8 @@ namespace WELNORA.Module
                     continue;
                 }
                 Bit bit = control.Value;
-                int mask = 0;
-                for (int i = 0; i < bit.Length; i++)
-                {
-                    mask += 1 << i;
-                }
-                mask = mask << bit.Start;
+                // 位段掩码：同一位段里全为 1 的值
+                int mask = new Bit { Start = bit.Start, Length = bit.Length, Real = 0xFFFF }.Real;
                 Mediator.Write(address, (ushort)((value & ~mask) | (bit.Real & mask)));
             }
         }
