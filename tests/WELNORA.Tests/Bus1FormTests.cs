@@ -12,6 +12,7 @@ using WELNORA.Controls;
 using WELNORA.Forms;
 using WELNORA.Module;
 using Xunit;
+using static WELNORA.Tests.Ui;
 
 namespace WELNORA.Tests
 {
@@ -30,26 +31,6 @@ namespace WELNORA.Tests
         public Bus1FormTests(DriveFixture drive)
         {
             this.drive = drive;
-        }
-
-        private static bool WaitFor(Func<bool> condition, int timeout = 10000)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                if (watch.ElapsedMilliseconds > timeout)
-                {
-                    return false;
-                }
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return true;
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).First(c => c is T);
         }
 
         private static StateControl Lamp(BUS1Form form, string module, string title)
@@ -122,8 +103,8 @@ namespace WELNORA.Tests
             try
             {
                 form.Show();
-                Assert.True(WaitFor(() => PublicInfo.ModeIndex != 0, 20000));
-                WaitFor(() => false, 500);
+                Assert.True(Pump(() => PublicInfo.ModeIndex != 0, 20000));
+                Pump(() => false, 500);
                 test(form);
             }
             finally
@@ -171,7 +152,7 @@ namespace WELNORA.Tests
             WithForm(form =>
             {
                 Find<TabControl>(form, "tabControl1").SelectedIndex = 2;
-                Assert.True(WaitFor(() => Lamp(form, "InputModule", "PU").State == 0 && Lamp(form, "InputModule", "X0").State == 0));
+                Assert.True(Pump(() => Lamp(form, "InputModule", "PU").State == 0 && Lamp(form, "InputModule", "X0").State == 0));
                 Assert.Equal(1, Lamp(form, "InputModule", "DR").State);
                 Assert.Equal(0, Lamp(form, "OutputModule", "Y0").State);
                 Assert.Equal(0, Lamp(form, "statusModule21", "报警").State);
@@ -179,14 +160,14 @@ namespace WELNORA.Tests
                 Assert.True(Lamp(form, "InputModule", "X7").Visible && Lamp(form, "OutputModule", "Y3").Visible);
 
                 mediator.Write(0x0008, 0x0002);
-                Assert.True(WaitFor(() => Lamp(form, "InputModule", "DR").State == 0 && Lamp(form, "InputModule", "PU").State == 1));
+                Assert.True(Pump(() => Lamp(form, "InputModule", "DR").State == 0 && Lamp(form, "InputModule", "PU").State == 1));
 
                 // model 4: reconnect so the window reads the new DriverNo
                 mediator.Write(0x2000, 0x0104);
                 Find<Button>(form, "btnDisconnect").PerformClick();
                 Find<ComboBox>(form, "cmbPortName").Text = drive.PortPath;
                 Find<Button>(form, "btnConnect").PerformClick();
-                Assert.True(WaitFor(() => !Lamp(form, "OutputModule", "Y3").Visible));
+                Assert.True(Pump(() => !Lamp(form, "OutputModule", "Y3").Visible));
                 Assert.False(Lamp(form, "InputModule", "X5").Visible || Lamp(form, "InputModule", "X6").Visible || Lamp(form, "InputModule", "X7").Visible);
                 Assert.True(Lamp(form, "InputModule", "X4").Visible && Lamp(form, "OutputModule", "Y2").Visible);
             });
@@ -200,7 +181,7 @@ namespace WELNORA.Tests
                 Find<TabControl>(form, "tabControl1").SelectedIndex = 1;
                 ListView list = Find<ListView>(Find<MonitorModule>(form, "monitorModule1"), "listView1");
                 Assert.Equal(new[] { "母线电压", "反馈转速", "报警状态" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
-                Assert.True(WaitFor(() => list.Items[0].SubItems[1].Text.StartsWith("2") && list.Items[0].SubItems[1].Text.EndsWith("V")));
+                Assert.True(Pump(() => list.Items[0].SubItems[1].Text.StartsWith("2") && list.Items[0].SubItems[1].Text.EndsWith("V")));
             });
         }
 
@@ -238,7 +219,7 @@ namespace WELNORA.Tests
             WithForm(form =>
             {
                 IOConfigModule io = Find<IOConfigModule>(form, "ioConfigModule1");
-                Assert.True(WaitFor(() => Find<InputControl2>(io, "inputControl21").FuncType == 2));
+                Assert.True(Pump(() => Find<InputControl2>(io, "inputControl21").FuncType == 2));
                 Assert.True(Find<InputControl2>(io, "inputControl21").Checked);
                 Assert.False(Find<InputControl2>(io, "inputControl22").Checked);
 
@@ -254,9 +235,9 @@ namespace WELNORA.Tests
             WithForm(form =>
             {
                 RichTextBox print = Find<RichTextBox>(Find<MessageModule2>(form, "messageModule2"), "richTextBox1");
-                Assert.True(WaitFor(() => Lamp(form, "statusModule21", "使能").State == 0));
+                Assert.True(Pump(() => Lamp(form, "statusModule21", "使能").State == 0));
                 mediator.Write(0x0120, 9);
-                Assert.True(WaitFor(() => print.Text.Contains("写 0x0120 = 9")));
+                Assert.True(Pump(() => print.Text.Contains("写 0x0120 = 9")));
                 Assert.DoesNotContain("0x0007", print.Text);
             });
         }
@@ -276,7 +257,7 @@ namespace WELNORA.Tests
                 Find<Button>(Find<MessageModule2>(form, "messageModule2"), "btnScript").PerformClick();
                 Assert.Null(onScript);
                 Assert.False(toolbarEnabled);
-                Assert.True(WaitFor(() => File.Exists(drive.QLog) && File.ReadAllText(drive.QLog).Contains("G0X100\nM30\n")));
+                Assert.True(Pump(() => File.Exists(drive.QLog) && File.ReadAllText(drive.QLog).Contains("G0X100\nM30\n")));
             });
         }
     }

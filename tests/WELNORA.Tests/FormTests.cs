@@ -12,6 +12,7 @@ using WELNORA.Controls;
 using WELNORA.Forms;
 using WELNORA.Module;
 using Xunit;
+using static WELNORA.Tests.Ui;
 
 namespace WELNORA.Tests
 {
@@ -90,31 +91,6 @@ namespace WELNORA.Tests
                     }
                 }));
             }
-        }
-
-        private static void Pump(int ms)
-        {
-            Pump(() => false, ms);
-        }
-
-        private static bool Pump(Func<bool> until, int ms = 10000)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                if (until())
-                {
-                    return true;
-                }
-                Thread.Sleep(20);
-            }
-            return until();
-        }
-
-        private static T Find<T>(Control root, string name) where T : Control
-        {
-            return root.Controls.Find(name, true).OfType<T>().First();
         }
 
         private ToolStripItem Status(string name)

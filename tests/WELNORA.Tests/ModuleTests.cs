@@ -11,6 +11,7 @@ using WELNORA.Controls;
 using WELNORA.Models;
 using WELNORA.Module;
 using Xunit;
+using static WELNORA.Tests.Ui;
 
 namespace WELNORA.Tests
 {
@@ -56,22 +57,6 @@ namespace WELNORA.Tests
             return module;
         }
 
-        private static void Pump(Func<bool> done, int seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
-        }
-
-        private static T Find<T>(Control module, string name) where T : Control
-        {
-            return (T)module.Controls.Find(name, true)[0];
-        }
-
         private static ushort ReadWord(ushort address)
         {
             ushort value = 0;
@@ -111,7 +96,7 @@ namespace WELNORA.Tests
         private static void WaitRead(DataGridView grid)
         {
             // SetMediator queues the read; it runs whole in one pass of the message loop.
-            Pump(() => Row(grid, "控制模式").Cells["SetValue"].Tag != null, 20);
+            Assert.True(Pump(() => Row(grid, "控制模式").Cells["SetValue"].Tag != null, 20000));
         }
 
         [Fact]
@@ -196,7 +181,7 @@ namespace WELNORA.Tests
             int count = ScopeManage.Scope.Infos[GlobalHelper.ReadSettings("FullName")].RequestNum;
 
             Find<Button>(module, "btnSignleAcquire").PerformClick();
-            Pump(() => chart.GetDataTable().Rows.Count == count, 30);
+            Assert.True(Pump(() => chart.GetDataTable().Rows.Count == count, 30000));
             DataTable table = chart.GetDataTable();
             Assert.Equal(6, table.Columns.Count);
             Assert.All(table.Rows.Cast<DataRow>(), r => Assert.Equal((double)r[0] - (double)r[1], (double)r[4]));

@@ -15,6 +15,7 @@ using WELNORA.Models;
 using WELNORA.Module;
 using WELNORA.Motion;
 using Xunit;
+using static WELNORA.Tests.Ui;
 
 namespace WELNORA.Tests
 {
@@ -46,18 +47,6 @@ namespace WELNORA.Tests
         private static void Call(object obj, string name, params object[] args)
         {
             obj.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, args);
-        }
-
-        // 处理窗口消息，直到条件成立（最多60秒）
-        private static void Pump(Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.Elapsed.TotalSeconds < 60)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
         }
 
         // 宿主启动时MotionModule弹出"打开控制板成功"，由计时器关掉
@@ -94,7 +83,7 @@ namespace WELNORA.Tests
                 Field<TextBox>(motion, "txtSpeed").Text = "50000";
                 Call(motion, "btnSingleAxisMotion_Click", null, EventArgs.Empty);
                 Assert.False(motion.Enabled);
-                Pump(() => motion.Enabled);
+                Assert.True(Pump(() => motion.Enabled, 60000));
                 double cur = 0, fb = 0;
                 MotionObject.CInstance().GetAxisPosition(ref cur, ref fb);
                 Assert.Equal(10000, cur);
@@ -116,12 +105,12 @@ namespace WELNORA.Tests
             try
             {
                 ModuleBase scope = host.Modules["ScopeModule_TEST"];
-                Pump(() => scope.Mediator != null);
+                Assert.True(Pump(() => scope.Mediator != null, 60000));
                 var messages = new List<string>();
                 scope.Callback += (s, e) => messages.Add(((MessageArgs)e).Message);
                 MotionModule motion = (MotionModule)host.Modules["MotionModule"];
                 Call(motion, "btnSingleAxisMotion_Click", null, EventArgs.Empty);
-                Pump(() => motion.Enabled);
+                Assert.True(Pump(() => motion.Enabled, 60000));
                 Assert.Equal(new List<string> { "停止采样成功" }, messages);
                 // 一行表头加Controller选定点数的行
                 int count = int.Parse(Field<ComboBox>(scope, "cmbRequestNumber").Text);
@@ -175,7 +164,7 @@ namespace WELNORA.Tests
                 module.SetMediator(mediator);
                 module.StartModule();
                 StateControl underVoltage = Field<StateControl>(module, "sttUnderVoltage");
-                Pump(() => underVoltage.State != 1);
+                Assert.True(Pump(() => underVoltage.State != 1, 60000));
                 Assert.Equal(new[] { 0, -1, -1, 0 }, new[] { "sttWrongPhase", "sttUnderVoltage", "sttOverCurrent", "sttEncoder" }.Select(n => Field<StateControl>(module, n).State));
             }
             finally
