@@ -60,9 +60,10 @@ namespace WELNORA.Dialogs
             }
             //图表要求同一纵轴的曲线相邻
             waves = waves.GroupBy(w => w.Item1.Type).SelectMany(g => g).ToList();
+            List<Color> colors = chartControl1.SetColor;
             for (int i = 0; i < waves.Count; i++)
             {
-                waves[i].Item1.Color = chartControl1.SetColor[i % chartControl1.SetColor.Count];
+                waves[i].Item1.Color = colors[i % colors.Count];
             }
             chartControl1.RealTimeInit(waves.Select(w => w.Item1).ToList());
             int count = waves.Count == 0 ? 0 : waves.Max(w => w.Item2.Length);
