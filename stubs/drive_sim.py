@@ -9,7 +9,8 @@ and answers as Modbus RTU slave 1 at any baud rate:
   is appended as a line to the file given by --qlog.
 - Live values: 0x2000 DriverNo (0x0101), 0x2001 VersionNo (101), 0x2002 BusVoltage (~2400),
   0x2003/0x2004 given/feedback speed, 0x2005-0x2006 and 0x2007-0x2008 input/output pulses (two
-  words, low first), 0x2009 position error, 0x200A MotorStatus (memory).
+  words, low first), 0x2009 position error, 0x200A MotorStatus (memory). The BUS1 drive's polled
+  words lie in 0-12: 0 DriverNo, 1 VersionNo, 2 BusVoltage, 3 feedback speed, 4 MotorStatus (memory).
 - Flash: 0x7E=1 restores the start-up image, 0x7D=1 saves the image, 0x7C=1 reloads the saved
   image, register 43: 1 restore, 2 save. Each command register reads back 0.
 - Scope (registers 105-110, data at 200): DataLogFlag(108)=1 fills 2000 words per channel at
@@ -50,6 +51,7 @@ class Drive:
         self.fd, self.qlog = fd, qlog
         self.regs = [0] * 65536
         self.regs[0x2000], self.regs[0x2001] = 0x0101, 101
+        self.regs[0], self.regs[1] = 0x0101, 101
         self.factory = self.regs[:]
         self.saved = self.regs[:]
         self.t0 = time.monotonic()
@@ -65,6 +67,7 @@ class Drive:
                   (pulses - error) >> 16, error)
         for i, v in enumerate(values):
             self.regs[0x2002 + i] = v & 0xFFFF
+        self.regs[2], self.regs[3] = self.regs[0x2002], self.regs[0x2004]
 
     def write(self, address, values):
         for i, v in enumerate(values):

@@ -1,14 +1,13 @@
 using System;
 using System.Windows.Forms;
-using WELNORA.BLL;
 
 namespace WELNORA.Module
 {
     /// <summary>
     /// 驱动器寄存器页（试教、多段）：表格每行依次占寄存器，第 1 列为序号，第 2 列为位置（32 位，低字在前），
-    /// 其余列各占一个寄存器，所以每行的寄存器数等于列数。连接时读一次。
+    /// 其余列各占一个寄存器，所以每行的寄存器数等于列数。
     /// </summary>
-    public class RegisterPageModule : ModuleBase, IModule
+    public class RegisterPageModule : ModuleBase
     {
         protected DataGridView dataGridView1;
         private readonly ushort startAddress;
@@ -20,25 +19,6 @@ namespace WELNORA.Module
             this.startAddress = startAddress;
             this.readError = readError;
             this.saveError = saveError;
-        }
-
-        public override void SetMediator(AbstractMediator mediator)
-        {
-            base.SetMediator(mediator);
-            if (mediator != null)
-            {
-                this.BeginInvoke(new Action(() =>
-                {
-                    try
-                    {
-                        ReadParameter();
-                    }
-                    catch (Exception ex)
-                    {
-                        CallbackMessage(ex.Message);
-                    }
-                }));
-            }
         }
 
         /// <summary>
@@ -68,7 +48,7 @@ namespace WELNORA.Module
         }
 
         /// <summary>
-        /// 写失败或数值无效时抛异常，由调用方提示
+        /// 写失败或数值无效时抛异常，由调用方提示；先检查全部数值，有无效值时一个也不写
         /// </summary>
         public void SaveParameter()
         {
@@ -76,34 +56,31 @@ namespace WELNORA.Module
             {
                 return;
             }
+            //正在输入的值也要检查：不能提交的(如非数字)是无效值
+            if (!dataGridView1.EndEdit())
+            {
+                throw new FormatException();
+            }
             int words = dataGridView1.ColumnCount;
+            ushort[] data = new ushort[dataGridView1.Rows.Count * words];
             for (int i = 0; i < dataGridView1.Rows.Count; i++)
             {
                 DataGridViewRow row = dataGridView1.Rows[i];
                 int position = Convert.ToInt32(row.Cells[1].Value);
-                ushort[] data = new ushort[words];
-                data[0] = (ushort)position;
-                data[1] = (ushort)(position >> 16);
+                data[words * i] = (ushort)position;
+                data[words * i + 1] = (ushort)(position >> 16);
                 for (int j = 2; j < words; j++)
                 {
-                    data[j] = Convert.ToUInt16(row.Cells[j].Value);
-                }
-                for (int j = 0; j < words; j++)
-                {
-                    if (Mediator.Write((ushort)(startAddress + words * i + j), data[j]) != 0)
-                    {
-                        throw new Exception(saveError);
-                    }
+                    data[words * i + j] = Convert.ToUInt16(row.Cells[j].Value);
                 }
             }
-        }
-
-        public void StartModule()
-        {
-        }
-
-        public void CloseModule()
-        {
+            for (int k = 0; k < data.Length; k++)
+            {
+                if (Mediator.Write((ushort)(startAddress + k), data[k]) != 0)
+                {
+                    throw new Exception(saveError);
+                }
+            }
         }
     }
 }

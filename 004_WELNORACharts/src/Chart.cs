@@ -219,8 +219,12 @@ namespace WELNORA.Charts
                 ((Curve)Items["curve" + i]).CallBack += ((AxisY)Items["axisY" + i]).OnScaleChanged;
                 pos += number;
             }
-            ((Curve)Items["curve" + 0]).CallBack += ((AxisX)Items["axisX"]).OnScaleChanged;
-            ((Curve)Items["curve" + 0]).CallBack += ((Grid)Items["grid"]).OnScaleChanged;
+            //没有曲线时不画
+            if (Count > 0)
+            {
+                ((Curve)Items["curve" + 0]).CallBack += ((AxisX)Items["axisX"]).OnScaleChanged;
+                ((Curve)Items["curve" + 0]).CallBack += ((Grid)Items["grid"]).OnScaleChanged;
+            }
             //计算
             this.OnSizeChanged(this, new EventArgs());
         }

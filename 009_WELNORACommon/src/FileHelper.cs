@@ -71,10 +71,24 @@ namespace WELNORA.Common
             for (int i = 0; i < line.Length; i++)
             {
                 char c = line[i];
-                if (quoted && c == '"' && i + 1 < line.Length && line[i + 1] == '"') { field.Append('"'); i++; }
-                else if (c == '"') quoted = !quoted;
-                else if (c == ',' && !quoted) { yield return field.ToString(); field.Clear(); }
-                else field.Append(c);
+                if (quoted && c == '"' && i + 1 < line.Length && line[i + 1] == '"')
+                {
+                    field.Append('"');
+                    i++;
+                }
+                else if (c == '"')
+                {
+                    quoted = !quoted;
+                }
+                else if (c == ',' && !quoted)
+                {
+                    yield return field.ToString();
+                    field.Clear();
+                }
+                else
+                {
+                    field.Append(c);
+                }
             }
             yield return field.ToString();
         }

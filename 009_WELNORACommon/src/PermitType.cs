@@ -6,7 +6,6 @@ namespace WELNORA.Common
     public enum PermitType
     {
         ReadOnly,
-        WriteOnly,
         ReadWrite
     }
 }

@@ -40,8 +40,8 @@ namespace WELNORA.Common
         /// </summary>
         public static string GetLanguageText(string name)
         {
-            DataRow row = LanguageTable.Columns.Contains(LanguageText) ? LanguageTable.Rows.Cast<DataRow>()
-                .FirstOrDefault(r => r["name"].ToString() == name) : null;
+            string filter = string.Format("name='{0}'", name);
+            DataRow row = LanguageTable.Columns.Contains(LanguageText) ? LanguageTable.Select(filter).FirstOrDefault() : null;
             return row == null ? "" : row[LanguageText].ToString();
         }
 

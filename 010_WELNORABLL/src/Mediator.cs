@@ -52,14 +52,20 @@ namespace WELNORA.BLL
         {
             protocol.Init(new SerialArgs(PublicInfo.PortName, PublicInfo.BaudRate, PublicInfo.SlaveId));
             bool state = protocol.Open();
-            ObserverStateHandler?.Invoke(state);
+            if (ObserverStateHandler != null)
+            {
+                ObserverStateHandler(state);
+            }
             return state;
         }
 
         public void Close()
         {
             protocol.Close();
-            ObserverStateHandler?.Invoke(false);
+            if (ObserverStateHandler != null)
+            {
+                ObserverStateHandler(false);
+            }
         }
 
         /// <summary>
@@ -73,7 +79,10 @@ namespace WELNORA.BLL
         public override void SetWorkType(WorkType workType)
         {
             this.workType = workType;
-            ObserverWorkTypeHandler?.Invoke(!IsBusy());
+            if (ObserverWorkTypeHandler != null)
+            {
+                ObserverWorkTypeHandler(!IsBusy());
+            }
         }
 
         public override int Read(ushort address, ref ushort value)

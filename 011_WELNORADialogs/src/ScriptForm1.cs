@@ -35,6 +35,10 @@ namespace WELNORA.Dialogs
             try
             {
                 data = txtSend.Text.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => Convert.ToByte(s, 16)).ToArray();
+                if (data.Length == 0)
+                {
+                    throw new FormatException();
+                }
             }
             catch (Exception)
             {
@@ -49,7 +53,10 @@ namespace WELNORA.Dialogs
                 port.Write(data, 0, data.Length);
                 Thread.Sleep(200);
                 reply = new byte[port.BytesToRead];
-                port.Read(reply, 0, reply.Length);
+                if (reply.Length > 0)
+                {
+                    port.Read(reply, 0, reply.Length);
+                }
             }
             txtReceive.AppendText("发送：" + ByteHelper.BytesToHexString(data) + "\r\n");
             txtReceive.AppendText("接收：" + (reply.Length == 0 ? "无应答" : ByteHelper.BytesToHexString(reply)) + "\r\n");

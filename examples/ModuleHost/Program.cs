@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using WELNORA.Common;
 using WELNORA.Forms;
 using WELNORA.Models;
 using WELNORA.Module;
@@ -28,6 +29,10 @@ namespace WELNORA.Examples
                 page.Controls.Add(module);
                 tabControl1.TabPages.Add(page);
                 Modules.Add(name, module);
+                if (module is RegisterModule)
+                {
+                    ((RegisterModule)module).OperateHandler += RegisterCallback;
+                }
             }
             Controls.Add(tabControl1);
             Controls.SetChildIndex(tabControl1, 0);
@@ -50,6 +55,44 @@ namespace WELNORA.Examples
 
             InitConnectThread();
             InitFormBaseText();
+            //关闭时模块保存各自的数据(如QConfigModule的参数表)
+            FormClosing += (sender, e) =>
+            {
+                foreach (ModuleBase module in Modules.Values)
+                {
+                    ((IModule)module).CloseModule();
+                }
+            };
+        }
+
+        public override void LanguageChanged()
+        {
+            FormHelper.ForeachAllControls(this);
+        }
+
+        /// <summary>
+        /// 参数模块的按钮只发出操作，由窗口执行(同ESS42Form)
+        /// </summary>
+        private void RegisterCallback(object sender, EventArgs e)
+        {
+            RegisterModule module = (RegisterModule)sender;
+            OperateArgs args = (OperateArgs)e;
+            switch (args.Type)
+            {
+                case OperateEnum.Default:
+                case OperateEnum.Read:
+                    module.ReadRegisterFunc();
+                    break;
+                case OperateEnum.Write:
+                    module.WriteRegisterFunc();
+                    break;
+                case OperateEnum.Save:
+                    FileHelper.WriteCSV(args.FileName, module.WriteDataTable());
+                    break;
+                case OperateEnum.Open:
+                    module.ReadDataTable(args.FileName);
+                    break;
+            }
         }
 
         protected override void ShowMessage(object sender, EventArgs e)

@@ -25,7 +25,7 @@ namespace WELNORA.Tests
     {
         private readonly DriveFixture drive;
         private readonly Mediator mediator = Mediator.CreateInstance();
-        private readonly List<string> boxes = new List<string>();
+        private List<string> boxes;
         private Action<Form> onScript;
 
         public Bus1FormTests(DriveFixture drive)
@@ -43,13 +43,6 @@ namespace WELNORA.Tests
             Find<Button>(Find<ToolBarModule>(form, "ToolBarModule"), name).PerformClick();
         }
 
-        private ushort Read(ushort address)
-        {
-            ushort value = 0;
-            Assert.Equal(0, mediator.Read(address, ref value));
-            return value;
-        }
-
         /// <summary>
         /// Writes registers of the drive before the window connects.
         /// </summary>
@@ -63,25 +56,6 @@ namespace WELNORA.Tests
             mediator.Close();
         }
 
-        private void CloseDialogs(object sender, EventArgs e)
-        {
-            foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
-            {
-                if (open.GetType().Name == "MessageBoxForm")
-                {
-                    boxes.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open));
-                    open.Close();
-                }
-                else if (open is ScriptForm && onScript != null)
-                {
-                    Action<Form> script = onScript;
-                    onScript = null;
-                    script(open);
-                    open.Close();
-                }
-            }
-        }
-
         /// <summary>
         /// Opens the window with Connect=true, waits until it has connected and stored the drive
         /// model, runs the test, then disconnects and closes the window.
@@ -90,15 +64,23 @@ namespace WELNORA.Tests
         {
             string fullName = GlobalHelper.ReadSettings("FullName");
             string portName = GlobalHelper.ReadSettings("PortName");
-            Action<bool> stateHandlers = mediator.ObserverStateHandler;
-            Action<bool> workHandlers = mediator.ObserverWorkTypeHandler;
-            EventHandler print = mediator.CallBack;
+            Action restoreMediator = KeepMediatorHandlers();
             GlobalHelper.WriteSettings("FullName", "WELNORA.Forms.BUS1Form");
+            GlobalHelper.WriteSettings("DefaultFile", "BUS1.db");
             GlobalHelper.WriteSettings("Connect", "true");
             PublicInfo.ModeIndex = 0;
-            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
-            closer.Tick += CloseDialogs;
-            closer.Start();
+            DialogCloser closer = new DialogCloser();
+            boxes = closer.Shown;
+            closer.OnDialog = dialog =>
+            {
+                if (dialog is ScriptForm && onScript != null)
+                {
+                    Action<Form> script = onScript;
+                    onScript = null;
+                    script(dialog);
+                }
+                return false;
+            };
             BUS1Form form = new BUS1Form();
             try
             {
@@ -116,13 +98,9 @@ namespace WELNORA.Tests
                 form.Close();
                 form.Dispose();
                 closer.Dispose();
-                // 中介是单例：去掉关闭的窗口挂上的处理
-                mediator.ObserverStateHandler = stateHandlers;
-                mediator.ObserverWorkTypeHandler = workHandlers;
-                mediator.CallBack = print;
-                mediator.SetFilter(new Dictionary<ushort, string>());
-                mediator.SetWorkType(WorkType.None);
+                restoreMediator();
                 GlobalHelper.WriteSettings("FullName", fullName);
+                GlobalHelper.WriteSettings("DefaultFile", "ESS42.db");
                 GlobalHelper.WriteSettings("PortName", portName);
             }
         }
@@ -138,9 +116,9 @@ namespace WELNORA.Tests
                 mediator.Write(0x0120, 5);
                 // 恢复出厂设置：43 = 1, the factory image has 0
                 ClickTool(form, "btnClearFlashFlag");
-                Assert.Equal(0, Read(0x0120));
+                Assert.Equal(0, Register(0x0120));
                 mediator.Write(0x7C, 1);
-                Assert.Equal(77, Read(0x0120));
+                Assert.Equal(77, Register(0x0120));
                 Assert.Equal(new[] { "保存掉电参数成功！", "恢复出厂设置成功！" }, boxes);
             });
         }
@@ -163,7 +141,7 @@ namespace WELNORA.Tests
                 Assert.True(Pump(() => Lamp(form, "InputModule", "DR").State == 0 && Lamp(form, "InputModule", "PU").State == 1));
 
                 // model 4: reconnect so the window reads the new DriverNo
-                mediator.Write(0x2000, 0x0104);
+                mediator.Write(0x0000, 0x0104);
                 Find<Button>(form, "btnDisconnect").PerformClick();
                 Find<ComboBox>(form, "cmbPortName").Text = drive.PortPath;
                 Find<Button>(form, "btnConnect").PerformClick();
@@ -204,11 +182,28 @@ namespace WELNORA.Tests
                 segment.Rows[7].Cells[3].Value = "250";
                 // 下载全部参数 writes the parameters and saves both pages
                 ClickTool(form, "btnUpdateParam");
-                Assert.Equal(0xFFFB, Read(0x0122));
-                Assert.Equal(0xFFFF, Read(0x0123));
-                Assert.Equal(250, Read(0x015F));
-                Assert.Equal(0x5678, Read(0x0120));
+                Assert.Equal(0xFFFB, Register(0x0122));
+                Assert.Equal(0xFFFF, Register(0x0123));
+                Assert.Equal(250, Register(0x015F));
+                Assert.Equal(0x5678, Register(0x0120));
                 Assert.Equal(new[] { "读取掉电参数成功！", "下载参数完成" }, boxes);
+            });
+        }
+
+        [Fact]
+        public void TeachPageRefusesATypedBadValueAndWritesNothing()
+        {
+            WithForm(form =>
+            {
+                DataGridView demo = Find<DataGridView>(Find<DemoModule>(form, "demoModule1"), "dataGridView1");
+                Find<TabControl>(form, "tabControl2").SelectedIndex = 1;
+                Assert.Equal(0, mediator.Write(0x0122, 9));
+                demo.CurrentCell = demo.Rows[0].Cells[1];
+                demo.BeginEdit(true);
+                demo.EditingControl.Text = "abc";
+                ClickTool(form, "btnUpdateParam");
+                Assert.Equal(9, Register(0x0122));
+                Assert.Equal(new[] { "下载数据异常，请重新下载" }, boxes);
             });
         }
 
@@ -224,7 +219,7 @@ namespace WELNORA.Tests
                 Assert.False(Find<InputControl2>(io, "inputControl22").Checked);
 
                 Find<InputControl2>(io, "inputControl22").FuncType = 3;
-                Assert.Equal(3, Read(0x0042));
+                Assert.Equal(3, Register(0x0042));
             });
         }
 
@@ -239,6 +234,9 @@ namespace WELNORA.Tests
                 mediator.Write(0x0120, 9);
                 Assert.True(Pump(() => print.Text.Contains("写 0x0120 = 9")));
                 Assert.DoesNotContain("0x0007", print.Text);
+                // 状态栏轮询的母线电压不打印
+                Assert.True(Pump(() => Find<StatusStrip>(form, "statusStrip1").Items["txtBusVoltage"].Text.EndsWith("V")));
+                Assert.DoesNotContain("0x" + WELNORA.Models.DriverManage.Driver.Infos["WELNORA.Forms.BUS1Form"].BusVoltage.ToString("X4"), print.Text);
             });
         }
 

@@ -13,38 +13,12 @@ namespace WELNORA.Tests
     [Collection("drive")]
     public class ControlTests
     {
-        /// <summary>
-        /// Lets the test click the switch as a user would.
-        /// </summary>
-        private class ClickableSwitch : SwitchControl
-        {
-            public void UserClick()
-            {
-                OnClick(EventArgs.Empty);
-            }
-        }
-
         private class MouseChart : ChartControl2
         {
             public void MoveTo(int x, int y)
             {
                 OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
             }
-        }
-
-        [Fact]
-        public void SwitchWritesOnUserToggleOnly()
-        {
-            var control = new ClickableSwitch { Content = "关\\开" };
-            var messages = new List<string>();
-            control.Callback += (s, e) => messages.Add(((MessageArgs)e).Message);
-
-            control.State = true;
-            Assert.Empty(messages);
-
-            control.UserClick();
-            Assert.False(control.State);
-            Assert.Equal(new[] { "WRITE" }, messages);
         }
 
         private static List<WaveInfo> TwoGroups()

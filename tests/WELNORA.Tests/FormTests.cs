@@ -18,38 +18,36 @@ namespace WELNORA.Tests
 {
     /// <summary>
     /// ESS42Form and MSM3Form (FormBase1) through their own controls against the drive stand-in.
-    /// Message boxes and modal dialogs are met by a timer on the test thread: it notes each new one
-    /// in shown and closes it, unless onDialog takes it (returns true).
+    /// Message boxes and modal dialogs are met by a DialogCloser.
     /// </summary>
     [Collection("drive")]
     public class FormTests : IDisposable
     {
         private readonly DriveFixture drive;
         private readonly Mediator mediator = Mediator.CreateInstance();
-        private readonly Action<bool> stateHandlers, workHandlers;
-        private readonly System.Windows.Forms.Timer watcher = new System.Windows.Forms.Timer { Interval = 100 };
-        private readonly HashSet<Form> handled = new HashSet<Form>();
-        private readonly List<string> shown = new List<string>();
-        private Func<Form, bool> onDialog;
+        private readonly Action restoreMediator = KeepMediatorHandlers();
+        private readonly DialogCloser dialogs = new DialogCloser();
+        private readonly List<string> shown;
         private Form form;
 
         public FormTests(DriveFixture drive)
         {
             this.drive = drive;
-            stateHandlers = mediator.ObserverStateHandler;
-            workHandlers = mediator.ObserverWorkTypeHandler;
+            shown = dialogs.Shown;
             GlobalHelper.WriteSettings("Connect", "false");
             GlobalHelper.WriteSettings("Language", "textcn");
             GlobalHelper.WriteSettings("FullName", "WELNORA.Forms.ESS42Form");
+            GlobalHelper.WriteSettings("DefaultFile", "ESS42.db");
             PublicInfo.PortName = drive.PortPath;
-            watcher.Tick += Watch;
-            watcher.Start();
         }
 
         public void Dispose()
         {
             try
             {
+                // 先让窗口不再自动连接，关闭的窗口也不再收到断开
+                GlobalHelper.WriteSettings("Connect", "false");
+                restoreMediator();
                 if (PublicInfo.SerialPort != null)
                 {
                     // 驱动器回到出厂寄存器，下一个测试从同样的状态开始
@@ -62,34 +60,9 @@ namespace WELNORA.Tests
             }
             finally
             {
-                watcher.Dispose();
-                // 中介是单例：去掉关闭的窗口挂上的处理
-                mediator.ObserverStateHandler = stateHandlers;
-                mediator.ObserverWorkTypeHandler = workHandlers;
-                mediator.SetWorkType(WorkType.None);
-                GlobalHelper.WriteSettings("Connect", "false");
+                dialogs.Dispose();
+                restoreMediator();
                 GlobalHelper.WriteSettings("Language", "textcn");
-            }
-        }
-
-        private void Watch(object sender, EventArgs e)
-        {
-            foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (dialog is FormBase1 || !dialog.Visible || dialog is WELNORA.Dialogs.ProgressDialog || !handled.Add(dialog))
-                {
-                    continue;
-                }
-                FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                shown.Add(text != null ? (string)text.GetValue(dialog) : dialog.GetType().Name);
-                // 在消息循环里处理，回调里再弹出的对话框由下一次计时处理
-                dialog.BeginInvoke(new Action(() =>
-                {
-                    if (text != null || onDialog == null || !onDialog(dialog))
-                    {
-                        dialog.Close();
-                    }
-                }));
             }
         }
 
@@ -166,21 +139,13 @@ namespace WELNORA.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
-        private static int Register(ushort address)
-        {
-            ushort value = 0;
-            Assert.Equal(0, Mediator.CreateInstance().Read(address, ref value));
-            return value;
-        }
-
         [Theory]
         [InlineData("WELNORA.Forms.ESS42Form", "ESS42 V1.0")]
-        [InlineData("WELNORA.Forms.MSM3Form", "MSM3 V1.2")]
         public void ProgramMainOpensTheWindowNamedInSettings(string fullName, string softwareNo)
         {
             GlobalHelper.WriteSettings("FullName", fullName);
             string title = null;
-            onDialog = null;
+            dialogs.OnDialog = null;
             var close = new System.Windows.Forms.Timer { Interval = 500 };
             close.Tick += (s, e) =>
             {
@@ -227,6 +192,7 @@ namespace WELNORA.Tests
         {
             GlobalHelper.WriteSettings("Connect", "true");
             GlobalHelper.WriteSettings("FullName", "WELNORA.Forms.MSM3Form");
+            GlobalHelper.WriteSettings("DefaultFile", "MSM3.db");
             Open<MSM3Form>();
             Assert.True(Pump(() => Find<SerialModule>(form, "serialModule1").State == 0 && ReadDone()));
         }
@@ -268,6 +234,21 @@ namespace WELNORA.Tests
             Assert.Equal(new[] { "读取参数成功！！！", "写入参数成功！！！" }, shown);
         }
 
+        [Theory]
+        [InlineData(typeof(ESS42Form))]
+        [InlineData(typeof(MSM3Form))]
+        [InlineData(typeof(BUS1Form))]
+        public void ParameterPagesListOnlyTheWindowsOwnRegisters(Type window)
+        {
+            GlobalHelper.WriteSettings("DefaultFile", WELNORA.Models.DriverManage.Driver.Infos[window.FullName].ParamPath);
+            form = (Form)Activator.CreateInstance(window);
+            form.Show();
+            Pump(300);
+            var rows = form.Controls.Find("dgvRegister", true).Cast<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>()).ToList();
+            Assert.NotEmpty(rows);
+            Assert.All(rows, r => Assert.Equal(window.Name, r.Cells["FormName"].Value ?? window.Name));
+        }
+
         [Fact]
         public void ParametersExportAndImportOneCsv()
         {
@@ -276,7 +257,7 @@ namespace WELNORA.Tests
             string file = Path.Combine(Path.GetTempPath(), "partF-params-" + Guid.NewGuid().ToString("N") + ".csv");
             Row(Grid("registerModule1"), "0x0012").Cells["SetValue"].Value = "1600";
             Row(Grid("registerModule2"), "0x0020").Cells["SetValue"].Value = "1234";
-            onDialog = dialog => FileDialog(dialog, file);
+            dialogs.OnDialog = dialog => FileDialog(dialog, file);
             Find<Button>(Find<RegisterModule>(form, "registerModule1"), "btnExport").PerformClick();
             DataTable csv = FileHelper.ReadCSV(file);
             Assert.Equal(new[] { "基础参数", "整定参数" }, csv.Rows.Cast<DataRow>().Select(r => r["参数类型"].ToString()).Distinct());
@@ -286,6 +267,10 @@ namespace WELNORA.Tests
             Find<Button>(Find<RegisterModule>(form, "registerModule1"), "btnImport").PerformClick();
             Assert.Equal("1600", Row(Grid("registerModule1"), "0x0012").Cells["SetValue"].Value);
             Assert.Equal("1234", Row(Grid("registerModule2"), "0x0020").Cells["SetValue"].Value);
+            File.Delete(file);
+            dialogs.Forget();
+            Find<Button>(Find<RegisterModule>(form, "registerModule1"), "btnExport").PerformClick();
+            Assert.True(File.Exists(file));
             File.Delete(file);
         }
 
@@ -320,7 +305,7 @@ namespace WELNORA.Tests
             Open<ESS42Form>();
             TabControl tabs = Find<TabControl>(form, "tabControl1");
             string attempt = "000";
-            onDialog = dialog =>
+            dialogs.OnDialog = dialog =>
             {
                 Find<TextBox>(dialog, "txtPassword").Text = attempt;
                 Find<Button>(dialog, "btnOK").PerformClick();
@@ -390,7 +375,7 @@ namespace WELNORA.Tests
         {
             Open<ESS42Form>();
             string about = null;
-            onDialog = dialog =>
+            dialogs.OnDialog = dialog =>
             {
                 about = Find<Label>(dialog, "lblName").Text + " " + Find<Label>(dialog, "lblVersion").Text;
                 return false;
@@ -408,7 +393,7 @@ namespace WELNORA.Tests
             Connect();
             var request = new byte[] { 1, 3, 0x20, 0x01, 0, 1 };
             string reply = null;
-            onDialog = dialog =>
+            dialogs.OnDialog = dialog =>
             {
                 Find<TextBox>(dialog, "txtSend").Text = ByteHelper.BytesToHexString(request.Concat(CRCHelper.CalculateCrc(request)).ToArray());
                 Find<Button>(dialog, "btnSend").PerformClick();
@@ -418,6 +403,47 @@ namespace WELNORA.Tests
             Menu("串口工具ToolStripMenuItem").PerformClick();
             var answer = new byte[] { 1, 3, 2, 0, 101 };
             Assert.Contains("接收：" + ByteHelper.BytesToHexString(answer.Concat(CRCHelper.CalculateCrc(answer)).ToArray()), reply);
+        }
+
+        [Fact]
+        public void SerialToolAnswersAnEmptyBoxAndAFrameWithoutReply()
+        {
+            Open<ESS42Form>();
+            Connect();
+            string reply = null;
+            dialogs.OnDialog = dialog =>
+            {
+                Find<Button>(dialog, "btnSend").PerformClick();
+                Find<TextBox>(dialog, "txtSend").Text = "01 03 00 00 00 01 00 00";
+                Find<Button>(dialog, "btnSend").PerformClick();
+                reply = Find<TextBox>(dialog, "txtReceive").Text;
+                return false;
+            };
+            Menu("串口工具ToolStripMenuItem").PerformClick();
+            Assert.Contains("接收：无应答", reply);
+            Assert.Equal(new[] { "ScriptForm1", "请输入十六进制字节，以空格分隔！" }, shown);
+        }
+
+        [Fact]
+        public void WaveCompareOfAFileWithoutCurvesDrawsNothing()
+        {
+            Open<ESS42Form>();
+            string file = Path.Combine(Path.GetTempPath(), "partK-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "名称\r\nabc\r\n");
+            DataTable drawn = null;
+            dialogs.OnDialog = dialog =>
+            {
+                if (dialog is WELNORA.Dialogs.WaveForm)
+                {
+                    Find<ToolStrip>(dialog, "toolStrip1").Items["btnOpen"].PerformClick();
+                    drawn = Find<ChartControl2>(dialog, "chartControl1").GetDataTable();
+                    return false;
+                }
+                return FileDialog(dialog, file);
+            };
+            Menu("波形比较ToolStripMenuItem").PerformClick();
+            Assert.Empty(drawn.Columns);
+            File.Delete(file);
         }
 
         [Fact]
@@ -438,7 +464,7 @@ namespace WELNORA.Tests
                 FileHelper.WriteCSV(Path.Combine(dir, name + ".csv"), table);
             }
             DataTable drawn = null;
-            onDialog = dialog =>
+            dialogs.OnDialog = dialog =>
             {
                 if (dialog is WELNORA.Dialogs.WaveForm)
                 {

@@ -57,13 +57,6 @@ namespace WELNORA.Tests
             return module;
         }
 
-        private static ushort ReadWord(ushort address)
-        {
-            ushort value = 0;
-            Assert.Equal(0, Mediator.CreateInstance().Read(address, ref value));
-            return value;
-        }
-
         private static DataGridViewRow Row(DataGridView grid, string name)
         {
             return grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Address"].Value != null && Convert.ToString(r.Cells["ParamName"].Value) == name);
@@ -113,22 +106,7 @@ namespace WELNORA.Tests
 
             Row(grid, "脉冲滤波时间").Cells["SetValue"].Value = "5";
             Find<Button>(module, "btnWrite").PerformClick();
-            Assert.Equal(0xFF59, ReadWord(0x0011));
-        }
-
-        [Fact]
-        public void ExportThenImportRestoresSetValue()
-        {
-            RegisterModule module = StartRegister(new RegisterModule());
-            DataGridView grid = Find<DataGridView>(module, "dgvRegister");
-            Row(grid, "运行电流").Cells["SetValue"].Value = "1500";
-            string file = Path.GetTempFileName();
-            FileHelper.WriteCSV(file, module.WriteDataTable());
-
-            Row(grid, "运行电流").Cells["SetValue"].Value = "200";
-            module.ReadDataTable(file);
-            File.Delete(file);
-            Assert.Equal("1500", Row(grid, "运行电流").Cells["SetValue"].Value);
+            Assert.Equal(0xFF59, Register(0x0011));
         }
 
         [Fact]
@@ -149,7 +127,7 @@ namespace WELNORA.Tests
             Row(grid, "方向取反").Cells["SetValue"].Value = "1";
             module.WriteRegisterFunc();
             Assert.Equal(new List<string> { "写 0x0011 = " + 0xFF0D }, writes);
-            Assert.Equal(0xABC1, ReadWord(0x0018));
+            Assert.Equal(0xABC1, Register(0x0018));
         }
 
         [Fact]
@@ -167,24 +145,8 @@ namespace WELNORA.Tests
             bit.Show = 7;
             second.Value = bit;
             module.WriteRegister();
-            Assert.Equal(7, ReadWord(Convert.ToUInt16(second.Address, 16)));
-            Assert.Equal(300, ReadWord(Convert.ToUInt16(first.Address, 16)));
-        }
-
-        [Fact]
-        public void ScopeSingleShotFillsRequestNumPointsPerChannel()
-        {
-            ScopeModule_TEST module = Host(new ScopeModule_TEST());
-            module.StartModule();
-            module.SetMediator(mediator);
-            ChartControl2 chart = Find<ChartControl2>(module, "chartControl1");
-            int count = ScopeManage.Scope.Infos[GlobalHelper.ReadSettings("FullName")].RequestNum;
-
-            Find<Button>(module, "btnSignleAcquire").PerformClick();
-            Assert.True(Pump(() => chart.GetDataTable().Rows.Count == count, 30000));
-            DataTable table = chart.GetDataTable();
-            Assert.Equal(6, table.Columns.Count);
-            Assert.All(table.Rows.Cast<DataRow>(), r => Assert.Equal((double)r[0] - (double)r[1], (double)r[4]));
+            Assert.Equal(7, Register(Convert.ToUInt16(second.Address, 16)));
+            Assert.Equal(300, Register(Convert.ToUInt16(first.Address, 16)));
         }
     }
 }

@@ -23,13 +23,11 @@ namespace WELNORA.Tests
     public class MotionTests
     {
         private readonly Mediator mediator = Mediator.CreateInstance();
-        private readonly Action<bool> stateHandlers, workHandlers;
+        private readonly Action restoreMediator = KeepMediatorHandlers();
 
         public MotionTests(DriveFixture drive)
         {
             PublicInfo.PortName = drive.PortPath;
-            stateHandlers = mediator.ObserverStateHandler;
-            workHandlers = mediator.ObserverWorkTypeHandler;
         }
 
         // 驱动器回到出厂寄存器后断开
@@ -52,10 +50,8 @@ namespace WELNORA.Tests
         // 宿主启动时MotionModule弹出"打开控制板成功"，由计时器关掉
         private static ModuleHostForm Host(params string[] names)
         {
-            using (var closer = new System.Windows.Forms.Timer { Interval = 200 })
+            using (new DialogCloser())
             {
-                closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
-                closer.Start();
                 ModuleHostForm host = new ModuleHostForm(names);
                 host.Show();
                 return host;
@@ -68,8 +64,7 @@ namespace WELNORA.Tests
             CloseDrive();
             Application.DoEvents();
             host.Close();
-            mediator.ObserverStateHandler = stateHandlers;
-            mediator.ObserverWorkTypeHandler = workHandlers;
+            restoreMediator();
         }
 
         [Fact]
@@ -139,9 +134,7 @@ namespace WELNORA.Tests
                 module.SetMediator(mediator);
                 // X0 的功能选为"4-故障清除"，如用户在下拉框中所选
                 Field<ComboBox>(Field<InputControl1>(module, "inputControl11"), "cmbFunc").SelectedIndex = 4;
-                ushort value = 0;
-                Assert.Equal(0, mediator.Read(0x0047, ref value));
-                Assert.Equal(4, value);
+                Assert.Equal(4, Register(0x0047));
                 module.CloseModule();
                 DataRow row = SqliteHelper1.GetTableData("IOParamTable").Select("title='X0：'")[0];
                 Assert.Equal("4", row["functype"].ToString());
@@ -185,9 +178,7 @@ namespace WELNORA.Tests
                 Assert.Equal(0, mediator.Write(0x000A, 0xFF));
                 // MF功能选择：位4起2位；用户拨到开
                 Call(Field<SwitchControl>(module, "swtichControl4"), "OnClick", EventArgs.Empty);
-                ushort value = 0;
-                Assert.Equal(0, mediator.Read(0x000A, ref value));
-                Assert.Equal(0xDF, value);
+                Assert.Equal(0xDF, Register(0x000A));
             }
             finally
             {
