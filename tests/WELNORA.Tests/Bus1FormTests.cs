@@ -63,6 +63,7 @@ namespace WELNORA.Tests
         private void WithForm(Action<BUS1Form> test)
         {
             string fullName = GlobalHelper.ReadSettings("FullName");
+            string defaultFile = GlobalHelper.ReadSettings("DefaultFile");
             string portName = GlobalHelper.ReadSettings("PortName");
             Action restoreMediator = KeepMediatorHandlers();
             GlobalHelper.WriteSettings("FullName", "WELNORA.Forms.BUS1Form");
@@ -100,7 +101,7 @@ namespace WELNORA.Tests
                 closer.Dispose();
                 restoreMediator();
                 GlobalHelper.WriteSettings("FullName", fullName);
-                GlobalHelper.WriteSettings("DefaultFile", "ESS42.db");
+                GlobalHelper.WriteSettings("DefaultFile", defaultFile);
                 GlobalHelper.WriteSettings("PortName", portName);
             }
         }

@@ -61,8 +61,8 @@ namespace WELNORA.Tests
             finally
             {
                 dialogs.Dispose();
-                restoreMediator();
                 GlobalHelper.WriteSettings("Language", "textcn");
+                GlobalHelper.WriteSettings("DefaultFile", "ESS42.db");
             }
         }
 
