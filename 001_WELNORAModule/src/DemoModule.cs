@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace WELNORA.Module
 {
     /// <summary>
-    /// 试教界面：16 个试教点位置（32 位，低字在前），寄存器 0x0120-0x013F。
+    /// 试教界面：16 个试教点位置（32 位，低字在前），寄存器 0x0120-0x013F。连接时读一次。
     /// </summary>
     public class DemoModule : RegisterPageModule
     {

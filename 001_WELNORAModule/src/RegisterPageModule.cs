@@ -1,11 +1,12 @@
 using System;
 using System.Windows.Forms;
+using WELNORA.BLL;
 
 namespace WELNORA.Module
 {
     /// <summary>
     /// 驱动器寄存器页（试教、多段）：表格每行依次占寄存器，第 1 列为序号，第 2 列为位置（32 位，低字在前），
-    /// 其余列各占一个寄存器，所以每行的寄存器数等于列数。
+    /// 其余列各占一个寄存器，所以每行的寄存器数等于列数。连接时读一次。
     /// </summary>
     public class RegisterPageModule : ModuleBase
     {
@@ -19,6 +20,25 @@ namespace WELNORA.Module
             this.startAddress = startAddress;
             this.readError = readError;
             this.saveError = saveError;
+        }
+
+        public override void SetMediator(AbstractMediator mediator)
+        {
+            base.SetMediator(mediator);
+            if (mediator != null)
+            {
+                this.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        ReadParameter();
+                    }
+                    catch (Exception ex)
+                    {
+                        CallbackMessage(ex.Message);
+                    }
+                }));
+            }
         }
 
         /// <summary>

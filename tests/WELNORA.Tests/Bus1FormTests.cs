@@ -167,17 +167,19 @@ namespace WELNORA.Tests
         [Fact]
         public void DemoAndSegmentPagesReadThenSave()
         {
+            Prepare(0x0120, 0x5678, 0x0121, 0x0001, 0x0142, 300);
             WithForm(form =>
             {
                 DataGridView demo = Find<DataGridView>(Find<DemoModule>(form, "demoModule1"), "dataGridView1");
                 DataGridView segment = Find<DataGridView>(Find<SegmentModule>(form, "segmentModule1"), "dataGridView1");
-                mediator.Write(0x0120, 0x5678);
-                mediator.Write(0x0121, 0x0001);
-                mediator.Write(0x0142, 300);
+                // both pages read on connect
+                Assert.True(Pump(() => "87672".Equals(demo.Rows[0].Cells[1].Value + "")));
+                Assert.Equal("300", segment.Rows[0].Cells[2].Value.ToString());
+                mediator.Write(0x0142, 310);
                 // 读取掉电参数 reads both pages
                 ClickTool(form, "btnReadEEPROMFlag");
                 Assert.Equal("87672", demo.Rows[0].Cells[1].Value.ToString());
-                Assert.Equal("300", segment.Rows[0].Cells[2].Value.ToString());
+                Assert.Equal("310", segment.Rows[0].Cells[2].Value.ToString());
 
                 demo.Rows[1].Cells[1].Value = "-5";
                 segment.Rows[7].Cells[3].Value = "250";
