@@ -710,12 +710,7 @@ namespace WELNORA.Forms
                 englishToolStripMenuItem.CheckState = CheckState.Checked;
                 GlobalHelper.WriteSettings("Language", "texten");
             }
-            // InitDriveTypes must run before InitDriveInfo, because InitDriveInfo looks up type
-            // and model names in DriveTypes.
             LanguageChanged();
-            InitDriveTypes();
-            InitDriveInfo();
-            InitVersionNo();
             // Each Tag holds the localized prefix that the status refresh methods put in front of
             // their values.
             txtBusVoltage.Tag = GetLanguageText(txtBusVoltage.Name);
@@ -727,6 +722,11 @@ namespace WELNORA.Forms
             txtPosition.Tag = GetLanguageText(txtPosition.Name);
             txtReportSpeed.Tag = GetLanguageText(txtReportSpeed.Name);
             txtVersionNo.Tag = GetLanguageText(txtVersionNo.Name);
+            // InitDriveTypes must run before InitDriveInfo, because InitDriveInfo looks up type
+            // and model names in DriveTypes.
+            InitDriveTypes();
+            InitDriveInfo();
+            InitVersionNo();
         }
 
         private string GetLanguageText(string name)

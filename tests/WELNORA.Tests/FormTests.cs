@@ -359,14 +359,17 @@ namespace WELNORA.Tests
         public void EnglishIsAppliedAndSaved()
         {
             Open<ESS42Form>();
+            Connect();
             Menu("englishToolStripMenuItem").PerformClick();
             Assert.Equal("texten", GlobalHelper.ReadSettings("Language"));
+            Assert.Equal("Drive type: Closed-loop stepper", Status("txtDriverType").Text);
             Assert.Equal("WELNORA Drive Tuning Software ESS42 V1.0", form.Text);
             Assert.Equal("File", Menu("tsmiFile").Text);
             Assert.Equal("Tuning Parameters", Find<TabPage>(form, "tabPage3").Text);
             Assert.Equal("Connect", Find<Button>(form, "btnConnect").Text);
             Menu("中文ToolStripMenuItem").PerformClick();
             Assert.Equal("连接", Find<Button>(form, "btnConnect").Text);
+            Assert.Equal("驱动器类型：闭环步进", Status("txtDriverType").Text);
             Assert.Equal("textcn", GlobalHelper.ReadSettings("Language"));
         }
 
