@@ -5,7 +5,7 @@ namespace WELNORA.Module
 {
     /// <summary>
     /// 多段参数配置：8 段，每段 4 个寄存器（位置低字、位置高字、速度、加减速时间），
-    /// 寄存器 0x0140-0x015F。
+    /// 寄存器 0x0140-0x015F。连接时读一次。
     /// </summary>
     public class SegmentModule : RegisterPageModule
     {

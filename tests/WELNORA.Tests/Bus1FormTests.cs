@@ -87,7 +87,7 @@ namespace WELNORA.Tests
             {
                 form.Show();
                 Assert.True(Pump(() => PublicInfo.ModeIndex != 0, 20000));
-                Pump(() => false, 500);
+                Pump(500);
                 test(form);
             }
             finally
