@@ -134,7 +134,7 @@ namespace WELNORA.Models
             };
              ChannelInfo chId_Ref = new ChannelInfo{
                Name = "Id参考",
-               Unit = "",
+               Unit = "mA",
             };
              ChannelInfo chId_Fdb = new ChannelInfo{
                Name = "Id反馈",
@@ -161,8 +161,7 @@ namespace WELNORA.Models
             Channels.Add(chIq_Fdb.Name , chIq_Fdb);
         }
         /// <summary>
-        /// An unknown key returns an empty string rather than "{0}". A caller that passes the
-        /// result to string.Format then prints nothing for the value.
+        /// An unknown key returns "{0}", the value with no unit.
         /// </summary>
         public string GetUnitFormat(string key)
         {
@@ -172,7 +171,7 @@ namespace WELNORA.Models
             }
             else
             {
-                return "";
+                return "{0}";
             }
         }
     }

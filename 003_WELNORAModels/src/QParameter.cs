@@ -41,8 +41,7 @@ namespace WELNORA.Models
             this.Max = Convert.ToInt32(param[0].Split('~')[1]);
             this.Start = Convert.ToInt32(param[1].Split(':')[0]);
             this.Length = Convert.ToInt32(param[1].Split(':')[1]);
-            // Rate is parsed as an integer, so a fractional rate in the table throws.
-            this.Rate = Convert.ToInt32(param[2]);
+            this.Rate = Convert.ToDouble(param[2]);
             if (param[3] != "")
             {
                 this.Items1 = param[3].Split(';');

@@ -38,7 +38,7 @@ namespace WELNORA.Models
         /// </summary>
         public void Interpreter(string strCommand, int tabIndex)
         {
-            if (tabIndex >= this.TabBlocks.Count)
+            if (tabIndex < 0 || tabIndex >= this.TabBlocks.Count)
             {
                 return;
             }

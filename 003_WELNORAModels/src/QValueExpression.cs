@@ -25,9 +25,13 @@ namespace WELNORA.Models
                                 break;
                             }
                         // The first character goes to Param1 and the rest to Param2. For example,
-                        // "125" gives "1" and "25". An empty remainder makes Substring throw.
+                        // "125" gives "1" and "25"; a code with no digits leaves both unset.
                         case QOperType.TWO_PARAM:
                             {
+                                if (item.strCmd == string.Empty)
+                                {
+                                    break;
+                                }
                                 item.Command.Param1.Value = item.strCmd.Substring(0, 1);
                                 int sublength = item.strCmd.Length - 1;
                                 item.Command.Param2.Value = item.strCmd.Substring(1, sublength);

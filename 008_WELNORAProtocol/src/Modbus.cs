@@ -75,8 +75,6 @@ namespace WELNORA.Protocol
             }
             try
             {
-                // WriteSignleRegister catches its own exceptions, so a device error here still
-                // returns 0.
                 WriteSignleRegister(address, value);
             }
             catch (Exception e)
@@ -100,10 +98,8 @@ namespace WELNORA.Protocol
             }
             try
             {
-                // The length argument is ignored; the whole array is written. Errors are caught
-                // inside WriteMultipleRegisters, so this returns 0 even when the device rejects
-                // the write.
-                WriteMultipleRegisters(address, value);
+                // Only the first length values are written; a device error returns -1.
+                WriteMultipleRegisters(address, value.Take(length).ToArray());
             }
             catch (Exception e)
             {
@@ -267,8 +263,8 @@ namespace WELNORA.Protocol
             }
             catch (Exception ex)
             {
-                // The exception is swallowed, so callers cannot tell that the write failed.
                 ex.ToString();
+                throw;
             }
         }
         /// <summary>
@@ -285,6 +281,7 @@ namespace WELNORA.Protocol
             catch (Exception ex)
             {
                 ex.ToString();
+                throw;
             }
         }
 

@@ -4,14 +4,13 @@ using System.IO.Ports;
 namespace WELNORA.Protocol
 {
     /// <summary>
-    /// Raw serial bus with 8N1 fixed. The port is static and shared, but the settings are per
-    /// instance.
+    /// Raw serial bus with 8N1 fixed. Each instance has its own port and settings.
     /// </summary>
     public class Serialbus : IProtocol
     {
         #region 变量
 
-        private static SerialPort serialPort;
+        private SerialPort serialPort;
 
         private int SlaveId;
 

@@ -83,6 +83,28 @@ namespace WELNORA.Tests
         }
 
         [Fact]
+        public void WriteSendsLengthValuesAndFailsWithoutAnAnswer()
+        {
+            // The mediator has no many-register write: the protocol's own, on the mediator's port.
+            var bus = new WELNORA.Protocol.Modbus();
+            Assert.Equal(0, mediator.Write(0x0105, 9));
+            Assert.Equal(0, bus.Write(0x0103, new ushort[] { 1, 2, 3 }, 2));
+            Assert.Equal(2, Ui.Register(0x0104));
+            Assert.Equal(9, Ui.Register(0x0105));
+            // No drive answers slave 2.
+            PublicInfo.SlaveId = 2;
+            try
+            {
+                Assert.Equal(-1, bus.Write(0x0103, 5));
+                Assert.Equal(-1, bus.Write(0x0103, new ushort[] { 5 }, 1));
+            }
+            finally
+            {
+                PublicInfo.SlaveId = 1;
+            }
+        }
+
+        [Fact]
         public void TraceSkipsFilteredAddresses()
         {
             mediator.SetFilter(new Dictionary<ushort, string> { { 7, "" } });
@@ -116,6 +138,9 @@ namespace WELNORA.Tests
         {
             var bus = new Serialbus(drive.PortPath, 115200, 1);
             Assert.True(bus.Open());
+            Assert.True(bus.State());
+            // A second bus on another port leaves this one's port open.
+            Assert.False(new Serialbus("/tmp/no-such-port", 115200, 1).Open());
             Assert.True(bus.State());
             // A request written beside the bus makes the drive send 7 reply bytes to the port;
             // Read drops them one at a time, 10 ms each.

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using WELNORA.Models;
 using Xunit;
 
@@ -41,6 +42,22 @@ namespace WELNORA.Tests
             Assert.Equal("100", program.GetTabBlock(0).Lines[0].Param1);
             Assert.Equal("200", program.GetTabBlock(0).Lines[1].Param1);
             Assert.StartsWith("VE100;VE200;", program.PrintCmdStr(0));
+        }
+
+        [Fact]
+        public void TwoOperandCodeWithoutDigitsAndFractionalRateAreTaken()
+        {
+            QProgram program = NewProgram();
+            program.Interpreter("DI;VE1;", 0);
+            Assert.StartsWith("DI;VE1;", program.PrintCmdStr(0));
+
+            DataTable table = new DataTable();
+            foreach (string column in new[] { "地址", "指令符", "说明", "隐藏", "指令类型", "指令类别", "操作类型", "操作数0", "操作数1", "操作数2" })
+            {
+                table.Columns.Add(column);
+            }
+            DataRow row = table.Rows.Add("0x10", "DI", "", "False", "MOTORCONTROL", "", "TWO_PARAM", "", "0~100|0:8|0.5|", "");
+            Assert.Equal(0.5, new QCommand(row).Param1.Rate);
         }
 
         [Fact]
