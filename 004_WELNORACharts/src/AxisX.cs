@@ -93,13 +93,13 @@ namespace WELNORA.Charts
             if (args == null) return;
             if (args.ArgsType != ArgsType.SCALE_X) return;
 
+            // A zero count would make the step divide by zero, so the old layout is kept.
+            if (Convert.ToInt32(args.Message.Split('|')[1]) == 0) return;
+
             this.StartX = Convert.ToInt32(args.Message.Split('|')[0]);
             this.CountX = Convert.ToInt32(args.Message.Split('|')[1]);
             // The message has the form "start|count".
             this.EndX = this.StartX + this.CountX;
-
-            // A zero count would make the step divide by zero, so the old layout is kept.
-            if (this.CountX == 0) return;
 
             this.Block = 20;
             if (this.CountX < this.Block) this.Block = this.CountX;

@@ -67,11 +67,13 @@ namespace WELNORA.Charts
             {
                 this.Curves.RemoveRange(0, this.Curves.Count - this.Chart.MAX_COUNT);
             }
-            // New data resets the view to the trailing window. For example, 5000 rows with
-            // SHOW_COUNT 2000 gives StartX 3000 and EndX 5000.
+            // New data resets the view, and the zoom windows, to the trailing window. For example,
+            // 5000 rows with SHOW_COUNT 2000 gives StartX 3000 and EndX 5000, Scales [0.6,1].
             StartX = (this.Curves.Count < this.Chart.SHOW_COUNT) ? 0 : this.Curves.Count - this.Chart.SHOW_COUNT;
             EndX = this.Curves.Count;
             this.CountX = this.EndX - this.StartX;
+            Scales.Clear();
+            Scales.Add(new double[] { StartX * 1.0 / this.Curves.Count, 1 });
             CalculatingCurve();
         }
         public override void OnSizeChanged(object sender, EventArgs e)
@@ -92,14 +94,15 @@ namespace WELNORA.Charts
             double end = Convert.ToDouble(me.Message.Split('|')[1]);
             CalScaleValue(ref start, ref end);
 
-            this.StartX = (int)(start * this.Curves.Count);
-            this.EndX = (int)(end * this.Curves.Count);
-            this.CountX = this.EndX - this.StartX;
-            // A selection that maps to zero samples is ignored and no scale is pushed.
-            if (CountX == 0)
+            // A selection that maps to zero samples is ignored: the window stays and no scale is
+            // pushed.
+            if ((int)(end * this.Curves.Count) - (int)(start * this.Curves.Count) == 0)
             {
                 return;
             }
+            this.StartX = (int)(start * this.Curves.Count);
+            this.EndX = (int)(end * this.Curves.Count);
+            this.CountX = this.EndX - this.StartX;
             Scales.Add(new double[] { start, end });
             CalculatingCurve();
         }

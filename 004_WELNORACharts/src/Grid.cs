@@ -67,9 +67,10 @@ namespace WELNORA.Charts
             if (args == null) return;
             if (args.ArgsType != ArgsType.SCALE_X) return;
 
-            // Only the count part of "start|count" matters for spacing.
+            // Only the count part of "start|count" matters for spacing. A zero count keeps the old
+            // layout.
+            if (System.Convert.ToInt32(args.Message.Split('|')[1]) == 0) return;
             this.CountX = System.Convert.ToInt32(args.Message.Split('|')[1]);
-            if (this.CountX == 0) return;
 
             this.BlockX = 20;
             if (this.CountX < this.BlockX) this.BlockX = this.CountX;

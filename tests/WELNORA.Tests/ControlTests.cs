@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using WELNORA.Controls;
 using WELNORA.Models;
@@ -70,6 +71,40 @@ namespace WELNORA.Tests
             // Work spans x 100 to 550 with two groups; its right edge maps to the row count.
             chart.MoveTo(549, 200);
             chart.SaveDataPicture(Path.Combine(Path.GetTempPath(), "chartcontrol2-cursor.png"));
+        }
+
+        [Fact]
+        public void ChartClickThenResizeKeepsTheTraceAndZoomTakesTheShownWindow()
+        {
+            var chart = new WELNORA.Charts.Chart(600, 400);
+            chart.RealTimeInit(TwoGroups());
+            var rows = new List<double[]>();
+            for (int i = 0; i < 4000; i++)
+            {
+                rows.Add(new double[] { i, i, i });
+            }
+            chart.RealTimeWave(rows);
+            chart.CalculateCurves();
+            // A click (a drag over no rows) selects nothing; a resize then still draws the trace.
+            chart.OnAreaChanged(this, new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0));
+            chart.Area = null;
+            chart.Height = 420;
+            chart.OnSizeChanged(this, EventArgs.Empty);
+            using (var image = new Bitmap(600, 420))
+            {
+                using (Graphics g = Graphics.FromImage(image))
+                {
+                    chart.Draw(g);
+                }
+                Assert.Contains(Color.Green.ToArgb(), Enumerable.Range(101, 440).Select(x => image.GetPixel(x, 210).ToArgb()));
+            }
+            // Rows 2000-3999 are shown across Work (x 100 to 550); dragging over its right half
+            // shows rows 3000-3999, so the cursor at the left edge reads row 3000.
+            chart.OnAreaChanged(this, new MouseEventArgs(MouseButtons.Left, 1, 325, 200, 0));
+            chart.OnAreaChanged(this, new MouseEventArgs(MouseButtons.Left, 0, 550, 200, 0));
+            chart.Area = null;
+            chart.OnCoorChanged(this, new MouseEventArgs(MouseButtons.None, 0, 100, 200, 0));
+            Assert.Equal("3000", chart.CoorXs[0]);
         }
     }
 }
