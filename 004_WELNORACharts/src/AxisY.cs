@@ -55,8 +55,7 @@ namespace WELNORA.Charts
 
         public override void OnSizeChanged(object sender, EventArgs e)
         {
-            // This locks _obj, not the base lock c, so it does not exclude Base.Draw.
-            lock (_obj)
+            lock (c)
             {
                 this.Items.Clear();
                 // Each axis moves one Margin to the right per Index, so several Y axes sit side by
