@@ -57,6 +57,7 @@ namespace WELNORA.Charts
                 rect = new Rectangle(p2, s2);
             }
             g.FillRectangle(brush, rect);
+            brush.Dispose();
         }
     }
 }

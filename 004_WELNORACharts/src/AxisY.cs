@@ -74,7 +74,7 @@ namespace WELNORA.Charts
                 {
                     // Ticks are placed from the bottom (Pt2.Y) upward, so the value grows going
                     // up.
-                    ScaleY scale = new ScaleY(new PointF(this.Pt1.X, this.Pt2.Y - i * StepY), ((int)(this.Min + i * Text)).ToString(), this);
+                    ScaleY scale = new ScaleY(new PointF(this.Pt1.X, this.Pt2.Y - i * StepY), (this.Min + i * Text).ToString("0.##"), this);
 
                     this.Items["scale" + i.ToString()] = scale;
                 }

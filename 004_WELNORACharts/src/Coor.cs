@@ -50,6 +50,7 @@ namespace WELNORA.Charts
             // Crosshair lines span the full work area through the mouse point.
             g.DrawLine(Pen, new Point(this.MouseX, (int)this.Chart.Work.Y), new Point(this.MouseX, (int)this.Chart.Work.Bottom));
             g.DrawLine(Pen, new Point((int)this.Chart.Work.X, this.MouseY), new Point((int)this.Chart.Work.Right, this.MouseY));
+            Pen.Dispose();
         }
 
         private void DrawVerticalTips(Graphics g)
@@ -66,7 +67,10 @@ namespace WELNORA.Charts
                 Color color = this.Chart.Waves[i].Color;
                 // Each channel's value is drawn in its wave's colour, with 3 px gaps, just above
                 // the plot.
-                g.DrawString(this.Chart.CoorYs[i], this.Font, new SolidBrush(color), new PointF(x, this.Chart.Work.Y - size.Height));
+                using (SolidBrush brush = new SolidBrush(color))
+                {
+                    g.DrawString(this.Chart.CoorYs[i], this.Font, brush, new PointF(x, this.Chart.Work.Y - size.Height));
+                }
 
                 x += g.MeasureString(this.Chart.CoorYs[i], this.Font).Width + 3;
             }
@@ -74,7 +78,7 @@ namespace WELNORA.Charts
             //文本
             SizeF size2 = g.MeasureString(this.Chart.CoorXs[0], this.Font);
             // The sample index is drawn up and to the left of the cursor.
-            g.DrawString(this.Chart.CoorXs[0], this.Font, new SolidBrush(Color.Green), new PointF(this.MouseX - size2.Width, this.MouseY - size2.Height));
+            g.DrawString(this.Chart.CoorXs[0], this.Font, Brushes.Green, new PointF(this.MouseX - size2.Width, this.MouseY - size2.Height));
         }
 
         private void DrawHorizontalTips(Graphics g)

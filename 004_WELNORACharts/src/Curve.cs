@@ -204,7 +204,10 @@ namespace WELNORA.Charts
                         //画线
                         Color color = this.Colors[j];
                         PointF[] list = this.Points[j].ToArray();
-                        g.DrawLines(new System.Drawing.Pen(color), list);
+                        using (System.Drawing.Pen pen = new System.Drawing.Pen(color))
+                        {
+                            g.DrawLines(pen, list);
+                        }
                     }
                 }
             }

@@ -8,7 +8,7 @@ namespace WELNORA.Charts
     public class Line : IDraw
     {
         /// <summary>
-        /// A single segment. A new Pen is created on every Draw.
+        /// A single segment. A new Pen is created and disposed on every Draw.
         /// </summary>
         public Color Color { get; set; }
         public PointF Pt1 { get; set; }
@@ -21,7 +21,10 @@ namespace WELNORA.Charts
         }
         public void Draw(System.Drawing.Graphics g)
         {
-            g.DrawLine(new System.Drawing.Pen(this.Color), this.Pt1, this.Pt2);
+            using (System.Drawing.Pen pen = new System.Drawing.Pen(this.Color))
+            {
+                g.DrawLine(pen, this.Pt1, this.Pt2);
+            }
         }
     }
 }

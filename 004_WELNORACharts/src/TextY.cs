@@ -20,7 +20,7 @@ namespace WELNORA.Charts
             SizeF size = g.MeasureString(this.Text, this.Font);
             point.X = Location.X - size.Width - 5;
             point.Y = Location.Y - size.Height / 2;
-            g.FillRectangle(new SolidBrush(Color.Black), point.X, point.Y, size.Width, size.Height);
+            g.FillRectangle(Brushes.Black, point.X, point.Y, size.Width, size.Height);
             g.DrawString(Text, Font, Brush, point);
         }
     }
