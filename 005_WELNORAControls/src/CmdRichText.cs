@@ -78,6 +78,7 @@ namespace WELNORA.Controls
         //内容改变事件
         protected override void OnTextChanged(System.EventArgs e)
         {
+            base.OnTextChanged(e);
             //执行鼠标改变事件
             this.OnSelectionChanged(e);
         }
@@ -85,6 +86,7 @@ namespace WELNORA.Controls
         //鼠标改变事件
         protected override void OnSelectionChanged(EventArgs e)
         {
+            base.OnSelectionChanged(e);
             //如果没有内容，则不执行下面的内容，不然下面的内容会引发错误
             if (Lines.Length == 0)
             {

@@ -351,8 +351,15 @@ namespace WELNORA.Tests
             MessageModule2 log = Find<MessageModule2>(form, "messageModule1");
             RichTextBox text = Find<RichTextBox>(log, "richTextBox1");
             Assert.True(Pump(() => text.Text.Contains("Read Address:0x0020")));
+            int changed = 0, moved = 0;
+            text.TextChanged += (s, e) => changed++;
+            text.SelectionChanged += (s, e) => moved++;
             Find<Button>(log, "btnClear").PerformClick();
             Assert.Equal(">>", text.Text);
+            Assert.NotEqual(0, changed);
+            moved = 0;
+            text.SelectionStart = 0;
+            Assert.NotEqual(0, moved);
         }
 
         [Fact]
