@@ -282,8 +282,8 @@ namespace WELNORA.Controls
                 table.Columns.Add(this.MyChart.Series[i].Name, typeof(string));
             }
             // The row count comes from the first series, so every other series must hold at least
-            // as many points.
-            for (int i = 0; i < this.MyChart.Series[0].Points.Count; i++)
+            // as many points. With no series the table has no rows.
+            for (int i = 0; this.MyChart.Series.Count > 0 && i < this.MyChart.Series[0].Points.Count; i++)
             {
                 DataRow row = table.NewRow();
                 for (int j = 0; j < this.MyChart.Series.Count; j++)

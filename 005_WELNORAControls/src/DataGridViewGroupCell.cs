@@ -255,11 +255,11 @@ namespace WELNORA.Controls
             graphics.DrawLine(gridPen, rectLeft.Right, rectLeft.Bottom, rectLeft.Left, rectLeft.Bottom);
             graphics.DrawLine(gridPen, rectLeft.Left, rectLeft.Top, rectLeft.Right, rectLeft.Top);
 
-            // Draws a dotted guide 12 px into each ancestor column unless the row after the parent
-            // is at the parent's level.
+            // Draws a dotted guide 12 px into each ancestor column i - 1 while a later node of
+            // level i follows in the same branch.
             for (int i = 1; i < groupLevel; i++)
             {
-                if (!this.ParentCell.IsLastCell(this.ParentCell.groupLevel))
+                if (!this.IsLastCell(i - 1))
                 {
                     graphics.DrawLine(dotPen,
                         rectLeft.Left + (i - 1) * PLUS_WIDTH + 12,
@@ -305,7 +305,7 @@ namespace WELNORA.Controls
                     rectLeft.Left + (groupLevel - 1) * PLUS_WIDTH + PLUS_WIDTH,
                     rectLeft.Top + rectLeft.Height / 2);
 
-                // If the next row is not at the parent's level, the guide runs the full height.
+                // If a sibling follows before the branch ends, the guide runs the full height.
                 // Otherwise only a short stub is drawn; for a 22 px row it spans top+1 to top+11.
                 if (!this.IsLastCell(groupLevel - 1))
                 {
@@ -330,20 +330,24 @@ namespace WELNORA.Controls
         }
 
         /// <summary>
-        /// True when no row follows or when the next row is at the given level. Hidden rows count,
-        /// because GetNextRow is asked for no required state. Column 0 of the next row must hold a
-        /// DataGridViewGroupCell, whatever column this cell is in.
+        /// True when no row follows or when, past the rows deeper than level + 1, the next row is
+        /// at the given level or shallower. Hidden rows count, because GetNextRow is asked for no
+        /// required state. Column 0 of the next rows must hold a DataGridViewGroupCell, whatever
+        /// column this cell is in.
         /// </summary>
         private bool IsLastCell(int level)
         {
             int nextIndex = this.DataGridView.Rows.GetNextRow(this.RowIndex, DataGridViewElementStates.None);
+
+            while (nextIndex != -1 && (this.DataGridView.Rows[nextIndex].Cells[0] as DataGridViewGroupCell).GroupLevel > level + 1)
+            { nextIndex = this.DataGridView.Rows.GetNextRow(nextIndex, DataGridViewElementStates.None); }
 
             if (nextIndex == -1)
             { return true; }
 
             DataGridViewGroupCell next = this.DataGridView.Rows[nextIndex].Cells[0] as DataGridViewGroupCell;
 
-            return next.GroupLevel == level;
+            return next.GroupLevel <= level;
         }
 
         #endregion
