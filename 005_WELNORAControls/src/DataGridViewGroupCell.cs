@@ -40,7 +40,7 @@ namespace WELNORA.Controls
     public class DataGridViewComboBoxColumnEx : DataGridViewComboBoxColumn
     {
         [Description("控制组合框的外观和功能")]
-        [DefaultValue(ComboBoxStyle.DropDownList)]
+        [DefaultValue(ComboBoxStyle.DropDown)]
         public ComboBoxStyle DropDownStyle { get; set; }
 
         public DataGridViewComboBoxColumnEx()
