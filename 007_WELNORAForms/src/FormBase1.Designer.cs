@@ -747,7 +747,7 @@ namespace WELNORA.Forms
             // 
             this.switchControl1.Address = "0x000A";
             this.switchControl1.BackColor = System.Drawing.Color.Gray;
-            this.switchControl1.BitIndex = 1;
+            this.switchControl1.BitIndex = 0;
             this.switchControl1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.switchControl1.Content = "脉冲加方向\\双脉冲";
             this.switchControl1.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -88,8 +88,12 @@ namespace WELNORA.Forms
             int Address = Convert.ToInt32(switchControl.Address,16);
             
             // This is a read-modify-write. Several switches share one register, so the current
-            // word is read first and only the switch's own bit field is replaced.
-            mediator.Read((ushort)Address, ref data);
+            // word is read first and only the switch's own bit field is replaced; without that
+            // word nothing is written or shown.
+            if (mediator.Read((ushort)Address, ref data) != 0)
+            {
+                return;
+            }
             if (ma.Message == "WRITE")
             {
                 //将待写入的位全部置为0
