@@ -255,9 +255,8 @@ namespace WELNORA.Forms
             }
             foreach (DataGridViewRow row1 in (System.Collections.IEnumerable)dataGridView.Rows)
             {
-                // Assumes every row has a non-null first cell, including the new-row placeholder
-                // if the grid shows one.
-                if (row1.Cells[0].Value.ToString() == "") continue;
+                // A row with an empty first cell, such as the new-row placeholder, is skipped.
+                if (Convert.ToString(row1.Cells[0].Value) == "") continue;
                 string controlName = name + "." + row1.Index;
                 UpdateDataTable(controlName, row1.Cells[0].Value.ToString(), row1.GetType());
 
@@ -310,7 +309,7 @@ namespace WELNORA.Forms
             }
             foreach (DataGridViewRow row1 in (System.Collections.IEnumerable)dataGridView.Rows)
             {
-                if (row1.Cells[0].Value.ToString() == "") continue;
+                if (Convert.ToString(row1.Cells[0].Value) == "") continue;
                 string controlName = name + "." + row1.Index;
                 UpdateDataTable(controlName, row1.Cells[0].Value.ToString(), row1.GetType());
                 string filter = string.Format("name='{0}'", controlName);
