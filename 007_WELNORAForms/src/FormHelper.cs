@@ -108,9 +108,7 @@ namespace WELNORA.Forms
                         UpdateDataTable(controlName, control.Text, control.GetType());
                         string filter = string.Format("name='{0}'", controlName);
                         DataRow row = PublicInfo.LanguageTable.Select(filter).FirstOrDefault();
-                        // A control with no row is not descended into either, since continue skips
-                        // the container checks below.
-                        if (row == null) continue;
+                        if (row != null)
                         {
                             control.Text = row[PublicInfo.LanguageText].ToString();
                         }                       
@@ -181,9 +179,8 @@ namespace WELNORA.Forms
         }
 
         /// <summary>
-        /// Handles top-level menu items and one level of drop-down items only. A top-level item
-        /// with no row skips its drop-down items as well. Every entry must be a ToolStripMenuItem,
-        /// or item is null.
+        /// Handles top-level menu items and one level of drop-down items only. Every entry must be
+        /// a ToolStripMenuItem, or item is null.
         /// </summary>
         private static void GetSetSubMenuStripItem(MenuStrip menuItem, string name)
         {
@@ -196,7 +193,7 @@ namespace WELNORA.Forms
                 UpdateDataTable(controlName, item.Text, item.GetType());
                 string filter = string.Format("name='{0}'", controlName);
                 DataRow row = PublicInfo.LanguageTable.Select(filter).FirstOrDefault();
-                if (row == null) continue;
+                if (row != null)
                 {
                     item.Text = row[PublicInfo.LanguageText].ToString();
                 }                
