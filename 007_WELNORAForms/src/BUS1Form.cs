@@ -205,6 +205,7 @@ namespace WELNORA.Forms
 			{
 				IAPForm iapForm = new IAPForm();
 				iapForm.ShowDialog();
+				iapForm.Dispose();
 				break;
 			}
 			case "btnClearFlashFlag":
@@ -243,6 +244,7 @@ namespace WELNORA.Forms
 			base.mediator.SetWorkType(WorkType.Dialog);
 			WELNORA.Dialogs.ProgressDialog progressDialog = new WELNORA.Dialogs.ProgressDialog(milliSecond);
 			progressDialog.ShowDialog();
+			progressDialog.Dispose();
 			base.mediator.SetWorkType(WorkType.Default);
 		}
 
@@ -367,6 +369,11 @@ namespace WELNORA.Forms
 			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
+			}
+			if (disposing)
+			{
+				BLL.Mediator mediator = BLL.Mediator.CreateInstance();
+				mediator.CallBack = (EventHandler)Delegate.Remove(mediator.CallBack, new EventHandler(this.messageModule2.ShowMessage));
 			}
 			base.Dispose(disposing);
 		}

@@ -72,6 +72,7 @@ namespace WELNORA.Forms
                 case "btnUpdateProgram":
                     IAPForm iapForm = new IAPForm();
                     iapForm.ShowDialog();
+                    iapForm.Dispose();
                     break;
                 case "btnClearFlashFlag":
                     registerModule1.btnClearFlashParaFlag_Click(sender, e);
@@ -178,6 +179,7 @@ namespace WELNORA.Forms
             mediator.SetWorkType(WorkType.Busy);
             ProgressDialog dialog = new ProgressDialog(milliSecond);
             dialog.ShowDialog();
+            dialog.Dispose();
             mediator.SetWorkType(WorkType.Normal);
         }
 

@@ -783,12 +783,14 @@ namespace WELNORA.Forms
             {
                 return;
             }
-            PasswordForm form = new PasswordForm();
             // Only tab index 1 is password-guarded. Cancelling the dialog keeps the current tab
             // selected.
             if (e.TabPageIndex == 1)
             {
-                if (form.ShowDialog() == DialogResult.Cancel)
+                PasswordForm form = new PasswordForm();
+                DialogResult result = form.ShowDialog();
+                form.Dispose();
+                if (result == DialogResult.Cancel)
                 {
                     e.Cancel = true;
                     return;

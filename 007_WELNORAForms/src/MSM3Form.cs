@@ -161,6 +161,7 @@ namespace WELNORA.Forms
             this.mediator.SetWorkType(WorkType.CustomLongTime);
             var dlg = new ProgressDialog(milliSecond);
             dlg.ShowDialog();
+            dlg.Dispose();
             this.mediator.SetWorkType(WorkType.Normal);
         }
 
