@@ -371,7 +371,7 @@ namespace WELNORA.Motion
                         // Polls right after issuing the move; the exact equality with the parsed
                         // Pulse means a position that overshoots or settles off by one keeps this
                         // state reissuing the move every 10 ms until the reading matches.
-                        if (MCN420.YK_get_current_position(0, 0) == Int64.Parse(Pulse))
+                        if (MCN420.YK_get_current_position(0, 0) == double.Parse(Pulse))
                         {
                             TIMER = 0;
                             INDEX = 1;
@@ -380,10 +380,8 @@ namespace WELNORA.Motion
                     case 1:
                         TIMER += 1;
                         // With the 10 ms sleep per loop, ten ticks are about one second, so Delay
-                        // is in seconds: Delay "1.5" waits 15 ticks. The comparison is exact
-                        // equality on a double, so a Delay whose product is not a whole number
-                        // never matches and TIMER keeps counting.
-                        if (TIMER == (10 * double.Parse(Delay)))
+                        // is in seconds: Delay "1.5" waits 15 ticks, "0.25" waits 3.
+                        if (TIMER >= (10 * double.Parse(Delay)))
                         {
                             INDEX = 2;
                             TIMER = 0;
@@ -415,7 +413,7 @@ namespace WELNORA.Motion
                         break;
                     case 3:
                         TIMER += 1;
-                        if (TIMER == (10 * double.Parse(Delay)))
+                        if (TIMER >= (10 * double.Parse(Delay)))
                         {
                             INDEX = 0;
                             TIMER = 0;
@@ -522,14 +520,13 @@ namespace WELNORA.Motion
             MCN420.YK_write_outbit(0, (uint)11, 0);
         }
         /// <summary>
-        /// The output argument is not used; every call sets all 32 outputs of card 0 to 1 and
-        /// prints each input byte to the console.
+        /// Switches output number output of card 0 on and prints each input byte to the console.
         /// </summary>
         public void SetOutput(ushort output)
         {
             for (int i = 0; i < 32; i++)
             {
-                    MCN420.YK_write_outbit(0, (uint)i, 1);
+                    MCN420.YK_write_outbit(0, output, 1);
                 MCN420.YK_read_outbit(0, i);
                 MCN420.YK_read_inbit(0, i);
                 Console.WriteLine(MCN420.YK_read_inbyte(0, i));

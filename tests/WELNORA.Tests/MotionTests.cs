@@ -83,6 +83,20 @@ namespace WELNORA.Tests
                 MotionObject.CInstance().GetAxisPosition(ref cur, ref fb);
                 Assert.Equal(10000, cur);
                 Assert.Equal(10000, fb);
+                // 正反转（要先连上）：目标2000.5、延时0.25 s，轴到目标、停顿后回0，再出去
+                Assert.True(mediator.Open());
+                Assert.True(Pump(() => motion.Mediator != null));
+                Field<TextBox>(motion, "txtPulse").Text = "2000.5";
+                Field<TextBox>(motion, "txtSpeed").Text = "5000";
+                Field<TextBox>(motion, "txtDelay").Text = "0.25";
+                Call(motion, "btnRepeatMotion_Click", null, EventArgs.Empty);
+                Func<double> position = () => { MotionObject.CInstance().GetAxisPosition(ref cur, ref fb); return cur; };
+                Assert.True(Pump(() => position() < 500));
+                Assert.True(Pump(() => position() > 1500));
+                Call(motion, "btnStopMotion_Click", null, EventArgs.Empty);
+                // 只接通所选的输出口
+                MotionObject.CInstance().SetOutput(5);
+                Assert.Equal(new[] { 0, 1, 0 }, new[] { 4, 5, 6 }.Select(i => MCN420.YK_read_outbit(0, i)));
             }
             finally
             {
