@@ -274,6 +274,7 @@ namespace WELNORA.Motion
         /// </summary>
         public void MotionBoardClose()
         {
+            ISEXIT = true;
             MCN420.YK_board_close();
         }
 
@@ -321,20 +322,23 @@ namespace WELNORA.Motion
 
         private int TIMER = 0;
 
-        private bool ISEXIT = false;
+        private volatile bool ISEXIT = true;
 
         /// <summary>
-        /// Each call starts a new worker thread without stopping any earlier one; calling it twice
-        /// runs two loops sharing INDEX and TIMER.
+        /// Starts the worker thread; a call while the swing runs is refused, so only one loop runs.
         /// </summary>
         public void RepeatMotion()
         {
+            if (!ISEXIT)
+            {
+                return;
+            }
             INDEX = 0;
             TIMER = 0;
             ISEXIT = false;
             Thread motion = new Thread(new ThreadStart(Worker));
-            // A foreground thread keeps the process alive until ISEXIT is set, so StopMotion must
-            // be called before the application can exit.
+            // A foreground thread keeps the process alive until ISEXIT is set by StopMotion or
+            // MotionBoardClose.
             motion.IsBackground = false;
             motion.Start();
         }
@@ -342,7 +346,7 @@ namespace WELNORA.Motion
         private void Worker()
         {
             // States cycle 0 (move out to Pulse), 1 (pause), 2 (move back to 0), 3 (pause), then
-            // back to 0. The loop ends only when StopMotion sets ISEXIT.
+            // back to 0. The loop ends only when StopMotion or MotionBoardClose sets ISEXIT.
             while (!ISEXIT)
             {
                 switch (INDEX)
