@@ -357,6 +357,7 @@ namespace WELNORA.Motion
             {
                 string Axis = System.Convert.ToString(axisNo);
                 string errMsg = "系统检测到第" + Axis + "轴正在运动中，请停止后下发!";
+                CallBackMessages(string.Format("{0}:{1}", "错误警告", errMsg));
                 return;
             }
             MCN420.Jog_Req_Param SpaceJogReqParam = new MCN420.Jog_Req_Param();
@@ -388,6 +389,7 @@ namespace WELNORA.Motion
             {
                 string Axis = System.Convert.ToString(axisNo);
                 Axis = Axis + "号轴执行有问题，请检查!";
+                CallBackMessages(Axis);
             }
         }
         //减速停止
@@ -433,8 +435,8 @@ namespace WELNORA.Motion
             nRt = MCN420.YK_set_command_position(cardNo, (UInt32)axisNo, 0);
             // Zeroes the command position and both encoders, meaning the axis's own and axisNo +
             // 1, so the readings start from a common zero.
-            nRt = MCN420.YK_set_encoder_position(cardNo, (UInt32)axisNo, 0);
-            nRt = MCN420.YK_set_encoder_position(cardNo, (UInt32)(axisNo + 1), 0);
+            nRt |= MCN420.YK_set_encoder_position(cardNo, (UInt32)axisNo, 0);
+            nRt |= MCN420.YK_set_encoder_position(cardNo, (UInt32)(axisNo + 1), 0);
             if (nRt != 0)
             {
                 CallBackMessages(string.Format("{1}:{0}", "位置清零出现错误！", "错误警告"));

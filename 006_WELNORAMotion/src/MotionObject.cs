@@ -252,8 +252,6 @@ namespace WELNORA.Motion
 
 
 
-            // The return codes of the parameter load and both look-ahead calls are not checked, so
-            // this method always returns an empty string whatever the card reports.
             int lRetVal = MCN420.YK_init_param(CardNo, ref initParam);
 
             // The same look-ahead settings are applied to channel 0 and then to channel 1; Channel
@@ -262,8 +260,11 @@ namespace WELNORA.Motion
             int RetVal = MCN420.YK_set_ahead(CardNo, ref aheadParam);
 
             aheadParam.Channel = 1;
-            RetVal = MCN420.YK_set_ahead(CardNo, ref aheadParam);
-
+            RetVal |= MCN420.YK_set_ahead(CardNo, ref aheadParam);
+            if (lRetVal != 0 || RetVal != 0)
+            {
+                result = "运动控制卡参数初始化失败!";
+            }
 
 
             return result;
@@ -283,14 +284,12 @@ namespace WELNORA.Motion
         {
             try
             {
-                // Sets the encoder input mode for the configured CardNo and AxisNo, but the move
-                // below always goes to card 0, axis 0.
                 MCN420.YK_set_encoder_counter_inmode(CardNo, AxisNo, 1);
                 MCN420.Single_Req_Param payload = new MCN420.Single_Req_Param();
 
                 payload.CmdNum = 0; 
                 payload.Channel = 0; 
-                payload.nAxis = 0; //00 01 02
+                payload.nAxis = AxisNo; //00 01 02
                 payload.STFlag = 0; 
                 payload.ParaType = 1; 
                 // PosType 0 here versus 1 (relative) in the swing, so this move is not relative to
@@ -303,7 +302,7 @@ namespace WELNORA.Motion
                 payload.InterpoAcc = double.Parse(Speed) / (double.Parse(Accel) * 1000 * 1000);
                 payload.InterpoDec = double.Parse(Speed) / (double.Parse(Decel) * 1000 * 1000);
 
-                MCN420.YK_pmove(0,ref payload);
+                MCN420.YK_pmove(CardNo,ref payload);
             }
             catch (Exception ex)
             {
@@ -370,12 +369,12 @@ namespace WELNORA.Motion
                         pmove.InterpJerkDec = 0.01; //S段减速度
 
                        
-                        MCN420.YK_pmove(0, ref pmove);
+                        MCN420.YK_pmove(CardNo, ref pmove);
 
                         // Polls right after issuing the move; the exact equality with the parsed
                         // Pulse means a position that overshoots or settles off by one keeps this
                         // state reissuing the move every 10 ms until the reading matches.
-                        if (MCN420.YK_get_current_position(0, 0) == double.Parse(Pulse))
+                        if (MCN420.YK_get_current_position(CardNo, 0) == double.Parse(Pulse))
                         {
                             TIMER = 0;
                             INDEX = 1;
@@ -408,8 +407,8 @@ namespace WELNORA.Motion
                         pmove1.InterpoDec = double.Parse(Speed) / (double.Parse(Decel) * 1000 * 1000); //插补减速度
                         pmove1.InterpJerkAcc = 0.01; //S段加速度
                         pmove1.InterpJerkDec = 0.01; //S段减速度
-                        MCN420.YK_pmove(0, ref pmove1);
-                        if (MCN420.YK_get_current_position(0, 0) == 0)
+                        MCN420.YK_pmove(CardNo, ref pmove1);
+                        if (MCN420.YK_get_current_position(CardNo, 0) == 0)
                         {
                             TIMER = 0;
                             INDEX = 3;
@@ -439,9 +438,8 @@ namespace WELNORA.Motion
         /// <param name="axis_fb_pos"></param>
         public void GetAxisPosition(ref double axis_cur_pos, ref double axis_fb_pos)
         {
-            // Always reads card 0, axis 0, unlike GetAxisSpeed, which uses CardNo and AxisNo.
-            axis_cur_pos = MCN420.YK_get_current_position(0, 0);
-            axis_fb_pos = MCN420.YK_get_encoder_position(0, 0);
+            axis_cur_pos = MCN420.YK_get_current_position(CardNo, (int)AxisNo);
+            axis_fb_pos = MCN420.YK_get_encoder_position(CardNo, (int)AxisNo);
         }
 
         /// <summary>
@@ -472,10 +470,8 @@ namespace WELNORA.Motion
         {
             int RetVal = 0;
 
-            // Only the second call's result is checked, so a failure clearing the command position
-            // alone goes unreported.
             RetVal = MCN420.YK_set_command_position(CardNo, AxisNo, 0);
-            RetVal = MCN420.YK_set_encoder_position(CardNo, AxisNo, 0);
+            RetVal |= MCN420.YK_set_encoder_position(CardNo, AxisNo, 0);
             if (RetVal != 0)
             {
                 throw new Exception("位置清零出现错误！");
@@ -495,17 +491,17 @@ namespace WELNORA.Motion
             // Setting the flag ends the swing loop after its current pass, at most about 10 ms
             // later, before the axes are stopped.
             ISEXIT = true;
-            // Stops axes 0 to 3 on card 0 regardless of CardNo and AxisNo.
+            // Stops axes 0 to 3 of CardNo regardless of AxisNo.
             for (int i = 0; i < 4; i++)
             {
-                MCN420.YK_stop_one_axis(0, (uint)i, 0);
+                MCN420.YK_stop_one_axis(CardNo, (uint)i, 0);
             }
             // Waits 100 ms for the axes to stop before clearing their alarms.
             Thread.Sleep(100);
-            MCN420.YK_remove_axis_alm(0, 0);
-            MCN420.YK_remove_axis_alm(0, 1);
-            MCN420.YK_remove_axis_alm(0, 2);
-            MCN420.YK_remove_axis_alm(0, 3);
+            MCN420.YK_remove_axis_alm(CardNo, 0);
+            MCN420.YK_remove_axis_alm(CardNo, 1);
+            MCN420.YK_remove_axis_alm(CardNo, 2);
+            MCN420.YK_remove_axis_alm(CardNo, 3);
         }
 
 
