@@ -252,8 +252,6 @@ namespace WELNORA.Motion
 
 
 
-            // The return codes of the parameter load and both look-ahead calls are not checked, so
-            // this method always returns an empty string whatever the card reports.
             int lRetVal = MCN420.YK_init_param(CardNo, ref initParam);
 
             // The same look-ahead settings are applied to channel 0 and then to channel 1; Channel
@@ -262,8 +260,11 @@ namespace WELNORA.Motion
             int RetVal = MCN420.YK_set_ahead(CardNo, ref aheadParam);
 
             aheadParam.Channel = 1;
-            RetVal = MCN420.YK_set_ahead(CardNo, ref aheadParam);
-
+            RetVal |= MCN420.YK_set_ahead(CardNo, ref aheadParam);
+            if (lRetVal != 0 || RetVal != 0)
+            {
+                result = "运动控制卡参数初始化失败!";
+            }
 
 
             return result;
@@ -274,6 +275,7 @@ namespace WELNORA.Motion
         /// </summary>
         public void MotionBoardClose()
         {
+            ISEXIT = true;
             MCN420.YK_board_close();
         }
 
@@ -282,14 +284,12 @@ namespace WELNORA.Motion
         {
             try
             {
-                // Sets the encoder input mode for the configured CardNo and AxisNo, but the move
-                // below always goes to card 0, axis 0.
                 MCN420.YK_set_encoder_counter_inmode(CardNo, AxisNo, 1);
                 MCN420.Single_Req_Param payload = new MCN420.Single_Req_Param();
 
                 payload.CmdNum = 0; 
                 payload.Channel = 0; 
-                payload.nAxis = 0; //00 01 02
+                payload.nAxis = AxisNo; //00 01 02
                 payload.STFlag = 0; 
                 payload.ParaType = 1; 
                 // PosType 0 here versus 1 (relative) in the swing, so this move is not relative to
@@ -302,7 +302,7 @@ namespace WELNORA.Motion
                 payload.InterpoAcc = double.Parse(Speed) / (double.Parse(Accel) * 1000 * 1000);
                 payload.InterpoDec = double.Parse(Speed) / (double.Parse(Decel) * 1000 * 1000);
 
-                MCN420.YK_pmove(0,ref payload);
+                MCN420.YK_pmove(CardNo,ref payload);
             }
             catch (Exception ex)
             {
@@ -321,20 +321,23 @@ namespace WELNORA.Motion
 
         private int TIMER = 0;
 
-        private bool ISEXIT = false;
+        private volatile bool ISEXIT = true;
 
         /// <summary>
-        /// Each call starts a new worker thread without stopping any earlier one; calling it twice
-        /// runs two loops sharing INDEX and TIMER.
+        /// Starts the worker thread; a call while the swing runs is refused, so only one loop runs.
         /// </summary>
         public void RepeatMotion()
         {
+            if (!ISEXIT)
+            {
+                return;
+            }
             INDEX = 0;
             TIMER = 0;
             ISEXIT = false;
             Thread motion = new Thread(new ThreadStart(Worker));
-            // A foreground thread keeps the process alive until ISEXIT is set, so StopMotion must
-            // be called before the application can exit.
+            // A foreground thread keeps the process alive until ISEXIT is set by StopMotion or
+            // MotionBoardClose.
             motion.IsBackground = false;
             motion.Start();
         }
@@ -342,7 +345,7 @@ namespace WELNORA.Motion
         private void Worker()
         {
             // States cycle 0 (move out to Pulse), 1 (pause), 2 (move back to 0), 3 (pause), then
-            // back to 0. The loop ends only when StopMotion sets ISEXIT.
+            // back to 0. The loop ends only when StopMotion or MotionBoardClose sets ISEXIT.
             while (!ISEXIT)
             {
                 switch (INDEX)
@@ -366,12 +369,12 @@ namespace WELNORA.Motion
                         pmove.InterpJerkDec = 0.01; //S段减速度
 
                        
-                        MCN420.YK_pmove(0, ref pmove);
+                        MCN420.YK_pmove(CardNo, ref pmove);
 
                         // Polls right after issuing the move; the exact equality with the parsed
                         // Pulse means a position that overshoots or settles off by one keeps this
                         // state reissuing the move every 10 ms until the reading matches.
-                        if (MCN420.YK_get_current_position(0, 0) == Int64.Parse(Pulse))
+                        if (MCN420.YK_get_current_position(CardNo, 0) == double.Parse(Pulse))
                         {
                             TIMER = 0;
                             INDEX = 1;
@@ -380,10 +383,8 @@ namespace WELNORA.Motion
                     case 1:
                         TIMER += 1;
                         // With the 10 ms sleep per loop, ten ticks are about one second, so Delay
-                        // is in seconds: Delay "1.5" waits 15 ticks. The comparison is exact
-                        // equality on a double, so a Delay whose product is not a whole number
-                        // never matches and TIMER keeps counting.
-                        if (TIMER == (10 * double.Parse(Delay)))
+                        // is in seconds: Delay "1.5" waits 15 ticks, "0.25" waits 3.
+                        if (TIMER >= (10 * double.Parse(Delay)))
                         {
                             INDEX = 2;
                             TIMER = 0;
@@ -406,8 +407,8 @@ namespace WELNORA.Motion
                         pmove1.InterpoDec = double.Parse(Speed) / (double.Parse(Decel) * 1000 * 1000); //插补减速度
                         pmove1.InterpJerkAcc = 0.01; //S段加速度
                         pmove1.InterpJerkDec = 0.01; //S段减速度
-                        MCN420.YK_pmove(0, ref pmove1);
-                        if (MCN420.YK_get_current_position(0, 0) == 0)
+                        MCN420.YK_pmove(CardNo, ref pmove1);
+                        if (MCN420.YK_get_current_position(CardNo, 0) == 0)
                         {
                             TIMER = 0;
                             INDEX = 3;
@@ -415,7 +416,7 @@ namespace WELNORA.Motion
                         break;
                     case 3:
                         TIMER += 1;
-                        if (TIMER == (10 * double.Parse(Delay)))
+                        if (TIMER >= (10 * double.Parse(Delay)))
                         {
                             INDEX = 0;
                             TIMER = 0;
@@ -437,9 +438,8 @@ namespace WELNORA.Motion
         /// <param name="axis_fb_pos"></param>
         public void GetAxisPosition(ref double axis_cur_pos, ref double axis_fb_pos)
         {
-            // Always reads card 0, axis 0, unlike GetAxisSpeed, which uses CardNo and AxisNo.
-            axis_cur_pos = MCN420.YK_get_current_position(0, 0);
-            axis_fb_pos = MCN420.YK_get_encoder_position(0, 0);
+            axis_cur_pos = MCN420.YK_get_current_position(CardNo, (int)AxisNo);
+            axis_fb_pos = MCN420.YK_get_encoder_position(CardNo, (int)AxisNo);
         }
 
         /// <summary>
@@ -470,10 +470,8 @@ namespace WELNORA.Motion
         {
             int RetVal = 0;
 
-            // Only the second call's result is checked, so a failure clearing the command position
-            // alone goes unreported.
             RetVal = MCN420.YK_set_command_position(CardNo, AxisNo, 0);
-            RetVal = MCN420.YK_set_encoder_position(CardNo, AxisNo, 0);
+            RetVal |= MCN420.YK_set_encoder_position(CardNo, AxisNo, 0);
             if (RetVal != 0)
             {
                 throw new Exception("位置清零出现错误！");
@@ -493,17 +491,17 @@ namespace WELNORA.Motion
             // Setting the flag ends the swing loop after its current pass, at most about 10 ms
             // later, before the axes are stopped.
             ISEXIT = true;
-            // Stops axes 0 to 3 on card 0 regardless of CardNo and AxisNo.
+            // Stops axes 0 to 3 of CardNo regardless of AxisNo.
             for (int i = 0; i < 4; i++)
             {
-                MCN420.YK_stop_one_axis(0, (uint)i, 0);
+                MCN420.YK_stop_one_axis(CardNo, (uint)i, 0);
             }
             // Waits 100 ms for the axes to stop before clearing their alarms.
             Thread.Sleep(100);
-            MCN420.YK_remove_axis_alm(0, 0);
-            MCN420.YK_remove_axis_alm(0, 1);
-            MCN420.YK_remove_axis_alm(0, 2);
-            MCN420.YK_remove_axis_alm(0, 3);
+            MCN420.YK_remove_axis_alm(CardNo, 0);
+            MCN420.YK_remove_axis_alm(CardNo, 1);
+            MCN420.YK_remove_axis_alm(CardNo, 2);
+            MCN420.YK_remove_axis_alm(CardNo, 3);
         }
 
 
@@ -522,14 +520,13 @@ namespace WELNORA.Motion
             MCN420.YK_write_outbit(0, (uint)11, 0);
         }
         /// <summary>
-        /// The output argument is not used; every call sets all 32 outputs of card 0 to 1 and
-        /// prints each input byte to the console.
+        /// Switches output number output of card 0 on and prints each input byte to the console.
         /// </summary>
         public void SetOutput(ushort output)
         {
             for (int i = 0; i < 32; i++)
             {
-                    MCN420.YK_write_outbit(0, (uint)i, 1);
+                    MCN420.YK_write_outbit(0, output, 1);
                 MCN420.YK_read_outbit(0, i);
                 MCN420.YK_read_inbit(0, i);
                 Console.WriteLine(MCN420.YK_read_inbyte(0, i));
