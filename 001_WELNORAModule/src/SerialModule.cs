@@ -100,16 +100,17 @@ namespace WELNORA.Module
         /// </summary>
         private void btnConnect_Click(object sender, EventArgs e)
         {
-            if (cmbBaudRate.Text == "" || cmbPortName.Text == "")
+            int baudRate;
+            // The combo box accepts free text, so a rate that is not a positive integer is refused
+            // before anything is saved.
+            if (cmbBaudRate.Text == "" || cmbPortName.Text == "" || !int.TryParse(cmbBaudRate.Text, out baudRate) || baudRate <= 0)
             {
                 MessageBox.Show("请先选择串口号和波特率！");
                 return;
             }
             GlobalHelper.WriteSettings("BaudRate", cmbBaudRate.Text);
             GlobalHelper.WriteSettings("PortName", cmbPortName.Text);
-            // This throws for typed text that is not an integer, since the combo box accepts free
-            // text.
-            PublicInfo.BaudRate = Convert.ToInt32(cmbBaudRate.Text);
+            PublicInfo.BaudRate = baudRate;
             PublicInfo.PortName = cmbPortName.Text;
             GlobalHelper.WriteSettings("Connect", "true");
 

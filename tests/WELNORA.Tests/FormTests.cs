@@ -183,7 +183,13 @@ namespace WELNORA.Tests
             SerialModule serial = Find<SerialModule>(form, "serialModule1");
             Find<ComboBox>(serial, "cmbPortName").Text = "";
             Find<Button>(serial, "btnConnect").PerformClick();
-            Assert.Equal(new[] { "请先选择串口号和波特率！" }, shown);
+            // 手输的波特率不是正整数：同样提示，不保存
+            string baudRate = GlobalHelper.ReadSettings("BaudRate");
+            Find<ComboBox>(serial, "cmbPortName").Text = drive.PortPath;
+            Find<ComboBox>(serial, "cmbBaudRate").Text = "abc";
+            Find<Button>(serial, "btnConnect").PerformClick();
+            Assert.Equal(new[] { "请先选择串口号和波特率！", "请先选择串口号和波特率！" }, shown);
+            Assert.Equal(baudRate, GlobalHelper.ReadSettings("BaudRate"));
             Assert.Equal(1, serial.State);
         }
 
