@@ -360,18 +360,20 @@ namespace WELNORA.Module
         }
 
         /// <summary>
-        /// Every row sharing the address takes its own bit field from the same word.
+        /// A row index sets that row alone; with -1, every row sharing the address takes its own
+        /// bit field from the same word.
         /// </summary>
         public void ModifyValueByAddress(int rowIndex, string address, int value)
         {
-            if (rowIndex == -1)
+            if (rowIndex != -1)
             {
                 ModifyValueByRowId(rowIndex, value);
                 return;
             }
             for (int i = 0; i < dgvRegister.Rows.Count; i++)
             {
-                string addr = dgvRegister.Rows[i].Cells[AddressIndex].Value.ToString();
+                // Header rows have no Address; Convert gives "" for them, which matches no address.
+                string addr = Convert.ToString(dgvRegister.Rows[i].Cells[AddressIndex].Value);
 
                 if (addr == address)
                 {
@@ -800,6 +802,7 @@ namespace WELNORA.Module
                 if (maxwidth < sizef.Width)
                     maxwidth = (int)sizef.Width;
             }
+            graph.Dispose();
             return maxwidth;
         }
 

@@ -107,6 +107,10 @@ namespace WELNORA.Tests
             Row(grid, "脉冲滤波时间").Cells["SetValue"].Value = "5";
             Find<Button>(module, "btnWrite").PerformClick();
             Assert.Equal(0xFF59, Register(0x0011));
+
+            // 行号-1：同地址的各行从一个字中取各自的位段（表格首行是无地址的分组行）
+            module.ModifyValueByAddress(-1, "0x0011", 0x0032);
+            Assert.Equal(new[] { "0", "1", "3" }, new[] { "脉冲输入方式", "脉冲有效沿", "脉冲滤波时间" }.Select(n => (string)Row(grid, n).Cells["SetValue"].Value));
         }
 
         [Fact]
