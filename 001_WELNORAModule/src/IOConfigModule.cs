@@ -80,6 +80,8 @@ namespace WELNORA.Module
                 }
             }
 
+            // A failed read leaves its control as it was and is reported once, after the loop.
+            bool failed = false;
             foreach (object o in groupBox1.Controls)
             {
                 WELNORA.Controls.InputControl2 ctrltem = o as WELNORA.Controls.InputControl2;
@@ -89,14 +91,22 @@ namespace WELNORA.Module
                     // Addresses are hex strings; base 16 accepts the 0x prefix, so "0x0040"
                     // becomes 64.
                     int addr = Convert.ToInt32(ctrltem.EnableAddr, 16);
-                    Mediator.Read((ushort)addr, ref val);
+                    if (Mediator.Read((ushort)addr, ref val) != 0)
+                    {
+                        failed = true;
+                        continue;
+                    }
 
                     // For example, val 0x0180 with EnableBit 8 gives 1.
                     int res = (val >> ctrltem.EnableBit) & 1;
                     ctrltem.Checked = Convert.ToBoolean(res);
 
                     addr = Convert.ToInt32(ctrltem.FuncAddr, 16);
-                    Mediator.Read((ushort)addr, ref val);
+                    if (Mediator.Read((ushort)addr, ref val) != 0)
+                    {
+                        failed = true;
+                        continue;
+                    }
                     ctrltem.FuncType = val;
                 }
             }
@@ -109,6 +119,10 @@ namespace WELNORA.Module
                 {
                     ctrltem.Callback += this.CallBackController;
                 }
+            }
+            if (failed)
+            {
+                MessageBox.Show("参数读取失败！");
             }
         }
 

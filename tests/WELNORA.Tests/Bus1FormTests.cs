@@ -223,6 +223,14 @@ namespace WELNORA.Tests
 
                 Find<InputControl2>(io, "inputControl22").FuncType = 3;
                 Assert.Equal(3, Register(0x0042));
+
+                // 读失败（忙时中介者拒读）：控件保留读到的值，并提示
+                mediator.SetWorkType(WorkType.Busy);
+                io.ReadParameter();
+                mediator.SetWorkType(WorkType.Idle);
+                Assert.Equal(2, Find<InputControl2>(io, "inputControl21").FuncType);
+                Assert.True(Find<InputControl2>(io, "inputControl21").Checked);
+                Assert.Contains("参数读取失败！", boxes);
             });
         }
 
