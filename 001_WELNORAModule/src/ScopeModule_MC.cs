@@ -20,6 +20,7 @@ namespace WELNORA.Module
         private int m_acquireNumber;
         private string FromText = "";
         private bool m_stop;
+        private Thread AcquireThread;
         int DivisionRef = 1000;
         int EncoderRef = 1000;
         bool changed = false;
@@ -69,6 +70,11 @@ namespace WELNORA.Module
 
         private void btnSignleAcquire_Click(object sender, EventArgs e)
         {
+            // A second capture would share m_stop and the chart, so none starts while one runs.
+            if (AcquireThread != null && AcquireThread.IsAlive)
+            {
+                return;
+            }
             // Convert.ToInt32 throws if the text is empty or not a number. DivisionRef is read
             // once here and used as the divisor for the whole capture.
             DivisionRef = Convert.ToInt32(cmbDivisionRef.Text);
@@ -93,7 +99,7 @@ namespace WELNORA.Module
 
             // IsBackground is false, so the process stays alive until the loop ends. The loop only
             // ends through the position count, m_stop, or an exception.
-            Thread AcquireThread = new Thread(MultiAcquire) { IsBackground = false };
+            AcquireThread = new Thread(MultiAcquire) { IsBackground = false };
             AcquireThread.Start();
         }
 
@@ -106,8 +112,10 @@ namespace WELNORA.Module
                 m_stop = false;//复位整轴停止标志位
                 int remain_step_count = 0;
                 var timer = new HiPerfTimer();
-                int cur_speed = 0;
-                int fb_speed = 0;
+                double cur_speed = 0;
+                double fb_speed = 0;
+                // The move's target, stored by MotionModule before it starts the capture.
+                double target = Convert.ToDouble(MotionObject.CInstance().Pulse);
                 timer.Start();
                 while (!m_stop)
                 {
@@ -130,11 +138,9 @@ namespace WELNORA.Module
                         dis_cur = (axis_cur_pos - FB_Pre_Pos) * 60 / time / DivisionRef;
                         dis_fb = (axis_fb_pos - FB_Pos) * 60 / time / DivisionRef;
 
-                        // Exponential smoothing with weight 0.05 on the new sample. The int cast
-                        // truncates on every step, so slow changes that move the value by less
-                        // than 1 per sample are lost.
-                        cur_speed = (int)(cur_speed * 0.95 + dis_cur * 0.05);
-                        fb_speed = (int)(fb_speed * 0.95 + dis_fb * 0.05);
+                        // Exponential smoothing with weight 0.05 on the new sample.
+                        cur_speed = cur_speed * 0.95 + dis_cur * 0.05;
+                        fb_speed = fb_speed * 0.95 + dis_fb * 0.05;
                     }
 
 
@@ -148,20 +154,19 @@ namespace WELNORA.Module
                     this.BeginInvoke(new Action(() =>
                     {
                         // There are six values, in the same order as the WaveInfo list built
-                        // before the thread starts. The sixth trace plots the sample interval
-                        // scaled by 10000, not a speed error.
+                        // before the thread starts.
                         chartControl1.RealTimeWave(new List<double[]> { new double[] {
                             axis_cur_pos,
                             axis_fb_pos,
                             cur_speed,
                             fb_speed,
                             axis_cur_pos - axis_fb_pos,
-                        time*10000 } });
+                        cur_speed - fb_speed } });
                     }));
 
-                    // Once the commanded position reaches 10000, each further sample counts toward
-                    // the stop condition. Capture ends after 501 such samples.
-                    if (axis_cur_pos >= 10000)
+                    // Once the commanded position reaches the target, each further sample counts
+                    // toward the stop condition. Capture ends after 501 such samples.
+                    if (Math.Abs(axis_cur_pos) >= Math.Abs(target))
                     {
                         remain_step_count++;//步数 +
                     }
@@ -302,6 +307,7 @@ namespace WELNORA.Module
 
         private void btnStop_Click(object sender, EventArgs e)
         {
+            m_stop = true;
             Mediator.WriteInBusy((ushort)ScopeManage.Scope.Infos[FromText].SampleNumber, 0);
         }
 

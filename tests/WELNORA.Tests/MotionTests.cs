@@ -74,15 +74,28 @@ namespace WELNORA.Tests
             try
             {
                 MotionModule motion = (MotionModule)host.Modules["MotionModule"];
+                ModuleBase scope = host.Modules["ScopeModule_MC"];
+                int reports = 0;
+                scope.Callback += (s, e) => reports++;
                 Field<TextBox>(motion, "txtPulse").Text = "10000";
                 Field<TextBox>(motion, "txtSpeed").Text = "50000";
                 Call(motion, "btnSingleAxisMotion_Click", null, EventArgs.Empty);
                 Assert.False(motion.Enabled);
+                // 采样中再点"单次采样"，不另起一次采样
+                Call(scope, "btnSignleAcquire_Click", Field<Button>(scope, "btnSignleAcquire"), EventArgs.Empty);
                 Assert.True(Pump(() => motion.Enabled, 60000));
                 double cur = 0, fb = 0;
                 MotionObject.CInstance().GetAxisPosition(ref cur, ref fb);
                 Assert.Equal(10000, cur);
                 Assert.Equal(10000, fb);
+                Pump(500);
+                Assert.Equal(1, reports);
+
+                // 目标不是10000（默认4000）：采样在到达目标后同样结束
+                Field<TextBox>(motion, "txtPulse").Text = "4000";
+                Call(motion, "btnSingleAxisMotion_Click", null, EventArgs.Empty);
+                Assert.True(Pump(() => motion.Enabled, 60000));
+                Assert.Equal(2, reports);
             }
             finally
             {
