@@ -45,9 +45,8 @@ namespace WELNORA.Module
                     ad.cur_speed = cur_speed;
                     ad.fb_speed = fb_speed;
 
-                    // Clearing the flag ends the do-while, so the loop keeps polling only until a
-                    // callback has delivered a reading.
-                    isSuccess = false;
+                    // A failed reading ends the do-while; each good one keeps the wave updating.
+                    isSuccess = success;
                 });
 
                 // Invoke runs the chart update on the UI thread and blocks this thread until it
