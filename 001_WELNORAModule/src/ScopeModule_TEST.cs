@@ -275,6 +275,8 @@ namespace WELNORA.Module
             }
             catch (Exception ex)
             {
+                //执行结束，使显示关
+                Mediator.SetWorkType(WorkType.None);
                 MessageBox.Show(ex.ToString());
                 return;
             }
@@ -336,7 +338,7 @@ namespace WELNORA.Module
                                 // after the third valid frame.
                                 if (receiveTimes >= m_acqrnumber)
                                 {
-                                    PublicInfo.SerialPort.DiscardOutBuffer();
+                                    PublicInfo.SerialPort.DiscardInBuffer();
                                     m_stop = true;
                                 }
                                 receiveTimes += 1;
@@ -345,7 +347,7 @@ namespace WELNORA.Module
                             }
                             else if (overtime > mOvertime)
                             {
-                                PublicInfo.SerialPort.DiscardOutBuffer();
+                                PublicInfo.SerialPort.DiscardInBuffer();
                                 m_stop = true;
                             }
                             overtime += 1;
@@ -356,7 +358,7 @@ namespace WELNORA.Module
 
                     if (overtime > mOvertime)
                     {
-                        PublicInfo.SerialPort.DiscardOutBuffer();
+                        PublicInfo.SerialPort.DiscardInBuffer();
                         m_stop = true;
                     }
                     overtime += 1;
@@ -408,7 +410,7 @@ namespace WELNORA.Module
             cmbEncoderRef.Text = GlobalHelper.ReadSettings("EncoderRef");
 
             // Setting Text raises TextChanged, which parses the text into m_acquireNumber and
-            // writes the setting back. Convert.ToInt32 throws on an empty or non-numeric string.
+            // writes the setting back. An empty or non-numeric string gives 0, no count chosen.
             cmbRequestNumber.Text = GlobalHelper.ReadSettings("RequestNumber");
 
             cmbChannel1Color.SelectColorName = GlobalHelper.ReadSettings("Channel1Color");
@@ -498,13 +500,13 @@ namespace WELNORA.Module
 
         private void cmbRequestNumber_SelectedIndexChanged(object sender, EventArgs e)
         {
-            m_acquireNumber = Convert.ToInt32(cmbRequestNumber.Text);
+            int.TryParse(cmbRequestNumber.Text, out m_acquireNumber);
             GlobalHelper.WriteSettings("RequestNumber", cmbRequestNumber.Text);
         }
 
         private void cmbRequestNumber_TextChanged(object sender, EventArgs e)
         {
-            m_acquireNumber = Convert.ToInt32(cmbRequestNumber.Text);
+            int.TryParse(cmbRequestNumber.Text, out m_acquireNumber);
             GlobalHelper.WriteSettings("RequestNumber", cmbRequestNumber.Text);
         }
 
