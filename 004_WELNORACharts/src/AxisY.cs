@@ -32,8 +32,6 @@ namespace WELNORA.Charts
 
         }
 
-        private object _obj = new object();
-
         public AxisY(Chart chart, int index)
             : base(chart)
         {
