@@ -96,7 +96,7 @@ namespace WELNORA.Controls
                 {
                     throw new NullReferenceException("父节点不可为空");
                 }
-                parentCell = (DataGridViewGroupCell)value;
+                parentCell = value;
 
                 parentCell.AddChildCell(this);
             }
