@@ -51,7 +51,7 @@ namespace WELNORA.Controls
             this.MyChart.ChartAreas[0].CursorY.Position = -1;
 
             // The visible window spans 2000 X units, which is 2000 rows of samples.
-            this.MyChart.ChartAreas[0].AxisX.ScaleView.Size = 2000;
+            this.MyChart.ChartAreas[0].AxisX.ScaleView.Size = SHOW_COUNT;
 
         }
 
