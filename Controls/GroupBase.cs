@@ -74,8 +74,7 @@ namespace WELNORA.Controls
 
                 if (Sum > 0)
                 {
-                    var x = System.Linq.Enumerable.ElementAt(Objects, i);
-                    x.Value.Width = WidthWish + 1;
+                    System.Linq.Enumerable.ElementAt(Objects, i).Value.Width = WidthWish + 1;
                 }
                 else
                 {
