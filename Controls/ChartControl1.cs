@@ -88,9 +88,9 @@ namespace WELNORA.Controls
             // the shifted area scale and draw its own Y axis.
             Series copy = chart.Series.Add(series.Name + "_Copy");
             copy.ChartType = series.ChartType;
-            foreach (DataPoint bp in series.Points)
+            foreach (DataPoint point in series.Points)
             {
-                copy.Points.AddXY(bp.XValue, bp.YValues[0]);
+                copy.Points.AddXY(point.XValue, point.YValues[0]);
             }
 
             copy.IsVisibleInLegend = false;
