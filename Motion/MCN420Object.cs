@@ -13,7 +13,7 @@ namespace WELNORA.Motion
     public class MCN420Object
     {
         private static readonly object _lock = new object();
-        private static MCN420Object object1;
+        private static MCN420Object instance;
 
         /// <summary>
         /// Double-checked locking. The outer null test skips the lock once the instance exists. The
@@ -21,17 +21,17 @@ namespace WELNORA.Motion
         /// </summary>
         public static MCN420Object Instance()
         {
-            if (object1 == null)
+            if (instance == null)
             {
                 lock (_lock)
                 {
-                    if (object1 == null)
+                    if (instance == null)
                     {
-                        object1 = new MCN420Object();
+                        instance = new MCN420Object();
                     }
                 }
             }
-            return object1;
+            return instance;
         }
         /// <summary>
         /// Private so that Instance() is the only way to get the driver.
