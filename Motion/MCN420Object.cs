@@ -347,7 +347,7 @@ namespace WELNORA.Motion
             // Changes the target while the axis is moving. The third argument is passed as 0.
             MCN420.YK_change_position(cardNo, (uint)axisNo, 0, pos);
         }
-        public void CCC()
+        public void HighSpeedVelMoveStart()
         {
             //配置编码器种类脉冲+方向
             UInt32 EncodeInMode = 1;
@@ -564,7 +564,7 @@ namespace WELNORA.Motion
             SpaceJogReqParam.STFlag = 1;
             SpaceJogReqParam.ParaType = 1;
             // The caller supplies the direction. The speed and acceleration values are the same
-            // fixed high values used in CCC, chosen here to produce the deviation alarm the log
+            // fixed high values used in HighSpeedVelMoveStart, chosen here to produce the deviation alarm the log
             // message reports.
             SpaceJogReqParam.Dir = dir;
             SpaceJogReqParam.InterpoVel = 60000;
