@@ -512,12 +512,12 @@ namespace WELNORA.Motion
         {
             // Resets command positions of axes 0 to 2 and switches outputs 3, 10 and 11 off, all
             // on card 0.
-            MCN420.YK_set_command_position(0, (uint)0, 0);
-            MCN420.YK_set_command_position(0, (uint)1, 0);
-            MCN420.YK_set_command_position(0, (uint)2, 0);
-            MCN420.YK_write_outbit(0, (uint)3, 0);
-            MCN420.YK_write_outbit(0, (uint)10, 0);
-            MCN420.YK_write_outbit(0, (uint)11, 0);
+            MCN420.YK_set_command_position(0, 0, 0);
+            MCN420.YK_set_command_position(0, 1, 0);
+            MCN420.YK_set_command_position(0, 2, 0);
+            MCN420.YK_write_outbit(0, 3, 0);
+            MCN420.YK_write_outbit(0, 10, 0);
+            MCN420.YK_write_outbit(0, 11, 0);
         }
         /// <summary>
         /// Switches output number output of card 0 on and prints each input byte to the console.
