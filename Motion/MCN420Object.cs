@@ -599,8 +599,7 @@ namespace WELNORA.Motion
         public int GetOutputStatus(int output)
         {
 
-            int rtn = MCN420.YK_read_outbit(cardNo, output);
-            return rtn;
+            return MCN420.YK_read_outbit(cardNo, output);
 
         }
 
@@ -625,8 +624,7 @@ namespace WELNORA.Motion
         /// <returns>脉冲数/ms</returns>
         public double GetCurrentSpeed()
         {
-            double rtn = MCN420.YK_get_current_speed(cardNo, axisNo);
-            return rtn;
+            return MCN420.YK_get_current_speed(cardNo, axisNo);
         }
         /// <summary>
         /// 获取指定轴的当前位置
