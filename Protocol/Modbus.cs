@@ -227,7 +227,7 @@ namespace WELNORA.Protocol
             // per request.
             if (number <= 100)
             {
-                ushort[] re = master.ReadHoldingRegisters(PublicInfo.SlaveId, startAddress, (ushort)number); 
+                ushort[] re = master.ReadHoldingRegisters(PublicInfo.SlaveId, startAddress, number); 
                 return re;
             }
             // For 250 registers: two blocks of 100 go to offsets 0 and 100, then a block of 50 at
@@ -237,7 +237,7 @@ namespace WELNORA.Protocol
             int i = 0;
             for (i = 0; i < number / 100; i++)
             {
-                ushort[] re = master.ReadHoldingRegisters(PublicInfo.SlaveId, startAddress, (ushort)100); re.CopyTo(data, i * 100);
+                ushort[] re = master.ReadHoldingRegisters(PublicInfo.SlaveId, startAddress, 100); re.CopyTo(data, i * 100);
                 // ushort addition wraps past 65535 without an error.
                 startAddress += 100;
             }
