@@ -227,8 +227,7 @@ namespace WELNORA.Protocol
             // per request.
             if (number <= 100)
             {
-                ushort[] re = master.ReadHoldingRegisters(PublicInfo.SlaveId, startAddress, number); 
-                return re;
+                return master.ReadHoldingRegisters(PublicInfo.SlaveId, startAddress, number);
             }
             // For 250 registers: two blocks of 100 go to offsets 0 and 100, then a block of 50 at
             // offset 200. The loop leaves i at the next block index, which the remainder read
