@@ -13,7 +13,7 @@ namespace WELNORA.Motion
     public class MCN420Object
     {
         private static readonly object _lock = new object();
-        private static MCN420Object object1;
+        private static MCN420Object instance;
 
         /// <summary>
         /// Double-checked locking. The outer null test skips the lock once the instance exists. The
@@ -21,17 +21,17 @@ namespace WELNORA.Motion
         /// </summary>
         public static MCN420Object Instance()
         {
-            if (object1 == null)
+            if (instance == null)
             {
                 lock (_lock)
                 {
-                    if (object1 == null)
+                    if (instance == null)
                     {
-                        object1 = new MCN420Object();
+                        instance = new MCN420Object();
                     }
                 }
             }
-            return object1;
+            return instance;
         }
         /// <summary>
         /// Private so that Instance() is the only way to get the driver.
@@ -347,7 +347,7 @@ namespace WELNORA.Motion
             // Changes the target while the axis is moving. The third argument is passed as 0.
             MCN420.YK_change_position(cardNo, (uint)axisNo, 0, pos);
         }
-        public void CCC()
+        public void HighSpeedVelMoveStart()
         {
             //配置编码器种类脉冲+方向
             UInt32 EncodeInMode = 1;
@@ -564,7 +564,7 @@ namespace WELNORA.Motion
             SpaceJogReqParam.STFlag = 1;
             SpaceJogReqParam.ParaType = 1;
             // The caller supplies the direction. The speed and acceleration values are the same
-            // fixed high values used in CCC, chosen here to produce the deviation alarm the log
+            // fixed high values used in HighSpeedVelMoveStart, chosen here to produce the deviation alarm the log
             // message reports.
             SpaceJogReqParam.Dir = dir;
             SpaceJogReqParam.InterpoVel = 60000;
@@ -599,8 +599,7 @@ namespace WELNORA.Motion
         public int GetOutputStatus(int output)
         {
 
-            int rtn = MCN420.YK_read_outbit(cardNo, output);
-            return rtn;
+            return MCN420.YK_read_outbit(cardNo, output);
 
         }
 
@@ -625,8 +624,7 @@ namespace WELNORA.Motion
         /// <returns>脉冲数/ms</returns>
         public double GetCurrentSpeed()
         {
-            double rtn = MCN420.YK_get_current_speed(cardNo, axisNo);
-            return rtn;
+            return MCN420.YK_get_current_speed(cardNo, axisNo);
         }
         /// <summary>
         /// 获取指定轴的当前位置
