@@ -39,7 +39,7 @@ namespace WELNORA.Charts
 
         public override void OnSizeChanged(object sender, EventArgs e)
         {
-            lock (c)
+            lock (itemsLock)
             {
                 this.Items.Clear();
                 this.Pt1 = new PointF(this.Chart.Margin * this.Chart.Count, this.Chart.Work.Bottom);

@@ -53,7 +53,7 @@ namespace WELNORA.Charts
 
         public override void OnSizeChanged(object sender, EventArgs e)
         {
-            lock (c)
+            lock (itemsLock)
             {
                 this.Items.Clear();
                 // Each axis moves one Margin to the right per Index, so several Y axes sit side by

@@ -23,7 +23,7 @@ namespace WELNORA.Charts
     }
 
     /// <summary>
-    /// Holds a named set of drawable items. The default draw paints them all under lock c, so a
+    /// Holds a named set of drawable items. The default draw paints them all under itemsLock, so a
     /// rebuild that clears Items under the same lock never runs during a paint.
     /// </summary>
     public class Base : Abstract, IDraw
@@ -31,7 +31,7 @@ namespace WELNORA.Charts
         /// <summary>
         /// Shared lock between Draw and Items rebuilds in subclasses.
         /// </summary>
-        protected object c = new object();
+        protected object itemsLock = new object();
 
         public string Name { get; set; }
 
@@ -76,7 +76,7 @@ namespace WELNORA.Charts
 
         public virtual void Draw(Graphics g)
         {
-            lock (c)
+            lock (itemsLock)
             {
                 foreach (IDraw item in this.Items.Values)
                 {

@@ -22,7 +22,7 @@ namespace WELNORA.Charts
 
         public override void OnSizeChanged(object sender, System.EventArgs e)
         {
-            lock (c)
+            lock (itemsLock)
             {
                 this.Items.Clear();
 
