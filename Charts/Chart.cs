@@ -308,7 +308,7 @@ namespace WELNORA.Charts
         {
             for (int i = 0; i < Count; i++)
             {
-                int num = (int)Types.Values.ElementAt<int>(i);
+                int num = Types.Values.ElementAt<int>(i);
                 Curve curve = new Curve(this, num);
                 Items["curve" + i] = curve;
             }
