@@ -82,16 +82,16 @@ namespace WELNORA.Charts
         }
         public override void OnScaleChanged(object sender, EventArgs e)
         {
-            ChartArgs me = e as ChartArgs;
-            if (me == null
-                || me.ArgsType != ArgsType.SCALE)
+            ChartArgs args = e as ChartArgs;
+            if (args == null
+                || args.ArgsType != ArgsType.SCALE)
             {
                 return;
             }
             // The message is "start|end" as fractions of the Work width, parsed in the current
             // culture.
-            double start = Convert.ToDouble(me.Message.Split('|')[0]);
-            double end = Convert.ToDouble(me.Message.Split('|')[1]);
+            double start = Convert.ToDouble(args.Message.Split('|')[0]);
+            double end = Convert.ToDouble(args.Message.Split('|')[1]);
             CalScaleValue(ref start, ref end);
 
             // A selection that maps to zero samples is ignored: the window stays and no scale is
