@@ -66,13 +66,13 @@ namespace WELNORA.Charts
                 float StepY = this.Chart.Work.Height / this.Block;
                 // Value step per tick. Min 0, Max 100 and Block 5 give labels 0, 20, 40, 60, 80
                 // and 100.
-                float Text = (float)((this.Max - this.Min) / this.Block);
+                float StepValue = (float)((this.Max - this.Min) / this.Block);
 
                 for (int i = 0; i <= this.Block; i++)
                 {
                     // Ticks are placed from the bottom (Pt2.Y) upward, so the value grows going
                     // up.
-                    ScaleY scale = new ScaleY(new PointF(this.Pt1.X, this.Pt2.Y - i * StepY), (this.Min + i * Text).ToString("0.##"), this);
+                    ScaleY scale = new ScaleY(new PointF(this.Pt1.X, this.Pt2.Y - i * StepY), (this.Min + i * StepValue).ToString("0.##"), this);
 
                     this.Items["scale" + i.ToString()] = scale;
                 }
