@@ -55,13 +55,13 @@ namespace WELNORA.Charts
                 int count = this.CountX / step;
                 // Pixel spacing between labels: Work.Width * step / CountX. For a 600 px wide area
                 // and step 5 of 100 samples this is 30 px.
-                float value = (float)(this.Chart.Work.Width * step * 1.0 / this.CountX);
+                float spacing = (float)(this.Chart.Work.Width * step * 1.0 / this.CountX);
 
                 // The loop is inclusive, so count + 1 labels are built, covering both ends of the
                 // axis.
                 for (int i = 0; i <= count; i++)
                 {
-                    ScaleX scale = new ScaleX(new PointF(this.Pt1.X + value * i, this.Pt1.Y), (this.StartX + i * step).ToString(), this.Color);
+                    ScaleX scale = new ScaleX(new PointF(this.Pt1.X + spacing * i, this.Pt1.Y), (this.StartX + i * step).ToString(), this.Color);
                     this.Items["scale" + i.ToString()] = scale;
                 }
 
