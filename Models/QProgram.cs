@@ -79,7 +79,7 @@ namespace WELNORA.Models
         /// <summary>
         /// Collects the non-null commands in line order.
         /// </summary>
-        private List<QCommand> Execute(int tabIndex)
+        private List<QCommand> GetCommands(int tabIndex)
         {
             List<QTabLine> tabLines = this.TabBlocks[tabIndex].GetTabLines();
             List<QCommand> commands = new List<QCommand>();
@@ -92,7 +92,7 @@ namespace WELNORA.Models
         }
         public string PrintCmdStr(int tabIndex)
         {
-            List<QCommand> commands = this.Execute(tabIndex);
+            List<QCommand> commands = this.GetCommands(tabIndex);
             string value = string.Empty;
             foreach (var cmd in commands)
             {
