@@ -36,13 +36,13 @@ namespace WELNORA.Models
                 {
                     try
                     {
-                        QCommand tc = new QCommand();
+                        QCommand command = new QCommand();
                         // An empty code, such as the one from a trailing ';', maps to a blank
                         // QCommand. Any other code must exist in Commands, or the indexer throws
                         // KeyNotFoundException. Each line gets its own copy of the command.
                         if (context.Tokens[i].Code != "")
-                            tc = this.Commands[context.Tokens[i].Code].Clone();
-                        context.Tokens[i].Command = tc;
+                            command = this.Commands[context.Tokens[i].Code].Clone();
+                        context.Tokens[i].Command = command;
                     }
                     catch (Exception ex)
                     {
