@@ -59,8 +59,7 @@ namespace WELNORA.Models
         /// </summary>
         public QCommand Clone()
         {
-            QCommand cmd = new QCommand();
-            cmd = (QCommand)this.MemberwiseClone();
+            QCommand cmd = (QCommand)this.MemberwiseClone();
             cmd.Param1 = this.Param1.Clone();
             cmd.Param2 = this.Param2.Clone();
             return cmd;

@@ -14,8 +14,7 @@ namespace WELNORA.Models
         /// </summary>
         public  void Execute(QContext context)
         {
-            string strCmd=context.strCmd;
-            string[] lines = strCmd.Split(this.charSplit);
+            string[] lines = context.strCmd.Split(this.charSplit);
             foreach (var line in lines)
             {
                 QToken token=new QToken
