@@ -35,11 +35,11 @@ namespace WELNORA.Forms
         {
             InitializeComponent();
 
-            (registerModule1 as ModuleBase).Callback += new EventHandler(ShowMessage);
-            (registerModule2 as ModuleBase).Callback += new EventHandler(ShowMessage);
+            registerModule1.Callback += new EventHandler(ShowMessage);
+            registerModule2.Callback += new EventHandler(ShowMessage);
             registerModule1.OperateHandler += RegisterCallback;
             registerModule2.OperateHandler += RegisterCallback;
-            (scopeModule1 as ModuleBase).Callback += new EventHandler(ShowMessage);
+            scopeModule1.Callback += new EventHandler(ShowMessage);
             this.Callback += new EventHandler(ShowMessage);
             registerModule1.ParamType = "基础参数";
             registerModule2.ParamType = "整定参数";
