@@ -80,13 +80,10 @@ namespace WELNORA.Forms
 			this.registerModule1.ParamType = "基础参数";
 			this.registerModule1.StartModule();
 			this.monitorModule1.StartModule();
-			WELNORA.Module.RegisterModule obj = this.registerModule1;
-			obj.Callback = (EventHandler)Delegate.Combine(obj.Callback, new EventHandler(this.ShowMessage));
+			this.registerModule1.Callback += new EventHandler(this.ShowMessage);
 			this.registerModule1.OperateHandler += new EventHandler(this.RegisterCallback);
-			WELNORA.Module.MessageModule2 obj2 = this.messageModule2;
-			obj2.Callback = (EventHandler)Delegate.Combine(obj2.Callback, new EventHandler(this.MessageCallback));
-			BLL.Mediator mediator = BLL.Mediator.CreateInstance();
-			mediator.CallBack = (EventHandler)Delegate.Combine(mediator.CallBack, new EventHandler(this.messageModule2.ShowMessage));
+			this.messageModule2.Callback += new EventHandler(this.MessageCallback);
+			BLL.Mediator.CreateInstance().CallBack += new EventHandler(this.messageModule2.ShowMessage);
 			// The filter must be set on the shared mediator instance before the connection thread
 			// starts.
 			BLL.Mediator.CreateInstance().SetFilter(this.CreateCMDFilter());
@@ -372,8 +369,7 @@ namespace WELNORA.Forms
 			}
 			if (disposing)
 			{
-				BLL.Mediator mediator = BLL.Mediator.CreateInstance();
-				mediator.CallBack = (EventHandler)Delegate.Remove(mediator.CallBack, new EventHandler(this.messageModule2.ShowMessage));
+				BLL.Mediator.CreateInstance().CallBack -= new EventHandler(this.messageModule2.ShowMessage);
 			}
 			base.Dispose(disposing);
 		}
