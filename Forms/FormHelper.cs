@@ -250,7 +250,7 @@ namespace WELNORA.Forms
                 }
                 
             }
-            foreach (DataGridViewRow row1 in (System.Collections.IEnumerable)dataGridView.Rows)
+            foreach (DataGridViewRow row1 in dataGridView.Rows)
             {
                 // A row with an empty first cell, such as the new-row placeholder, is skipped.
                 if (Convert.ToString(row1.Cells[0].Value) == "") continue;
@@ -304,7 +304,7 @@ namespace WELNORA.Forms
                 }
               
             }
-            foreach (DataGridViewRow row1 in (System.Collections.IEnumerable)dataGridView.Rows)
+            foreach (DataGridViewRow row1 in dataGridView.Rows)
             {
                 if (Convert.ToString(row1.Cells[0].Value) == "") continue;
                 string controlName = name + "." + row1.Index;
