@@ -116,14 +116,14 @@ namespace WELNORA.Forms
             }
             else if (ma.Message == "READ")
             {
-                int bitCount = 0;
+                int bitmask = 0;
                 for (int i = 0; i < switchControl.Length; i++)
                 {
-                    bitCount += 1 << i;
+                    bitmask += 1 << i;
                 }
                 // Any nonzero value in the field counts as on. Example: data 0x20, BitIndex 4,
                 // Length 2 gives 2, which is on.
-                int newdata = (ushort)((data >> switchControl.BitIndex) & (bitCount));
+                int newdata = (ushort)((data >> switchControl.BitIndex) & (bitmask));
                 switchControl.State = (newdata == 0 ? false : true);
             }
         }
