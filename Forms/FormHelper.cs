@@ -182,9 +182,9 @@ namespace WELNORA.Forms
         /// Handles top-level menu items and one level of drop-down items only. Every entry must be
         /// a ToolStripMenuItem, or item is null.
         /// </summary>
-        private static void GetSetSubMenuStripItem(MenuStrip menuItem, string name)
+        private static void GetSetSubMenuStripItem(MenuStrip menuStrip, string name)
         {
-            foreach (object _item in menuItem.Items)
+            foreach (object _item in menuStrip.Items)
             {
                 ToolStripMenuItem item = _item as ToolStripMenuItem;
                 if (item.Text == "") continue;
