@@ -182,9 +182,9 @@ namespace WELNORA.Forms
         /// Handles top-level menu items and one level of drop-down items only. Every entry must be
         /// a ToolStripMenuItem, or item is null.
         /// </summary>
-        private static void GetSetSubMenuStripItem(MenuStrip menuItem, string name)
+        private static void GetSetSubMenuStripItem(MenuStrip menuStrip, string name)
         {
-            foreach (object _item in menuItem.Items)
+            foreach (object _item in menuStrip.Items)
             {
                 ToolStripMenuItem item = _item as ToolStripMenuItem;
                 if (item.Text == "") continue;
@@ -250,7 +250,7 @@ namespace WELNORA.Forms
                 }
                 
             }
-            foreach (DataGridViewRow row1 in (System.Collections.IEnumerable)dataGridView.Rows)
+            foreach (DataGridViewRow row1 in dataGridView.Rows)
             {
                 // A row with an empty first cell, such as the new-row placeholder, is skipped.
                 if (Convert.ToString(row1.Cells[0].Value) == "") continue;
@@ -304,7 +304,7 @@ namespace WELNORA.Forms
                 }
               
             }
-            foreach (DataGridViewRow row1 in (System.Collections.IEnumerable)dataGridView.Rows)
+            foreach (DataGridViewRow row1 in dataGridView.Rows)
             {
                 if (Convert.ToString(row1.Cells[0].Value) == "") continue;
                 string controlName = name + "." + row1.Index;
