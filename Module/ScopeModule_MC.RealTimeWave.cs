@@ -32,7 +32,7 @@ namespace WELNORA.Module
 
                 // A new holder each pass keeps the speeds from one reading together, and they show
                 // as zero when no callback has filled them.
-                SpeedData ad = new SpeedData
+                SpeedData speeds = new SpeedData
                 {
                     cur_speed = 0,
                     fb_speed = 0
@@ -42,8 +42,8 @@ namespace WELNORA.Module
                 {
                     axis_cur_pos = axis_cur_pose;
                     axis_fb_pos = axis_fb_pose;
-                    ad.cur_speed = cur_speed;
-                    ad.fb_speed = fb_speed;
+                    speeds.cur_speed = cur_speed;
+                    speeds.fb_speed = fb_speed;
 
                     // A failed reading ends the do-while; each good one keeps the wave updating.
                     isSuccess = success;
@@ -59,10 +59,10 @@ namespace WELNORA.Module
                         {
                             axis_cur_pos,
                             axis_fb_pos,
-                            ad.cur_speed,
-                            ad.fb_speed,
+                            speeds.cur_speed,
+                            speeds.fb_speed,
                             axis_cur_pos - axis_fb_pos,
-                            ad.cur_speed - ad.fb_speed
+                            speeds.cur_speed - speeds.fb_speed
                         }
                     });
                 }));
