@@ -24,34 +24,34 @@ namespace WELNORA.Module
                     // Hidden rows have no Tag and are skipped, as in the base class.
                     if (dgvRegister.Rows[i].Cells[AddressIndex].Value != null && dgvRegister.Rows[i].Cells[VisibleIndex].Value.ToString().ToUpper() != "FALSE")
                     {
-                        string addressValue = dgvRegister.Rows[i].Cells[SetValueIndex].Value.ToString();
-                        string oldAddress = dgvRegister.Rows[i].Cells[SetValueIndex].Tag.ToString();
+                        string setValue = dgvRegister.Rows[i].Cells[SetValueIndex].Value.ToString();
+                        string oldValue = dgvRegister.Rows[i].Cells[SetValueIndex].Tag.ToString();
                         // Changed means different from the field value as last read.
-                        if (addressValue != dgvRegister.Rows[i].Cells[CurValueIndex].Value.ToString())
+                        if (setValue != dgvRegister.Rows[i].Cells[CurValueIndex].Value.ToString())
                         {
                             string writeAddress = dgvRegister.Rows[i].Cells[AddressIndex].Value.ToString();
                             string titleName = dgvRegister.Rows[i].Cells[NameIndex].Value.ToString();
                             int startPos =Convert.ToInt32(dgvRegister.Rows[i].Cells[StartIndex].Value.ToString());
                             int valueLength =Convert.ToInt32(dgvRegister.Rows[i].Cells[LengthIndex].Value.ToString());
-                            int moveLength = 0;
+                            int mask = 0;
                             for (int j = 0; j < valueLength; j++)
                             {
-                                moveLength += 1 << j;
+                                mask += 1 << j;
                             }
                             // Mask that clears this field, e.g. length 3 at start 4: 0b111 << 4 =
                             // 0x70, inverted keeps every bit except 4..6.
-                            moveLength = ~(moveLength << startPos); // 取反
+                            mask = ~(mask << startPos); // 取反
                             if (_addressDict.ContainsKey(writeAddress))
                             {
                                 // A second changed field on the same address is merged into the
                                 // word already built, so earlier fields in the same pass are kept.
-                                _addressDict[writeAddress] = (_addressDict[writeAddress] & moveLength) + (Convert.ToInt32(addressValue) << startPos);
+                                _addressDict[writeAddress] = (_addressDict[writeAddress] & mask) + (Convert.ToInt32(setValue) << startPos);
                             }
                             else
                             {
                                 // The first changed field on an address starts from the cell's Tag
                                 // value, the word as last read, so untouched bits are preserved.
-                                _addressDict.Add(writeAddress, (Convert.ToInt32(oldAddress) & moveLength) + (Convert.ToInt32(addressValue) << startPos));
+                                _addressDict.Add(writeAddress, (Convert.ToInt32(oldValue) & mask) + (Convert.ToInt32(setValue) << startPos));
                             }
                             DisplayCellColor(i);
                         }
