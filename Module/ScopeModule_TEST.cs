@@ -126,14 +126,14 @@ namespace WELNORA.Module
                 // Only the part of the text before the first '-' is sent, so "3-..." writes 3.
                 // int.Parse throws if that part is not numeric.
                 int index = int.Parse(cmbEncoderRef.Text.Split('-')[0]);
-                result = Mediator.Write((ushort)103, (ushort)index);
+                result = Mediator.Write(103, (ushort)index);
             }
 
             //CountDiv参考
             if (cmbDivisionRef.SelectedIndex != -1)
             {
                 int count = int.Parse(cmbDivisionRef.Text);
-                result = Mediator.Write((ushort)104, (ushort)count);
+                result = Mediator.Write(104, (ushort)count);
             }
 
 
@@ -184,10 +184,10 @@ namespace WELNORA.Module
             try
             {
                 //写采样类型
-                Mediator.Write((ushort)ScopeManage.Scope.Infos[FromText].SampleType, (ushort)0);
+                Mediator.Write((ushort)ScopeManage.Scope.Infos[FromText].SampleType, 0);
 
                 //设置为开始
-                Mediator.Write((ushort)ScopeManage.Scope.Infos[FromText].DataLogFlag, (ushort)1);
+                Mediator.Write((ushort)ScopeManage.Scope.Infos[FromText].DataLogFlag, 1);
             }
             catch (Exception ex)
             {
@@ -271,7 +271,7 @@ namespace WELNORA.Module
                 Mediator.WriteInBusy((ushort)Models.ScopeManage.Scope.Infos[FromText].SampleNumber, (ushort)m_acqrnumber);
 
                 //写采样类型
-                Mediator.WriteInBusy((ushort)ScopeManage.Scope.Infos[FromText].SampleType, (ushort)1);
+                Mediator.WriteInBusy((ushort)ScopeManage.Scope.Infos[FromText].SampleType, 1);
             }
             catch (Exception ex)
             {
