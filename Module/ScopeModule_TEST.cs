@@ -541,12 +541,12 @@ namespace WELNORA.Module
             }
 
             // The cast keeps only the low 8 bits; 300 becomes 44.
-            byte slave = (byte)ScopeManage.Scope.Infos[FromText].SampleStop;
+            byte stopAddress = (byte)ScopeManage.Scope.Infos[FromText].SampleStop;
 
             byte[] info = { 0x01, 0x06, 0x00, 0x00, 0x00, 0x01 };
 
             // Byte 3 is the low byte of the register address in this function-0x06 frame.
-            info[3] = slave;
+            info[3] = stopAddress;
 
             byte[] append = CRCHelper.CalculateCrc(info);
 
