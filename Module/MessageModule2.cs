@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using WELNORA.Controls;
-using CmdRichText2 = WELNORA.Controls.CmdRichText;
 using WELNORA.Models;
 namespace WELNORA.Module
 {
@@ -17,7 +16,7 @@ namespace WELNORA.Module
         private IContainer components;
         private TableLayoutPanel tableLayoutPanel1;
         private Button btnClear;
-        private CmdRichText2 richTextBox1;
+        private CmdRichText richTextBox1;
         private ContextMenuStrip contextMenuStrip1;
         private ToolStripMenuItem 复制ToolStripMenuItem;
         private Button btnScript;
@@ -115,7 +114,7 @@ namespace WELNORA.Module
             this.components = new Container();
             this.tableLayoutPanel1 = new TableLayoutPanel();
             this.btnClear = new Button();
-            this.richTextBox1 = new CmdRichText2();
+            this.richTextBox1 = new CmdRichText();
             this.contextMenuStrip1 = new ContextMenuStrip(this.components);
             this.复制ToolStripMenuItem = new ToolStripMenuItem();
             this.btnScript = new Button();
