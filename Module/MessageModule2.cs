@@ -41,10 +41,7 @@ namespace WELNORA.Module
                 return;
             }
             MessageArgs me = e as MessageArgs;
-            string tmp = string.Empty;
-            tmp += me.Message.ToString();
-
-            richTextBox1.NewLine(tmp);
+            richTextBox1.NewLine(me.Message.ToString());
         }
 
         private void btnClear_Click(object sender, EventArgs e)
