@@ -185,7 +185,7 @@ namespace WELNORA.Module
 
                 // Clears only the target bit and adds the new one. For example, val 0x0005, bit 1,
                 // v 1 gives (0x0005 & 0xFFFD) + 0x0002 = 0x0007.
-                val = (ushort)(((int)val & valcode) + (v << bit));
+                val = (ushort)((val & valcode) + (v << bit));
                 res = Mediator.Write((ushort)addr, val);
                 if (res != 0)
                 {
