@@ -123,8 +123,7 @@ namespace WELNORA.Module
             {
                 while (enumerator.MoveNext())
                 {
-                    object obj = enumerator.Current;
-                    InputControl1 current = obj as InputControl1;
+                    InputControl1 current = enumerator.Current as InputControl1;
                     if (current != null)
                     {
                         // Each InputControl1 in groupBox4 needs a row whose title equals its Title
@@ -190,8 +189,7 @@ namespace WELNORA.Module
         {
             if (this.Mediator != null)
             {
-                string str = "0x0013";
-                string offsetAddr = str;
+                string offsetAddr = "0x0013";
                 int num = Convert.ToInt32(offsetAddr, 16);
                 int num1 = 0;
                 num1 = num1 + this.cmbType.SelectedIndex;
@@ -226,8 +224,7 @@ namespace WELNORA.Module
         {
             if (this.Mediator != null)
             {
-                string str = "0x0042";
-                string offsetAddr = str;
+                string offsetAddr = "0x0042";
                 int num = Convert.ToInt32(offsetAddr, 16);
                 // The range is 0 to 20, so the value always fits the ushort register.
                 int num1 = (int)this.nbrResponseTime.Value;
@@ -250,8 +247,7 @@ namespace WELNORA.Module
         {
             if (this.Mediator != null)
             {
-                string str = "0x0065";
-                string offsetAddr = str;
+                string offsetAddr = "0x0065";
                 int num = Convert.ToInt32(offsetAddr, 16);
                 // Checking rcAutoExecute writes 0 and unchecking it writes 1.
                 int num1 = (this.rcAutoExecute.Checked ? 0 : 1);
@@ -311,8 +307,7 @@ namespace WELNORA.Module
             {
                 while (enumerator.MoveNext())
                 {
-                    object obj = enumerator.Current;
-                    InputControl1 current = obj as InputControl1;
+                    InputControl1 current = enumerator.Current as InputControl1;
                     if (current != null)
                     {
                         current.Callback += new System.EventHandler(InputControl_Callback);
