@@ -190,18 +190,18 @@ namespace WELNORA.Module
             if (this.Mediator != null)
             {
                 string offsetAddr = "0x0013";
-                int num = Convert.ToInt32(offsetAddr, 16);
-                int num1 = 0;
-                num1 = num1 + this.cmbType.SelectedIndex;
-                num1 = num1 + (this.cmbDataBit.SelectedIndex << 1);
-                num1 = num1 + (this.cmbCheckBit.SelectedIndex << 2);
-                num1 = num1 + (this.cmbStopBit.SelectedIndex << 4);
+                int address = Convert.ToInt32(offsetAddr, 16);
+                int value = 0;
+                value = value + this.cmbType.SelectedIndex;
+                value = value + (this.cmbDataBit.SelectedIndex << 1);
+                value = value + (this.cmbCheckBit.SelectedIndex << 2);
+                value = value + (this.cmbStopBit.SelectedIndex << 4);
                 // One register word at 0x0013 carries all five serial fields: type in bit 0, data
                 // bits in bit 1, parity in bits 2-3, stop bits in bit 4 and baud rate from bit 5
                 // up. For example, RS-485 Modbus (1), 8 data bits (0), even parity (2), 2 stop
                 // bits (1) and 115200 (5) give 1 + 0 + 8 + 16 + 160 = 185.
-                num1 = num1 + (this.cmbBaudRate.SelectedIndex << 5);
-                if (this.Mediator.Write((ushort)num, (ushort)num1) != 0)
+                value = value + (this.cmbBaudRate.SelectedIndex << 5);
+                if (this.Mediator.Write((ushort)address, (ushort)value) != 0)
                 {
                     MessageBox.Show("通讯配置失败！");
                     return;
@@ -225,17 +225,17 @@ namespace WELNORA.Module
             if (this.Mediator != null)
             {
                 string offsetAddr = "0x0042";
-                int num = Convert.ToInt32(offsetAddr, 16);
+                int address = Convert.ToInt32(offsetAddr, 16);
                 // The range is 0 to 20, so the value always fits the ushort register.
-                int num1 = (int)this.nbrResponseTime.Value;
-                if (this.Mediator.Write((ushort)num, (ushort)num1) != 0)
+                int value = (int)this.nbrResponseTime.Value;
+                if (this.Mediator.Write((ushort)address, (ushort)value) != 0)
                 {
                     MessageBox.Show("应答时间配置失败！");
                     return;
                 }
                 string str1 = string.Format("name='{0}'", "ResponseTime");
                 DataRow dataRow = dtBaseParam.Select(str1).FirstOrDefault<DataRow>();
-                dataRow["value"] = num1.ToString();
+                dataRow["value"] = value.ToString();
             }
             else
             {
@@ -248,17 +248,17 @@ namespace WELNORA.Module
             if (this.Mediator != null)
             {
                 string offsetAddr = "0x0065";
-                int num = Convert.ToInt32(offsetAddr, 16);
+                int address = Convert.ToInt32(offsetAddr, 16);
                 // Checking rcAutoExecute writes 0 and unchecking it writes 1.
-                int num1 = (this.rcAutoExecute.Checked ? 0 : 1);
-                if (this.Mediator.Write((ushort)num, (ushort)num1) != 0)
+                int value = (this.rcAutoExecute.Checked ? 0 : 1);
+                if (this.Mediator.Write((ushort)address, (ushort)value) != 0)
                 {
                     MessageBox.Show("自动执行使能配置失败！");
                     return;
                 }
                 string str1 = string.Format("name='{0}'", "AutoExecute");
                 DataRow dataRow = dtBaseParam.Select(str1).FirstOrDefault<DataRow>();
-                dataRow["value"] = num1.ToString();
+                dataRow["value"] = value.ToString();
             }
             else
             {
@@ -283,9 +283,9 @@ namespace WELNORA.Module
             }
             // Convert.ToInt32 with base 16 accepts the "0x" prefix, so "0x0047" gives 71. Message
             // is parsed as decimal.
-            int num = Convert.ToInt32(eventArg.Address, 16);
-            int num1 = Convert.ToInt32(eventArg.Message);
-            if (this.Mediator.Write((ushort)num, (ushort)num1) != 0)
+            int address = Convert.ToInt32(eventArg.Address, 16);
+            int value = Convert.ToInt32(eventArg.Message);
+            if (this.Mediator.Write((ushort)address, (ushort)value) != 0)
             {
                 MessageBox.Show("参数配置失败！");
                 return;
