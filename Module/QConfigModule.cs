@@ -269,7 +269,7 @@ namespace WELNORA.Module
         private void InputControl_Callback(object sender, System.EventArgs e)
         {
             InputEventArgs eventArg = e as InputEventArgs;
-            InputControl1 inputControl11 = sender as InputControl1;
+            InputControl1 control = sender as InputControl1;
             // The Mediator check comes before the argument check, so a missing link only shows a
             // message and never throws.
             if (this.Mediator == null)
@@ -292,10 +292,10 @@ namespace WELNORA.Module
             }
             // The row is found by Title, as in InitIOParamView. All three fields are copied from
             // the control, whichever one raised the callback.
-            DataRow dataRow = dtIOParam.Select(string.Format("title='{0}'", inputControl11.Title)).FirstOrDefault<DataRow>();
-            dataRow["checkbit"] = inputControl11.CheckBit.ToString();
-            dataRow["functype"] = inputControl11.FuncType.ToString();
-            dataRow["filter"] = inputControl11.Filter.ToString();
+            DataRow dataRow = dtIOParam.Select(string.Format("title='{0}'", control.Title)).FirstOrDefault<DataRow>();
+            dataRow["checkbit"] = control.CheckBit.ToString();
+            dataRow["functype"] = control.FuncType.ToString();
+            dataRow["filter"] = control.Filter.ToString();
         }
 
         private void QConfigModule_Load(object sender, System.EventArgs e)
