@@ -153,7 +153,7 @@ namespace WELNORA.Module
             DataRow dataRow = dtBaseParam.Select(str).FirstOrDefault<DataRow>();
             // A stored "1" checks radioControl2. This matches the 1 written when rcAutoExecute is
             // unchecked.
-            this.radioControl2.Checked = (dataRow["value"].ToString() == "1" ? true : false);
+            this.radioControl2.Checked = dataRow["value"].ToString() == "1";
             string str1 = string.Format("name='{0}'", "ResponseTime");
             DataRow dataRow1 = dtBaseParam.Select(str1).FirstOrDefault<DataRow>();
             // The control allows 0 to 20, so a stored value outside that range makes this
