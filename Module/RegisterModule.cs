@@ -251,9 +251,9 @@ namespace WELNORA.Module
                 RateIndex = this.dgvRegister.Columns["Rate"].Index;
                 VisibleIndex = this.dgvRegister.Columns["Visible"].Index;
             }
-            catch (Exception eee)
+            catch (Exception ex)
             {
-                MessageBox.Show(eee.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -314,9 +314,9 @@ namespace WELNORA.Module
                     }
                 }
             }
-            catch (Exception eee)
+            catch (Exception ex)
             {
-                MessageBox.Show(eee.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -352,9 +352,9 @@ namespace WELNORA.Module
                 }
                 return dt;
             }
-            catch (Exception eee)
+            catch (Exception ex)
             {
-                MessageBox.Show(eee.ToString());
+                MessageBox.Show(ex.ToString());
                 return null;
             }
         }
