@@ -484,15 +484,15 @@ namespace WELNORA.Module
                         ushort result = 0;
                         // This stays -1 when there is no Mediator, so the row is reported as a
                         // failed read.
-                        int ss = -1;
+                        int stateCode = -1;
                         if (Mediator != null)
                         {
-                            ss = Mediator.Read(addr, ref result);
+                            stateCode = Mediator.Read(addr, ref result);
                         }
 
                         {
                             string message = "Read Address:" + address + " Result：" + result;
-                            if (ss == 0)
+                            if (stateCode == 0)
                             {
                                 message += GetLanguageText("StateSuccess");
                                 dgvRegister.Rows[index].Cells[CurValueIndex].Value = ((result >> start) & (temp)).ToString();
