@@ -456,8 +456,8 @@ namespace WELNORA.Module
                 // the calling thread. For example, 200 rows wait about 2 s in total.
                 Thread.Sleep(10);
 
-                object tag = dgvRegister.Rows[index].Cells[AddressIndex].Value;
-                if (tag != null)
+                object addressValue = dgvRegister.Rows[index].Cells[AddressIndex].Value;
+                if (addressValue != null)
                 {
                     object objVisible = dgvRegister.Rows[index].Cells[VisibleIndex].Value;
                     // Hidden rows are neither read nor written. Their bits reach the device only
@@ -536,8 +536,8 @@ namespace WELNORA.Module
                 {
                     Thread.Sleep(10);
 
-                    object tag = dgvRegister.Rows[index].Cells[AddressIndex].Value;
-                    if (tag != null)
+                    object addressValue = dgvRegister.Rows[index].Cells[AddressIndex].Value;
+                    if (addressValue != null)
                     {
                         object objVisible = dgvRegister.Rows[index].Cells[VisibleIndex].Value;
                         if (objVisible.ToString().ToUpper() == "FALSE")
