@@ -386,16 +386,16 @@ namespace WELNORA.Module
         {
             int start = Convert.ToInt32(dgvRegister.Rows[rowIndex].Cells[StartIndex].Value.ToString());
             int length = Convert.ToInt32(dgvRegister.Rows[rowIndex].Cells[LengthIndex].Value.ToString());
-            int temp = 0;
+            int mask = 0;
             // This builds a mask of length low bits. For example, length 3 gives 0b111 = 7. With
             // start 4 and a register word of 0x0074, the field is (0x74 >> 4) & 7 = 7. A length of
             // 0 gives mask 0, so the field always reads 0.
             for (int j = 0; j < length; j++)
             {
-                temp += 1 << j;
+                mask += 1 << j;
             }
-            dgvRegister.Rows[rowIndex].Cells[CurValueIndex].Value = ((value >> start) & (temp)).ToString();
-            dgvRegister.Rows[rowIndex].Cells[SetValueIndex].Value = ((value >> start) & (temp)).ToString();
+            dgvRegister.Rows[rowIndex].Cells[CurValueIndex].Value = ((value >> start) & (mask)).ToString();
+            dgvRegister.Rows[rowIndex].Cells[SetValueIndex].Value = ((value >> start) & (mask)).ToString();
             // Tag keeps the whole register word. WriteRegisterFunc needs it to put this field back
             // without changing the other bits.
             dgvRegister.Rows[rowIndex].Cells[SetValueIndex].Tag = value;
@@ -474,10 +474,10 @@ namespace WELNORA.Module
                         string rate = dgvRegister.Rows[index].Cells[RateIndex].Value.ToString();
                         int start = Convert.ToInt32(dgvRegister.Rows[index].Cells[StartIndex].Value.ToString());
                         int length = Convert.ToInt32(dgvRegister.Rows[index].Cells[LengthIndex].Value.ToString());
-                        int temp = 0;
+                        int mask = 0;
                         for (int j = 0; j < length; j++)
                         {
-                            temp += 1 << j;
+                            mask += 1 << j;
                         }
 
                         ushort addr = Convert.ToUInt16(address, 16);
@@ -495,8 +495,8 @@ namespace WELNORA.Module
                             if (stateCode == 0)
                             {
                                 message += GetLanguageText("StateSuccess");
-                                dgvRegister.Rows[index].Cells[CurValueIndex].Value = ((result >> start) & (temp)).ToString();
-                                dgvRegister.Rows[index].Cells[SetValueIndex].Value = ((result >> start) & (temp)).ToString();
+                                dgvRegister.Rows[index].Cells[CurValueIndex].Value = ((result >> start) & (mask)).ToString();
+                                dgvRegister.Rows[index].Cells[SetValueIndex].Value = ((result >> start) & (mask)).ToString();
                                 dgvRegister.Rows[index].Cells[SetValueIndex].Tag = result;
                             }
                             else
@@ -555,28 +555,28 @@ namespace WELNORA.Module
                             string strValueOld = dgvRegister.Rows[index].Cells[SetValueIndex].Tag.ToString();
                             int start = Convert.ToInt32(dgvRegister.Rows[index].Cells[StartIndex].Value.ToString());
                             int length = Convert.ToInt32(dgvRegister.Rows[index].Cells[LengthIndex].Value.ToString());
-                            int temp = 0;
+                            int mask = 0;
                             for (int j = 0; j < length; j++)
                             {
-                                temp += 1 << j;
+                                mask += 1 << j;
                             }
                             // The mask is inverted so it clears only this field. Example: start 4,
-                            // length 2 gives mask 0x3 << 4 = 0x30, and temp becomes ~0x30. With an
+                            // length 2 gives mask 0x3 << 4 = 0x30, and mask becomes ~0x30. With an
                             // old word of 0x0034 and a new field value of 1, the result is (0x34 &
                             // ~0x30) + (1 << 4) = 0x04 + 0x10 = 0x14.
-                            temp = ~(temp << start);
+                            mask = ~(mask << start);
                             // Several rows can be bit fields of one register. The first visible
                             // row for an address starts from the word read into its Tag, and later
                             // rows edit the accumulated word. Each address is written once, with
                             // all of its fields merged.
                             if (dictSave.ContainsKey(address))
                             {
-                                int value = (dictSave[address] & temp) + (Convert.ToInt32(strValue) << start);
+                                int value = (dictSave[address] & mask) + (Convert.ToInt32(strValue) << start);
                                 dictSave[address] = value;
                             }
                             else
                             {
-                                int value = (Convert.ToInt32(strValueOld) & temp) + (Convert.ToInt32(strValue) << start);
+                                int value = (Convert.ToInt32(strValueOld) & mask) + (Convert.ToInt32(strValue) << start);
                                 dictSave.Add(address, value);
                             }
 
