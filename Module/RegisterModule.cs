@@ -294,8 +294,8 @@ namespace WELNORA.Module
                 DataTable dt = FileHelper.ReadCSV(filename);
                 for (int i = 0; i < dgvRegister.Rows.Count; i++)
                 {
-                    object address = dgvRegister.Rows[i].Cells["ParamName"].Value;
-                    if (address != null)
+                    object paramName = dgvRegister.Rows[i].Cells["ParamName"].Value;
+                    if (paramName != null)
                     {
                         for (int j = 0; j < dt.Rows.Count; j++)
                         {
@@ -303,7 +303,7 @@ namespace WELNORA.Module
                             // first matching CSV row wins, and grid rows absent from the file keep
                             // their values.
                             if (dt.Rows[j]["参数类型"].ToString() == ParamType &&
-                                address.ToString() == dt.Rows[j]["上位机参数"].ToString())
+                                paramName.ToString() == dt.Rows[j]["上位机参数"].ToString())
                             {
                                 {
                                     dgvRegister.Rows[i].Cells[SetValueIndex].Value = dt.Rows[j]["设置值"].ToString();
