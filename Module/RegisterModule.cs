@@ -427,8 +427,7 @@ namespace WELNORA.Module
             // thread. BeginInvoke needs the control's handle to exist.
             System.Threading.Thread.Sleep(1000);
 
-            MethodInvoker mi = new MethodInvoker(BtnReadInvoker);
-            this.BeginInvoke(mi);
+            this.BeginInvoke(new MethodInvoker(BtnReadInvoker));
         }
 
         #endregion
