@@ -945,7 +945,7 @@ namespace WELNORA.Module
                 string text = "RegisterModule." + name;
                 // A missing key, or a name that breaks the filter expression, yields an empty
                 // string.
-                string strSelect = string.Format("name='{0}'", text); ;
+                string strSelect = string.Format("name='{0}'", text);
                 DataRow dr = PublicInfo.LanguageTable.Select(strSelect).FirstOrDefault();
                 if (dr == null)
                 {
