@@ -66,7 +66,7 @@ namespace WELNORA.Module
 
         #region Button and Combobox Click
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmb_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Option texts have the form "value-label", and only the part before the first '-' is
             // stored. For example, "2-xxx" stores "2".
@@ -695,7 +695,7 @@ namespace WELNORA.Module
             btn.Visible = false;
             cmb.Visible = false;
 
-            cmb.SelectedIndexChanged += new System.EventHandler(comboBox1_SelectedIndexChanged);
+            cmb.SelectedIndexChanged += new System.EventHandler(cmb_SelectedIndexChanged);
         }
 
         public void CloseModule()
