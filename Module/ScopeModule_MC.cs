@@ -107,8 +107,8 @@ namespace WELNORA.Module
         {
             try
             {
-                double FB_Pos, FB_Pre_Pos;
-                FB_Pos = FB_Pre_Pos = 0;
+                double pre_fb_pos, pre_cur_pos;
+                pre_fb_pos = pre_cur_pos = 0;
                 m_stop = false;//复位整轴停止标志位
                 int remain_step_count = 0;
                 var timer = new HiPerfTimer();
@@ -135,8 +135,8 @@ namespace WELNORA.Module
                         // Speed per sample: position delta times 60, divided by the elapsed time
                         // and by DivisionRef. With a delta of 500, time 0.01 and DivisionRef 1000,
                         // the result is 500*60/0.01/1000 = 3000.
-                        dis_cur = (axis_cur_pos - FB_Pre_Pos) * 60 / time / DivisionRef;
-                        dis_fb = (axis_fb_pos - FB_Pos) * 60 / time / DivisionRef;
+                        dis_cur = (axis_cur_pos - pre_cur_pos) * 60 / time / DivisionRef;
+                        dis_fb = (axis_fb_pos - pre_fb_pos) * 60 / time / DivisionRef;
 
                         // Exponential smoothing with weight 0.05 on the new sample.
                         cur_speed = cur_speed * 0.95 + dis_cur * 0.05;
@@ -146,8 +146,8 @@ namespace WELNORA.Module
 
                     // The previous positions must be stored after the speeds are computed. Moving
                     // these lines above the calculation would make every delta zero.
-                    FB_Pre_Pos = axis_cur_pos;
-                    FB_Pos = axis_fb_pos;
+                    pre_cur_pos = axis_cur_pos;
+                    pre_fb_pos = axis_fb_pos;
                     // The chart is a control owned by the UI thread, so the sample is marshalled
                     // with BeginInvoke. The closure captures this iteration's locals, and because
                     // BeginInvoke does not wait, the loop is not blocked by drawing.
