@@ -14,7 +14,7 @@ namespace WELNORA.Module
     {
         #region ====属性====
         private LayoutType type;
-        private bool Style { get { return tableLayoutPanel1.Visible; } set { tableLayoutPanel1.Visible = value; } }
+        private bool LayoutVisible { get { return tableLayoutPanel1.Visible; } set { tableLayoutPanel1.Visible = value; } }
 
         /// <summary>
         /// 控制状态
@@ -158,11 +158,11 @@ namespace WELNORA.Module
             //只有完全不显示的时候才会调整
             if (this.Width < 224 || this.Height < 60)
             {
-                Style = false;
+                LayoutVisible = false;
             }
             else
             {
-                Style = true;
+                LayoutVisible = true;
             }
         }
 
