@@ -218,8 +218,8 @@ namespace WELNORA.Module
             {
 
                 String expression;
-                string fullname_prefix = "ScopeModule." + name;
-                expression = "name='" + fullname_prefix + "'";
+                string fullName = "ScopeModule." + name;
+                expression = "name='" + fullName + "'";
                 // The name is placed inside a quoted filter expression, so a quote in it breaks
                 // the filter. The catch block then returns an empty string.
                 DataRow foundRow = PublicInfo.LanguageTable.Select(expression).FirstOrDefault();
