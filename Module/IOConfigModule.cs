@@ -176,16 +176,16 @@ namespace WELNORA.Module
                 int bit = Convert.ToInt32(ie.Bit);
                 int v = Convert.ToInt32(ie.Message);
 
-                int valcode = 0;
+                int mask = 0;
                 for (int i = 0; i < 16; i++)
                 {
                     if (i != bit)
-                        valcode += (1 << i);
+                        mask += (1 << i);
                 }
 
                 // Clears only the target bit and adds the new one. For example, val 0x0005, bit 1,
                 // v 1 gives (0x0005 & 0xFFFD) + 0x0002 = 0x0007.
-                val = (ushort)((val & valcode) + (v << bit));
+                val = (ushort)((val & mask) + (v << bit));
                 res = Mediator.Write((ushort)addr, val);
                 if (res != 0)
                 {
