@@ -123,8 +123,7 @@ namespace WELNORA.Module
             {
                 while (enumerator.MoveNext())
                 {
-                    object obj = enumerator.Current;
-                    InputControl1 current = obj as InputControl1;
+                    InputControl1 current = enumerator.Current as InputControl1;
                     if (current != null)
                     {
                         // Each InputControl1 in groupBox4 needs a row whose title equals its Title
@@ -154,7 +153,7 @@ namespace WELNORA.Module
             DataRow dataRow = dtBaseParam.Select(str).FirstOrDefault<DataRow>();
             // A stored "1" checks radioControl2. This matches the 1 written when rcAutoExecute is
             // unchecked.
-            this.radioControl2.Checked = (dataRow["value"].ToString() == "1" ? true : false);
+            this.radioControl2.Checked = dataRow["value"].ToString() == "1";
             string str1 = string.Format("name='{0}'", "ResponseTime");
             DataRow dataRow1 = dtBaseParam.Select(str1).FirstOrDefault<DataRow>();
             // The control allows 0 to 20, so a stored value outside that range makes this
@@ -190,20 +189,19 @@ namespace WELNORA.Module
         {
             if (this.Mediator != null)
             {
-                string str = "0x0013";
-                string offsetAddr = str;
-                int num = Convert.ToInt32(offsetAddr, 16);
-                int num1 = 0;
-                num1 = num1 + this.cmbType.SelectedIndex;
-                num1 = num1 + (this.cmbDataBit.SelectedIndex << 1);
-                num1 = num1 + (this.cmbCheckBit.SelectedIndex << 2);
-                num1 = num1 + (this.cmbStopBit.SelectedIndex << 4);
+                string offsetAddr = "0x0013";
+                int address = Convert.ToInt32(offsetAddr, 16);
+                int value = 0;
+                value = value + this.cmbType.SelectedIndex;
+                value = value + (this.cmbDataBit.SelectedIndex << 1);
+                value = value + (this.cmbCheckBit.SelectedIndex << 2);
+                value = value + (this.cmbStopBit.SelectedIndex << 4);
                 // One register word at 0x0013 carries all five serial fields: type in bit 0, data
                 // bits in bit 1, parity in bits 2-3, stop bits in bit 4 and baud rate from bit 5
                 // up. For example, RS-485 Modbus (1), 8 data bits (0), even parity (2), 2 stop
                 // bits (1) and 115200 (5) give 1 + 0 + 8 + 16 + 160 = 185.
-                num1 = num1 + (this.cmbBaudRate.SelectedIndex << 5);
-                if (this.Mediator.Write((ushort)num, (ushort)num1) != 0)
+                value = value + (this.cmbBaudRate.SelectedIndex << 5);
+                if (this.Mediator.Write((ushort)address, (ushort)value) != 0)
                 {
                     MessageBox.Show("通讯配置失败！");
                     return;
@@ -226,19 +224,18 @@ namespace WELNORA.Module
         {
             if (this.Mediator != null)
             {
-                string str = "0x0042";
-                string offsetAddr = str;
-                int num = Convert.ToInt32(offsetAddr, 16);
+                string offsetAddr = "0x0042";
+                int address = Convert.ToInt32(offsetAddr, 16);
                 // The range is 0 to 20, so the value always fits the ushort register.
-                int num1 = (int)this.nbrResponseTime.Value;
-                if (this.Mediator.Write((ushort)num, (ushort)num1) != 0)
+                int value = (int)this.nbrResponseTime.Value;
+                if (this.Mediator.Write((ushort)address, (ushort)value) != 0)
                 {
                     MessageBox.Show("应答时间配置失败！");
                     return;
                 }
                 string str1 = string.Format("name='{0}'", "ResponseTime");
                 DataRow dataRow = dtBaseParam.Select(str1).FirstOrDefault<DataRow>();
-                dataRow["value"] = num1.ToString();
+                dataRow["value"] = value.ToString();
             }
             else
             {
@@ -250,19 +247,18 @@ namespace WELNORA.Module
         {
             if (this.Mediator != null)
             {
-                string str = "0x0065";
-                string offsetAddr = str;
-                int num = Convert.ToInt32(offsetAddr, 16);
+                string offsetAddr = "0x0065";
+                int address = Convert.ToInt32(offsetAddr, 16);
                 // Checking rcAutoExecute writes 0 and unchecking it writes 1.
-                int num1 = (this.rcAutoExecute.Checked ? 0 : 1);
-                if (this.Mediator.Write((ushort)num, (ushort)num1) != 0)
+                int value = (this.rcAutoExecute.Checked ? 0 : 1);
+                if (this.Mediator.Write((ushort)address, (ushort)value) != 0)
                 {
                     MessageBox.Show("自动执行使能配置失败！");
                     return;
                 }
                 string str1 = string.Format("name='{0}'", "AutoExecute");
                 DataRow dataRow = dtBaseParam.Select(str1).FirstOrDefault<DataRow>();
-                dataRow["value"] = num1.ToString();
+                dataRow["value"] = value.ToString();
             }
             else
             {
@@ -273,7 +269,7 @@ namespace WELNORA.Module
         private void InputControl_Callback(object sender, System.EventArgs e)
         {
             InputEventArgs eventArg = e as InputEventArgs;
-            InputControl1 inputControl11 = sender as InputControl1;
+            InputControl1 control = sender as InputControl1;
             // The Mediator check comes before the argument check, so a missing link only shows a
             // message and never throws.
             if (this.Mediator == null)
@@ -287,19 +283,19 @@ namespace WELNORA.Module
             }
             // Convert.ToInt32 with base 16 accepts the "0x" prefix, so "0x0047" gives 71. Message
             // is parsed as decimal.
-            int num = Convert.ToInt32(eventArg.Address, 16);
-            int num1 = Convert.ToInt32(eventArg.Message);
-            if (this.Mediator.Write((ushort)num, (ushort)num1) != 0)
+            int address = Convert.ToInt32(eventArg.Address, 16);
+            int value = Convert.ToInt32(eventArg.Message);
+            if (this.Mediator.Write((ushort)address, (ushort)value) != 0)
             {
                 MessageBox.Show("参数配置失败！");
                 return;
             }
             // The row is found by Title, as in InitIOParamView. All three fields are copied from
             // the control, whichever one raised the callback.
-            DataRow dataRow = dtIOParam.Select(string.Format("title='{0}'", inputControl11.Title)).FirstOrDefault<DataRow>();
-            dataRow["checkbit"] = inputControl11.CheckBit.ToString();
-            dataRow["functype"] = inputControl11.FuncType.ToString();
-            dataRow["filter"] = inputControl11.Filter.ToString();
+            DataRow dataRow = dtIOParam.Select(string.Format("title='{0}'", control.Title)).FirstOrDefault<DataRow>();
+            dataRow["checkbit"] = control.CheckBit.ToString();
+            dataRow["functype"] = control.FuncType.ToString();
+            dataRow["filter"] = control.Filter.ToString();
         }
 
         private void QConfigModule_Load(object sender, System.EventArgs e)
@@ -311,8 +307,7 @@ namespace WELNORA.Module
             {
                 while (enumerator.MoveNext())
                 {
-                    object obj = enumerator.Current;
-                    InputControl1 current = obj as InputControl1;
+                    InputControl1 current = enumerator.Current as InputControl1;
                     if (current != null)
                     {
                         current.Callback += new System.EventHandler(InputControl_Callback);

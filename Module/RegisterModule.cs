@@ -66,7 +66,7 @@ namespace WELNORA.Module
 
         #region Button and Combobox Click
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmb_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Option texts have the form "value-label", and only the part before the first '-' is
             // stored. For example, "2-xxx" stores "2".
@@ -251,9 +251,9 @@ namespace WELNORA.Module
                 RateIndex = this.dgvRegister.Columns["Rate"].Index;
                 VisibleIndex = this.dgvRegister.Columns["Visible"].Index;
             }
-            catch (Exception eee)
+            catch (Exception ex)
             {
-                MessageBox.Show(eee.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -294,8 +294,8 @@ namespace WELNORA.Module
                 DataTable dt = FileHelper.ReadCSV(filename);
                 for (int i = 0; i < dgvRegister.Rows.Count; i++)
                 {
-                    object address = dgvRegister.Rows[i].Cells["ParamName"].Value;
-                    if (address != null)
+                    object paramName = dgvRegister.Rows[i].Cells["ParamName"].Value;
+                    if (paramName != null)
                     {
                         for (int j = 0; j < dt.Rows.Count; j++)
                         {
@@ -303,7 +303,7 @@ namespace WELNORA.Module
                             // first matching CSV row wins, and grid rows absent from the file keep
                             // their values.
                             if (dt.Rows[j]["参数类型"].ToString() == ParamType &&
-                                address.ToString() == dt.Rows[j]["上位机参数"].ToString())
+                                paramName.ToString() == dt.Rows[j]["上位机参数"].ToString())
                             {
                                 {
                                     dgvRegister.Rows[i].Cells[SetValueIndex].Value = dt.Rows[j]["设置值"].ToString();
@@ -314,9 +314,9 @@ namespace WELNORA.Module
                     }
                 }
             }
-            catch (Exception eee)
+            catch (Exception ex)
             {
-                MessageBox.Show(eee.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -352,9 +352,9 @@ namespace WELNORA.Module
                 }
                 return dt;
             }
-            catch (Exception eee)
+            catch (Exception ex)
             {
-                MessageBox.Show(eee.ToString());
+                MessageBox.Show(ex.ToString());
                 return null;
             }
         }
@@ -386,16 +386,16 @@ namespace WELNORA.Module
         {
             int start = Convert.ToInt32(dgvRegister.Rows[rowIndex].Cells[StartIndex].Value.ToString());
             int length = Convert.ToInt32(dgvRegister.Rows[rowIndex].Cells[LengthIndex].Value.ToString());
-            int temp = 0;
+            int mask = 0;
             // This builds a mask of length low bits. For example, length 3 gives 0b111 = 7. With
             // start 4 and a register word of 0x0074, the field is (0x74 >> 4) & 7 = 7. A length of
             // 0 gives mask 0, so the field always reads 0.
             for (int j = 0; j < length; j++)
             {
-                temp += 1 << j;
+                mask += 1 << j;
             }
-            dgvRegister.Rows[rowIndex].Cells[CurValueIndex].Value = ((value >> start) & (temp)).ToString();
-            dgvRegister.Rows[rowIndex].Cells[SetValueIndex].Value = ((value >> start) & (temp)).ToString();
+            dgvRegister.Rows[rowIndex].Cells[CurValueIndex].Value = ((value >> start) & (mask)).ToString();
+            dgvRegister.Rows[rowIndex].Cells[SetValueIndex].Value = ((value >> start) & (mask)).ToString();
             // Tag keeps the whole register word. WriteRegisterFunc needs it to put this field back
             // without changing the other bits.
             dgvRegister.Rows[rowIndex].Cells[SetValueIndex].Tag = value;
@@ -427,8 +427,7 @@ namespace WELNORA.Module
             // thread. BeginInvoke needs the control's handle to exist.
             System.Threading.Thread.Sleep(1000);
 
-            MethodInvoker mi = new MethodInvoker(BtnReadInvoker);
-            this.BeginInvoke(mi);
+            this.BeginInvoke(new MethodInvoker(BtnReadInvoker));
         }
 
         #endregion
@@ -456,8 +455,8 @@ namespace WELNORA.Module
                 // the calling thread. For example, 200 rows wait about 2 s in total.
                 Thread.Sleep(10);
 
-                object tag = dgvRegister.Rows[index].Cells[AddressIndex].Value;
-                if (tag != null)
+                object addressValue = dgvRegister.Rows[index].Cells[AddressIndex].Value;
+                if (addressValue != null)
                 {
                     object objVisible = dgvRegister.Rows[index].Cells[VisibleIndex].Value;
                     // Hidden rows are neither read nor written. Their bits reach the device only
@@ -474,29 +473,29 @@ namespace WELNORA.Module
                         string rate = dgvRegister.Rows[index].Cells[RateIndex].Value.ToString();
                         int start = Convert.ToInt32(dgvRegister.Rows[index].Cells[StartIndex].Value.ToString());
                         int length = Convert.ToInt32(dgvRegister.Rows[index].Cells[LengthIndex].Value.ToString());
-                        int temp = 0;
+                        int mask = 0;
                         for (int j = 0; j < length; j++)
                         {
-                            temp += 1 << j;
+                            mask += 1 << j;
                         }
 
                         ushort addr = Convert.ToUInt16(address, 16);
                         ushort result = 0;
                         // This stays -1 when there is no Mediator, so the row is reported as a
                         // failed read.
-                        int ss = -1;
+                        int stateCode = -1;
                         if (Mediator != null)
                         {
-                            ss = Mediator.Read(addr, ref result);
+                            stateCode = Mediator.Read(addr, ref result);
                         }
 
                         {
                             string message = "Read Address:" + address + " Result：" + result;
-                            if (ss == 0)
+                            if (stateCode == 0)
                             {
                                 message += GetLanguageText("StateSuccess");
-                                dgvRegister.Rows[index].Cells[CurValueIndex].Value = ((result >> start) & (temp)).ToString();
-                                dgvRegister.Rows[index].Cells[SetValueIndex].Value = ((result >> start) & (temp)).ToString();
+                                dgvRegister.Rows[index].Cells[CurValueIndex].Value = ((result >> start) & (mask)).ToString();
+                                dgvRegister.Rows[index].Cells[SetValueIndex].Value = ((result >> start) & (mask)).ToString();
                                 dgvRegister.Rows[index].Cells[SetValueIndex].Tag = result;
                             }
                             else
@@ -536,8 +535,8 @@ namespace WELNORA.Module
                 {
                     Thread.Sleep(10);
 
-                    object tag = dgvRegister.Rows[index].Cells[AddressIndex].Value;
-                    if (tag != null)
+                    object addressValue = dgvRegister.Rows[index].Cells[AddressIndex].Value;
+                    if (addressValue != null)
                     {
                         object objVisible = dgvRegister.Rows[index].Cells[VisibleIndex].Value;
                         if (objVisible.ToString().ToUpper() == "FALSE")
@@ -555,28 +554,28 @@ namespace WELNORA.Module
                             string strValueOld = dgvRegister.Rows[index].Cells[SetValueIndex].Tag.ToString();
                             int start = Convert.ToInt32(dgvRegister.Rows[index].Cells[StartIndex].Value.ToString());
                             int length = Convert.ToInt32(dgvRegister.Rows[index].Cells[LengthIndex].Value.ToString());
-                            int temp = 0;
+                            int mask = 0;
                             for (int j = 0; j < length; j++)
                             {
-                                temp += 1 << j;
+                                mask += 1 << j;
                             }
                             // The mask is inverted so it clears only this field. Example: start 4,
-                            // length 2 gives mask 0x3 << 4 = 0x30, and temp becomes ~0x30. With an
+                            // length 2 gives mask 0x3 << 4 = 0x30, and mask becomes ~0x30. With an
                             // old word of 0x0034 and a new field value of 1, the result is (0x34 &
                             // ~0x30) + (1 << 4) = 0x04 + 0x10 = 0x14.
-                            temp = ~(temp << start);
+                            mask = ~(mask << start);
                             // Several rows can be bit fields of one register. The first visible
                             // row for an address starts from the word read into its Tag, and later
                             // rows edit the accumulated word. Each address is written once, with
                             // all of its fields merged.
                             if (dictSave.ContainsKey(address))
                             {
-                                int value = (dictSave[address] & temp) + (Convert.ToInt32(strValue) << start);
+                                int value = (dictSave[address] & mask) + (Convert.ToInt32(strValue) << start);
                                 dictSave[address] = value;
                             }
                             else
                             {
-                                int value = (Convert.ToInt32(strValueOld) & temp) + (Convert.ToInt32(strValue) << start);
+                                int value = (Convert.ToInt32(strValueOld) & mask) + (Convert.ToInt32(strValue) << start);
                                 dictSave.Add(address, value);
                             }
 
@@ -696,7 +695,7 @@ namespace WELNORA.Module
             btn.Visible = false;
             cmb.Visible = false;
 
-            cmb.SelectedIndexChanged += new System.EventHandler(comboBox1_SelectedIndexChanged);
+            cmb.SelectedIndexChanged += new System.EventHandler(cmb_SelectedIndexChanged);
         }
 
         public void CloseModule()
@@ -946,7 +945,7 @@ namespace WELNORA.Module
                 string text = "RegisterModule." + name;
                 // A missing key, or a name that breaks the filter expression, yields an empty
                 // string.
-                string strSelect = string.Format("name='{0}'", text); ;
+                string strSelect = string.Format("name='{0}'", text);
                 DataRow dr = PublicInfo.LanguageTable.Select(strSelect).FirstOrDefault();
                 if (dr == null)
                 {
