@@ -129,8 +129,8 @@ namespace WELNORA.Module
                         // Each InputControl1 in groupBox4 needs a row whose title equals its Title
                         // exactly, including the full-width colon, as in "X0：". If no row matches,
                         // FirstOrDefault returns null and the next line throws.
-                        string str = string.Format("title='{0}'", current.Title);
-                        DataRow dataRow = dtIOParam.Select(str).FirstOrDefault<DataRow>();
+                        string filter = string.Format("title='{0}'", current.Title);
+                        DataRow dataRow = dtIOParam.Select(filter).FirstOrDefault<DataRow>();
                         current.CheckBit = int.Parse(dataRow["checkbit"].ToString());
                         current.FuncType = int.Parse(dataRow["functype"].ToString());
                         current.Filter = int.Parse(dataRow["filter"].ToString());
@@ -149,16 +149,16 @@ namespace WELNORA.Module
 
         private void InitBaseParamView()
         {
-            string str = string.Format("name='{0}'", "AutoExecute");
-            DataRow dataRow = dtBaseParam.Select(str).FirstOrDefault<DataRow>();
+            string autoExecuteFilter = string.Format("name='{0}'", "AutoExecute");
+            DataRow autoExecuteRow = dtBaseParam.Select(autoExecuteFilter).FirstOrDefault<DataRow>();
             // A stored "1" checks radioControl2. This matches the 1 written when rcAutoExecute is
             // unchecked.
-            this.radioControl2.Checked = dataRow["value"].ToString() == "1";
-            string str1 = string.Format("name='{0}'", "ResponseTime");
-            DataRow dataRow1 = dtBaseParam.Select(str1).FirstOrDefault<DataRow>();
+            this.radioControl2.Checked = autoExecuteRow["value"].ToString() == "1";
+            string responseTimeFilter = string.Format("name='{0}'", "ResponseTime");
+            DataRow responseTimeRow = dtBaseParam.Select(responseTimeFilter).FirstOrDefault<DataRow>();
             // The control allows 0 to 20, so a stored value outside that range makes this
             // assignment throw.
-            this.nbrResponseTime.Value = int.Parse(dataRow1["value"].ToString());
+            this.nbrResponseTime.Value = int.Parse(responseTimeRow["value"].ToString());
         }
 
         public void StartModule()
@@ -233,8 +233,8 @@ namespace WELNORA.Module
                     MessageBox.Show("应答时间配置失败！");
                     return;
                 }
-                string str1 = string.Format("name='{0}'", "ResponseTime");
-                DataRow dataRow = dtBaseParam.Select(str1).FirstOrDefault<DataRow>();
+                string filter = string.Format("name='{0}'", "ResponseTime");
+                DataRow dataRow = dtBaseParam.Select(filter).FirstOrDefault<DataRow>();
                 dataRow["value"] = value.ToString();
             }
             else
@@ -256,8 +256,8 @@ namespace WELNORA.Module
                     MessageBox.Show("自动执行使能配置失败！");
                     return;
                 }
-                string str1 = string.Format("name='{0}'", "AutoExecute");
-                DataRow dataRow = dtBaseParam.Select(str1).FirstOrDefault<DataRow>();
+                string filter = string.Format("name='{0}'", "AutoExecute");
+                DataRow dataRow = dtBaseParam.Select(filter).FirstOrDefault<DataRow>();
                 dataRow["value"] = value.ToString();
             }
             else
