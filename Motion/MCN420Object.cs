@@ -564,8 +564,8 @@ namespace WELNORA.Motion
             SpaceJogReqParam.STFlag = 1;
             SpaceJogReqParam.ParaType = 1;
             // The caller supplies the direction. The speed and acceleration values are the same
-            // fixed high values used in HighSpeedVelMoveStart, chosen here to produce the deviation alarm the log
-            // message reports.
+            // fixed high values used in HighSpeedVelMoveStart, chosen here to produce the deviation
+            // alarm the log message reports.
             SpaceJogReqParam.Dir = dir;
             SpaceJogReqParam.InterpoVel = 60000;
             SpaceJogReqParam.InterpoStartVel = 0.01;
