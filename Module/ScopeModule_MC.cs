@@ -124,6 +124,10 @@ namespace WELNORA.Module
                     double axis_cur_pos = 0, axis_fb_pos = 0;
                     MotionObject.CInstance().GetAxisPosition(ref axis_cur_pos, ref axis_fb_pos);
                     double time = timer.Duration;
+                    // A fresh timer is started as soon as the last one is read, so Duration always
+                    // measures one whole loop iteration, the same span as the position delta.
+                    timer = new HiPerfTimer();
+                    timer.Start();
                     double dis_cur = 0, dis_fb = 0;
                     System.Console.WriteLine($"y3:{dis_cur} y4:{dis_fb}");
                     // The first pass, or any pass where the timer reports zero, skips the speed
@@ -148,6 +152,9 @@ namespace WELNORA.Module
                     // these lines above the calculation would make every delta zero.
                     pre_cur_pos = axis_cur_pos;
                     pre_fb_pos = axis_fb_pos;
+                    // The smoothed speeds live outside the loop, so this pass's values are copied
+                    // into locals the closure can keep.
+                    double pass_cur_speed = cur_speed, pass_fb_speed = fb_speed;
                     // The chart is a control owned by the UI thread, so the sample is marshalled
                     // with BeginInvoke. The closure captures this iteration's locals, and because
                     // BeginInvoke does not wait, the loop is not blocked by drawing.
@@ -158,10 +165,10 @@ namespace WELNORA.Module
                         chartControl1.RealTimeWave(new List<double[]> { new double[] {
                             axis_cur_pos,
                             axis_fb_pos,
-                            cur_speed,
-                            fb_speed,
+                            pass_cur_speed,
+                            pass_fb_speed,
                             axis_cur_pos - axis_fb_pos,
-                        cur_speed - fb_speed } });
+                        pass_cur_speed - pass_fb_speed } });
                     }));
 
                     // Once the commanded position reaches the target, each further sample counts
@@ -175,10 +182,6 @@ namespace WELNORA.Module
                         m_stop = true;//退出while循环
                         break;
                     }
-                    // A fresh timer is started each pass, so Duration always measures one loop
-                    // iteration, including the position read and the BeginInvoke.
-                    timer = new HiPerfTimer();
-                    timer.Start();
                 }
                 // Callback runs on the acquisition thread, not the UI thread. It is skipped when
                 // the loop exits through the catch block.

@@ -83,6 +83,8 @@ namespace WELNORA.Tests
                 Assert.False(motion.Enabled);
                 // 采样中再点"单次采样"，不另起一次采样
                 Call(scope, "btnSignleAcquire_Click", Field<Button>(scope, "btnSignleAcquire"), EventArgs.Empty);
+                // 采样结束前不画图：图上每行的速度都要是它那一遍的，不是结束时的
+                Assert.True(SpinWait.SpinUntil(() => reports == 1, 60000));
                 Assert.True(Pump(() => motion.Enabled, 60000));
                 double cur = 0, fb = 0;
                 MotionObject.CInstance().GetAxisPosition(ref cur, ref fb);
@@ -90,6 +92,12 @@ namespace WELNORA.Tests
                 Assert.Equal(10000, fb);
                 Pump(500);
                 Assert.Equal(1, reports);
+                DataTable captured = Field<ChartControl2>(scope, "chartControl1").GetDataTable();
+                Assert.True(captured.Rows.Cast<DataRow>().Select(row => row["速度给定"]).Distinct().Count() > 1);
+                // 运动中的速度约为 50000 pulse/s * 60 / 分频系数
+                double[] moving = captured.Rows.Cast<DataRow>().Where(row => (double)row["脉冲给定"] < 10000).Select(row => (double)row["速度给定"]).OrderBy(v => v).ToArray();
+                double expected = 50000 * 60.0 / Convert.ToDouble(Field<ComboBox>(scope, "cmbDivisionRef").Text);
+                Assert.InRange(moving[moving.Length / 2], expected / 2, expected * 2);
 
                 // 目标不是10000（默认4000）：采样在到达目标后同样结束
                 Field<TextBox>(motion, "txtPulse").Text = "4000";
