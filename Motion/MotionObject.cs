@@ -524,9 +524,9 @@ namespace WELNORA.Motion
         /// </summary>
         public void SetOutput(ushort output)
         {
+            MCN420.YK_write_outbit(0, output, 1);
             for (int i = 0; i < 32; i++)
             {
-                    MCN420.YK_write_outbit(0, output, 1);
                 MCN420.YK_read_outbit(0, i);
                 MCN420.YK_read_inbit(0, i);
                 Console.WriteLine(MCN420.YK_read_inbyte(0, i));
